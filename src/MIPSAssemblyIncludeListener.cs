@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using Antlr4.Runtime;
+using Antlr4.Runtime.Tree;
+
+namespace BelnoVia
+{
+    /// <summary>
+    /// Listener that, for each include directive, parses the named file and walks it with
+    /// ReadVariables, so constants defined in included files are collected.
+    /// </summary>
+    public class MIPSAssemblyIncludeListener : MIPSAssemblyBaseListener
+    {
+        public static string repl;
+
+        public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
+        {
+            string filetoinclude = context.ascii().GetText();
+            repl = filetoinclude.TrimStart('"');
+            repl = repl.TrimEnd('"');
+            // The include name is resolved only against the directory of MainRoutine.asmfilepath,
+            // never the current directory; an absolute path in quotes would be appended after that
+            // directory too.
+            repl = Path.GetDirectoryName(MainRoutine.asmfilepath) + "\\" + repl;
+            if (!File.Exists(repl))
+            {
+                Console.WriteLine("Included file: " + repl + " does not exist. Check name or specify path");
+                // Waits for a key before exiting so the message stays visible when the console
+                // window would otherwise close.
+                Console.ReadKey();
+                Environment.Exit(-23);
+            }
+
+            ParseTreeWalker walker = new ParseTreeWalker();
+            // The reader is never disposed here, so the included file stays open until the reader
+            // is collected.
+            StreamReader reader = new StreamReader(repl);
+            AntlrInputStream stream = new AntlrInputStream(reader.ReadToEnd());
+            MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(stream);
+            CommonTokenStream tokens = new CommonTokenStream(lexer);
+            MIPSAssemblyParser parser = new MIPSAssemblyParser(tokens);
+
+            Console.WriteLine("");
+            Console.WriteLine("Included File: " + repl);
+            Console.WriteLine("=============================");
+            // Parsing happens between the two separator lines, so parser errors for the included
+            // file print inside that framed block.
+            IParseTree tree = parser.mips32code();
+            Console.WriteLine("=============================\n");
+
+            ReadVariables VariableDictator = new ReadVariables();
+            walker.Walk(VariableDictator, tree);
+
+            base.EnterIncludeTypeInstruction(context);
+        }
+    }
+}

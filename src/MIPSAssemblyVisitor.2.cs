@@ -1,0 +1,975 @@
+using System;
+using System.Collections;
+
+namespace BelnoVia
+{
+    partial class MIPSAssemblyVisitor : MIPSAssemblyBaseVisitor<long>
+    {
+        /// <summary>
+        /// Encodes a load-immediate pseudo-instruction. A value above 0xFFFF becomes two 32-bit
+        /// words; anything else becomes one.
+        /// </summary>
+        public override long VisitLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
+        {
+
+            string LuiOpCode = context.OPCODE_LITYPE().GetText();
+            string Rt = context.rd().GetText();
+            string Imm = context.imm().GetText();
+            int i = 0;
+            LuiOpCode = LuiOpCode.ToUpper();
+            Rt = Rt.ToUpper();
+            
+            // When an error has already been recorded, nothing is written, but the base visit
+            // still runs so the children of this node are still walked.
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitLITypeInstruction(context);
+            }
+
+            // Prefix is a shared field and is set here before the branches below test it.
+            // PrefixReplace returns a new string and leaves Prefix unchanged, so at most one
+            // prefix branch runs.
+            Prefix = Assembler.PrefixCheck(Imm);
+            String ImmImmo = Assembler.PrefixReplace(Imm);
+            // For this size test the text after the prefix is always read as hex, whatever the
+            // prefix was. For example, "#20" is read as 0x20 here.
+            UInt32 ImmNumber = UInt32.Parse(ImmImmo, System.Globalization.NumberStyles.HexNumber);
+
+            
+
+            // Two-word path. The value is split across the low half of the first word and the low
+            // half of the second word.
+            if (ImmNumber > 0xFFFF)
+            {
+                BitArray BitArray_2 = new BitArray(11);
+                BitArray BitArray_3 = new BitArray(16);
+                BitArray BitArray_4 = new BitArray(5);
+                // This 5-bit field sits between the opcode and Rt in the first word and is always
+                // zero.
+                BitArray_4.SetAll(false);
+                BitArray BitArray_5 = new BitArray(6);
+                BitArray BitArray_6 = new BitArray(5);
+                Instruction.PseudoInstrLIArg1(BitArray_5, LuiOpCode);
+                Instruction.CheckReg(BitArray_6, Rt);
+                // Each prefix branch pads Imm to four characters before converting. The length
+                // checks run in order: after "7" is padded to "0007", its length is 4, so the
+                // later checks do not fire.
+                if(Prefix ==  "#")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        // With a length of 1, the insert index is 0, so this is a left pad. For
+                        // example, "7" becomes "0007".
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    Imm = Assembler.ToDecimal(Imm);
+                    // First word, high half: 6-bit opcode, 5 zero bits and 5-bit Rt, giving 16
+                    // bits. It is written as two bytes before the immediate bytes.
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0,2);
+                    // Bytes 0 and 1 of the converted value fill the low half of the first word.
+                    // Bytes 2 and 3 are written later into the second word.
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 1, 1);
+
+
+                    // The arrays are cleared before the second word's fields are built into them.
+                    BitArray_5.SetAll(false);
+                    BitArray_6.SetAll(false);
+                    BitArray_2.SetAll(false);
+                    BitArray_3.SetAll(false);
+
+
+                    // Second word uses the second opcode from PseudoInstrLIArg2. Rt fills both
+                    // 5-bit register fields.
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.CheckReg(BitArray_6, Rt);
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    // Bytes 2 and 3 of the same converted value complete the second word. The file
+                    // order is opcode half, low bytes, opcode half, high bytes.
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 3, 1);
+                    return base.VisitLITypeInstruction(context);
+                }
+
+                if (Prefix == "%")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    Imm = Assembler.ToBinary(Imm);
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 1, 1);
+                    BitArray_5.SetAll(false);
+                    BitArray_6.SetAll(false);
+                    BitArray_2.SetAll(false);
+                    BitArray_3.SetAll(false);
+
+
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.CheckReg(BitArray_6, Rt);
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 3, 1);
+                    return base.VisitLITypeInstruction(context);
+                }
+                // The hex form needs no conversion after padding. The padded digits are used
+                // directly.
+                if (Prefix == "0x" || Prefix=="$")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 1, 1);
+                    BitArray_5.SetAll(false);
+                    BitArray_6.SetAll(false);
+                    BitArray_2.SetAll(false);
+                    BitArray_3.SetAll(false);
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.CheckReg(BitArray_6, Rt);
+                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(i, Imm), 3, 1);
+                    // This branch does not return early. It falls through to the final return, and
+                    // the size test below cannot also match because ImmNumber is above 0xFFFF.
+                    BitArray_5.SetAll(false);
+                    BitArray_6.SetAll(false);
+                    BitArray_2.SetAll(false);
+                    BitArray_3.SetAll(false);
+                }
+                
+            }
+            // Single-word path: 6-bit opcode, Rt, Rt again, then 16 immediate bits, for 32 bits in
+            // total.
+            if (ImmNumber <= 0xFFFF)
+            {
+                BitArray BitArray_2 = new BitArray(11);
+                BitArray BitArray_3 = new BitArray(16);
+                // Sized 32 to match the full word written from it with a count of 4.
+                BitArray BitArray_4 = new BitArray(32);
+                BitArray BitArray_5 = new BitArray(5);
+                BitArray_5.SetAll(false);
+                BitArray BitArray_6 = new BitArray(6);
+                BitArray BitArray_7 = new BitArray(5);
+                Instruction.PseudoInstrLI(BitArray_6, LuiOpCode);
+                Instruction.CheckReg(BitArray_7, Rt);
+                if (Prefix == "#")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    Imm = Assembler.ToDecimal(Imm);
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
+                    // Rt goes into both register fields of the single word.
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                    // The padded four-digit hex string gives the 16-bit immediate. For example,
+                    // "0x12" becomes "0012", which is 16 bits appended after the 16 header bits.
+                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                    return base.VisitLITypeInstruction(context);
+                }
+
+                if (Prefix == "%")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    Imm = Assembler.ToBinary(Imm);
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                    return base.VisitLITypeInstruction(context);
+                }
+                if (Prefix == "0x"|| Prefix == "$")
+                {
+                    Imm = Assembler.PrefixReplace(Imm);
+                    if (Imm.Length == 1)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 1, "000");
+                    }
+                    if (Imm.Length == 2)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 2, "00");
+                    }
+                    if (Imm.Length == 3)
+                    {
+                        Imm = Imm.Insert(Imm.Length - 3, "0");
+                    }
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
+                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                }
+            }
+
+            return base.VisitLITypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Encodes a trap with an immediate: 6-bit opcode, 5-bit Rs, a 5-bit field chosen by opcode
+        /// through CurrBranchVal, then 16 immediate bits.
+        /// </summary>
+        public override long VisitTrapTypeInstruction(MIPSAssemblyParser.TrapTypeInstructionContext context)
+        {
+
+            string TrapOpCode = context.OPCODE_TRAP().GetText();
+            string Rs = context.rs().GetText();
+            string Imm = context.imm().GetText();
+
+            // When an error is already recorded, no word is written, but child nodes are still
+            // visited.
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitTrapTypeInstruction(context);
+            }
+
+            TrapOpCode = TrapOpCode.ToUpper();
+            Rs = Rs.ToUpper();
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            BitArray BitArray_4 = new BitArray(32);
+            BitArray BitArray_5 = new BitArray(6);
+            BitArray BitArray_6 = new BitArray(6);
+            BitArray BitArray_7 = new BitArray(5);
+            BitArray BitArray_8 = new BitArray(5);
+            Instruction.CurrInstr(BitArray_5, TrapOpCode);
+            Instruction.CheckReg(BitArray_7, Rs);
+            Instruction.CurrBranchVal(BitArray_8, TrapOpCode);
+            Prefix = Assembler.PrefixCheck(Imm);
+            // The prefix branches are separate ifs. Because Prefix does not change inside them, at
+            // most one writes a word.
+            if (Prefix == "#")
+            {
+                Imm = Assembler.PrefixReplace(Imm);
+                if (Imm.Length == 1)
+                {
+                    Imm = Imm.Insert(Imm.Length - 1, "000");
+                }
+                if (Imm.Length == 2)
+                {
+                    Imm = Imm.Insert(Imm.Length - 2, "00");
+                }
+                if (Imm.Length == 3)
+                {
+                    Imm = Imm.Insert(Imm.Length - 3, "0");
+                }
+                // Decimal text is padded to four characters before ToDecimal converts it to the
+                // hex digits used below.
+                Imm = Assembler.ToDecimal(Imm);
+                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
+                // Fields are appended high to low. Their order here is the bit order of the
+                // written word.
+                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+
+            }
+
+            if (Prefix == "%")
+            {
+                Imm = Assembler.PrefixReplace(Imm);
+                if (Imm.Length == 1)
+                {
+                    Imm = Imm.Insert(Imm.Length - 1, "000");
+                }
+                if (Imm.Length == 2)
+                {
+                    Imm = Imm.Insert(Imm.Length - 2, "00");
+                }
+                if (Imm.Length == 3)
+                {
+                    Imm = Imm.Insert(Imm.Length - 3, "0");
+                }
+                // Binary text goes through ToBinary so that ConvertHexToBitArray receives hex
+                // digits like the other branches.
+                Imm = Assembler.ToBinary(Imm);
+                
+                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
+                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+            }
+            // Hex text is used as padded, with no conversion step.
+            if (Prefix == "0x" || Prefix == "$")
+            {
+                Imm = Assembler.PrefixReplace(Imm);
+                if (Imm.Length == 1)
+                {
+                    Imm = Imm.Insert(Imm.Length - 1, "000");
+                }
+                if (Imm.Length == 2)
+                {
+                    Imm = Imm.Insert(Imm.Length - 2, "00");
+                }
+                if (Imm.Length == 3)
+                {
+                    Imm = Imm.Insert(Imm.Length - 3, "0");
+                }
+                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
+                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+            }
+            
+            return base.VisitTrapTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Encodes a register-register trap as one word: opcode, Rs, Rt, a 10-bit zero field and a
+        /// 6-bit funct.
+        /// </summary>
+        public override long VisitTrapTypeInstruction2(MIPSAssemblyParser.TrapTypeInstruction2Context context)
+        {
+            string TrapOpCode2 = context.OPCODE_TRAP2().GetText();
+            string Rs2 = context.rs().GetText();
+            string Rt2 = context.rt().GetText();
+            TrapOpCode2 = TrapOpCode2.ToUpper();
+            Rs2 = Rs2.ToUpper();
+            Rt2 = Rt2.ToUpper();
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitTrapTypeInstruction2(context);
+            }
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            BitArray BitArray_4 = new BitArray(26);
+            BitArray BitArray_5 = new BitArray(32);
+            BitArray BitArray_6 = new BitArray(10);
+            // These 10 bits fill the space between Rt and funct and are always zero.
+            BitArray_6.SetAll(false);
+            // The opcode array is never assigned, so the top 6 bits of the word stay zero. A new
+            // BitArray starts all false.
+            BitArray BitArray_7 = new BitArray(6);
+            BitArray BitArray_8 = new BitArray(6);
+            BitArray BitArray_9 = new BitArray(5);
+            BitArray BitArray_10 = new BitArray(5);
+            Instruction.CurrFunct(BitArray_8, TrapOpCode2);
+            Instruction.CheckReg(BitArray_9, Rs2);
+            Instruction.CheckReg(BitArray_10, Rt2);
+
+            BitArray_2 = Assembler.Append(BitArray_7, BitArray_9);
+            BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+            // Widths add up as 6+5+5=16, then +10=26, then +6=32 for the full word written below.
+            BitArray_4 = Assembler.Append(BitArray_3, BitArray_6);
+            BitArray_5 = Assembler.Append(BitArray_4, BitArray_8);
+
+            prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+
+            return base.VisitTrapTypeInstruction2(context);
+        }
+
+        /// <summary>
+        /// Encodes a lui-style instruction whose immediate comes from the offset recorded for a
+        /// named variable.
+        /// </summary>
+        public override long VisitLuiTypeInstructionVariable(MIPSAssemblyParser.LuiTypeInstructionVariableContext context)
+        {
+            string LuiVarOpCode = context.OPCODE_LUITYPE().GetText();
+            string LuiVarRt = context.rt().GetText();
+            string Varname = context.varname().GetText();
+            LuiVarOpCode = LuiVarOpCode.ToUpper();
+            LuiVarRt = LuiVarRt.ToUpper();
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitLuiTypeInstructionVariable(context);
+            }
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            BitArray BitArray_4 = new BitArray(5);
+            BitArray BitArray_5 = new BitArray(32);
+            BitArray_4.SetAll(false);
+            BitArray BitArray_6 = new BitArray(6);
+            BitArray BitArray_7 = new BitArray(5);
+            Instruction.CurrInstr(BitArray_6, LuiVarOpCode);
+            Instruction.CheckReg(BitArray_7, LuiVarRt);
+            // vn and vo start at the latest indexes recorded by the listener. The search walks
+            // downward from there, so the variable must be recorded at or below those indexes.
+            vn = MIPSAssemblyListener.vn;
+            vo = MIPSAssemblyListener.vo;
+            String vof = VariableOffset[vo];
+            String vna = VariableName[vn];
+            Int32 vn2 = vn;
+            Int32 vo2 = vo;
+
+            // Walking down finds the most recent entry with this exact name. The comparison is
+            // case-sensitive, because Varname is not upper-cased.
+            while (VariableName[vn] != Varname)
+            {
+                vn--;
+            }
+            // Brings vo down to vn so the offset read is the one stored at the same index as the
+            // matched name. This assumes names and offsets share indexes and vo starts at or above
+            // vn.
+            while (vo != vn)
+            {
+                vo--;
+            }
+            // The variable's stored offset text carries its own prefix, and that prefix picks the
+            // branch below.
+            HijackedOffset = VariableOffset[vo];
+            Prefix = Assembler.PrefixCheck(HijackedOffset);
+            if (Prefix == "#")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                // Word layout: opcode, a 5-bit zero field, Rt, then 16 offset bits.
+                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+
+            }
+
+            if (Prefix == "%")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+            }
+            if (Prefix == "0x" || Prefix == "$")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+            }
+            return base.VisitLuiTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Encodes an I-type instruction whose immediate is a named variable's offset: opcode, Rs,
+        /// Rt, then 16 bits.
+        /// </summary>
+        public override long VisitITypeInstructionVariable(MIPSAssemblyParser.ITypeInstructionVariableContext context)
+        {
+            string LuiVarOpCode = context.OPCODE_ITYPE().GetText();
+            string LuiVarRs = context.rs().GetText();
+            string LuiVarRt = context.rt().GetText();
+            string varname = context.varname().GetText();
+            LuiVarRs = LuiVarRs.ToUpper();
+            LuiVarRt = LuiVarRt.ToUpper();
+            LuiVarOpCode = LuiVarOpCode.ToUpper();
+            if(Debugger.IsErrorAvailable ==  true)
+            {
+                return base.VisitITypeInstructionVariable(context);
+            }
+            vn = MIPSAssemblyListener.vn;
+            vo = MIPSAssemblyListener.vo;
+            String vof = VariableOffset[vo];
+            String vna = VariableName[vn];
+            Int32 vn2 = vn;
+            Int32 vo2 = vo;
+
+            // Finds the latest entry with this name by walking down from the listener's index. The
+            // match is case-sensitive.
+            while (VariableName[vn] != varname)
+            {
+                vn--;
+            }
+            // Aligns the offset index with the matched name index.
+            while (vo != vn)
+            {
+                vo--;
+            }
+
+
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            // The 21-, 26-bit and zero 5-bit arrays are allocated but not part of the word built
+            // below.
+            BitArray BitArray_4 = new BitArray(21);
+            BitArray BitArray_5 = new BitArray(26);
+            BitArray BitArray_6 = new BitArray(5);
+            BitArray BitArray_7 = new BitArray(32);
+            BitArray_6.SetAll(false);
+            BitArray BitArray_8 = new BitArray(6);
+            BitArray BitArray_9 = new BitArray(5);
+            BitArray BitArray_10 = new BitArray(5);
+            Instruction.CurrInstr(BitArray_8, LuiVarOpCode);
+            Instruction.CheckReg(BitArray_9, LuiVarRs);
+            Instruction.CheckReg(BitArray_10, LuiVarRt);
+            HijackedOffset = VariableOffset[vo];
+            Prefix = Assembler.PrefixCheck(HijackedOffset);
+            if (Prefix == "#")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+
+            if (Prefix == "%")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+
+            // Hex offsets are padded to eight digits and then cut down to the last four. For
+            // example, "1F" becomes "0000001F" and then "001F".
+            if (Prefix == "0x"|| Prefix == "$")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    // As with the shorter pads, the length checks run in order and only the first
+                    // matching one pads.
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "0000000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "000000");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "00000");
+                }
+                if (HijackedOffset.Length == 4)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 4, "0000");
+                }
+                if (HijackedOffset.Length == 5)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 5, "000");
+                }
+                if (HijackedOffset.Length == 6)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 6, "00");
+                }
+                if (HijackedOffset.Length == 7)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 7, "0");
+                }
+                // Dropping the first four characters keeps the low 16 bits of an eight-digit
+                // value. For example, "00012345" becomes "2345". Text of eight or more digits is
+                // not padded, so it loses only its first four characters.
+                HijackedOffset = HijackedOffset.Remove(0, 4);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+            return base.VisitITypeInstructionVariable(context);
+        }
+
+
+        /// <summary>
+        /// Encodes a base-plus-offset instruction: opcode, base register, Rt, then the named
+        /// variable's 16-bit offset.
+        /// </summary>
+        public override long VisitBaseTypeInstructionVariable(MIPSAssemblyParser.BaseTypeInstructionVariableContext context)
+        {
+            string LuiVarOpCode = context.OPCODE_BASE().GetText();
+            string varname = context.varname().GetText();
+            string LuiVarRt = context.rt().GetText();
+            // The base rule's accessor is written with @ because "base" is a C# keyword.
+            string Base = context.@base().GetText();
+            Base = Base.ToUpper();
+            LuiVarRt = LuiVarRt.ToUpper();
+            LuiVarOpCode = LuiVarOpCode.ToUpper();
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitBaseTypeInstructionVariable(context);
+            }
+
+            vn = MIPSAssemblyListener.vn;
+            vo = MIPSAssemblyListener.vo;
+            String vof = VariableOffset[vo];
+            String vna = VariableName[vn];
+            Int32 vn2 = vn;
+            Int32 vo2 = vo;
+
+            // Latest entry with this name, found by a case-sensitive downward walk.
+            while (VariableName[vn] != varname)
+            {
+                vn--;
+            }
+            while (vo != vn)
+            {
+                vo--;
+            }
+
+
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            BitArray BitArray_4 = new BitArray(21);
+            BitArray BitArray_5 = new BitArray(26);
+            BitArray BitArray_6 = new BitArray(5);
+            BitArray BitArray_7 = new BitArray(32);
+            BitArray_6.SetAll(false);
+            BitArray BitArray_8 = new BitArray(6);
+            BitArray BitArray_9 = new BitArray(5);
+            BitArray BitArray_10 = new BitArray(5);
+            BitArray BitArray_11 = new BitArray(6);
+            Instruction.CurrInstr(BitArray_8, LuiVarOpCode);
+            // The base register occupies the Rs position, directly after the opcode.
+            Instruction.CheckReg(BitArray_9, Base);
+            Instruction.CheckReg(BitArray_10, LuiVarRt);
+            HijackedOffset = VariableOffset[vo];
+            Prefix = Assembler.PrefixCheck(HijackedOffset);
+            if (Prefix == "#")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+
+            if (Prefix == "%")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+            if (Prefix == "0x" || Prefix =="$")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "0000000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "000000");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "00000");
+                }
+                if (HijackedOffset.Length == 4)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 4, "0000");
+                }
+                if (HijackedOffset.Length == 5)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 5, "000");
+                }
+                if (HijackedOffset.Length == 6)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 6, "00");
+                }
+                if (HijackedOffset.Length == 7)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 7, "0");
+                }
+                // Keeps the low four of the eight padded hex digits. For example, "00000400"
+                // becomes "0400".
+                HijackedOffset = HijackedOffset.Remove(0, 4);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+            return base.VisitBaseTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Encodes a subtract-immediate form whose immediate is a named variable's offset. Each
+        /// prefix branch converts through the Neg variant of its conversion instead of the plain
+        /// one used elsewhere.
+        /// </summary>
+        public override long VisitSubiTypeInstructionVariable(MIPSAssemblyParser.SubiTypeInstructionVariableContext context)
+        {
+            string SubiVarOpCode = context.OPCODE_SUBI().GetText();
+            string SubiVarRs = context.rs().GetText();
+            string SubiRt = context.rt().GetText();
+            string varname = context.varname().GetText();
+            SubiVarRs = SubiVarRs.ToUpper();
+            SubiRt = SubiRt.ToUpper();
+            SubiVarOpCode = SubiVarOpCode.ToUpper();
+            if(Debugger.IsErrorAvailable == true)
+            {
+                return base.VisitSubiTypeInstructionVariable(context);
+            }
+
+
+            BitArray BitArray_2 = new BitArray(11);
+            BitArray BitArray_3 = new BitArray(16);
+            BitArray BitArray_4 = new BitArray(21);
+            BitArray BitArray_5 = new BitArray(26);
+            BitArray BitArray_6 = new BitArray(5);
+            BitArray BitArray_7 = new BitArray(32);
+            BitArray_6.SetAll(false);
+            BitArray BitArray_8 = new BitArray(6);
+            BitArray BitArray_9 = new BitArray(5);
+            BitArray BitArray_10 = new BitArray(5);
+            BitArray BitArray_11 = new BitArray(16);
+            // Fields here are built before the variable lookup, unlike the I-type and base visits.
+            // Neither step depends on the other.
+            Instruction.CurrInstr(BitArray_8, SubiVarOpCode);
+            Instruction.CheckReg(BitArray_9, SubiVarRs);
+            Instruction.CheckReg(BitArray_10, SubiRt);
+
+            vn = MIPSAssemblyListener.vn;
+            vo = MIPSAssemblyListener.vo;
+            String vof = VariableOffset[vo];
+            String vna = VariableName[vn];
+            Int32 vn2 = vn;
+            Int32 vo2 = vo;
+
+            // The name must exist at or below the listener's index. The search is case-sensitive.
+            while (VariableName[vn] != varname)
+            {
+                vn--;
+            }
+            while (vo != vn)
+            {
+                vo--;
+            }
+            HijackedOffset = VariableOffset[vo];
+            Prefix = Assembler.PrefixCheck(HijackedOffset);
+            if (Prefix == "#")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                
+                // The decimal offset uses ToDecimalNeg, where the other visits use ToDecimal.
+                HijackedOffset = Assembler.ToDecimalNeg(HijackedOffset);
+                
+                
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+
+            if (Prefix == "%")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                }
+                // The binary offset uses ToBinaryNeg, where the other visits use ToBinary.
+                HijackedOffset = Assembler.ToBinaryNeg(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+
+            if (Prefix == "0x" || Prefix == "$")
+            {
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                if (HijackedOffset.Length == 1)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 1, "0000000");
+                }
+                if (HijackedOffset.Length == 2)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "000000");
+                }
+                if (HijackedOffset.Length == 3)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "00000");
+                }
+                if (HijackedOffset.Length == 4)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 4, "0000");
+                }
+                if (HijackedOffset.Length == 5)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 5, "000");
+                }
+                if (HijackedOffset.Length == 6)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 6, "00");
+                }
+                if (HijackedOffset.Length == 7)
+                {
+                    HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 7, "0");
+                }
+                // Truncate to four hex digits first, then pass those four digits to NegateHex. For
+                // example, "0000001F" becomes "001F" before NegateHex runs.
+                HijackedOffset = HijackedOffset.Remove(0, 4);
+                HijackedOffset = Assembler.NegateHex(HijackedOffset);
+                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
+                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+            }
+            return base.VisitSubiTypeInstructionVariable(context);
+            }
+    }
+}

@@ -1,0 +1,2167 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Antlr4.Runtime;
+using Antlr4.Runtime.Misc;
+using System.Text.RegularExpressions;
+
+namespace BelnoVia
+{
+    /// <summary>
+    /// First-pass listener. It adds each instruction's or directive's byte size to Counter, records
+    /// label addresses and variable values, and copies both into the static tables of
+    /// MIPSAssemblyListener for the later pass. All of its state is static. Every instance,
+    /// including the ones created for included files, therefore shares one Counter and one set of
+    /// tables.
+    /// </summary>
+    public class ReadVariables : MIPSAssemblyBaseListener
+    {
+        // Bool Definitions
+        public static bool isdon = false;
+        /// <summary>
+        /// isdon (above) and isdon2 each guard one log header. Both are static and are never reset
+        /// in this class, so each header is written only on the first log write of the process.
+        /// </summary>
+        public static bool isdon2 = false;
+        public static bool isdon3 = false;
+        /// <summary>
+        /// Overwritten by every variable definition with Assembler.PrefixCheck of that variable's
+        /// value text, so it holds the result for the most recent definition only.
+        /// </summary>
+        public static string Prefix = null;
+        // Labelname: Name, LabelOffset: Offset
+        public static string[] LabelName = new string[500];
+        /// <summary>
+        /// LabelName and LabelOffset are parallel arrays. Slot 0 is never written because ln and lo
+        /// are incremented before use, so at most 499 labels fit; the next one throws
+        /// IndexOutOfRangeException. MIPSAssemblyListener's tables are written at the same index,
+        /// so they need at least this capacity.
+        /// </summary>
+        public static long[] LabelOffset = new long[500];
+        /// <summary>
+        /// Address stored for the most recent label. It equals Counter at the label, except for the
+        /// first label seen before any instruction, which gets 0.
+        /// </summary>
+        public static long labelpos;
+        public static string currlabelname;
+        /// <summary>
+        /// Starts at -4 because every 4-byte instruction adds 4 when entered. The first one lifts
+        /// Counter to 0, so Counter then holds that instruction's start address. After an 8-byte
+        /// item Counter holds the address of its second word. Example: a 4-byte instruction
+        /// followed by li with 0x12345 moves Counter -4, 0, 8; the li starts at 4.
+        /// </summary>
+        public static long Counter = -4;
+        // VariableName: Name, VariableOffset: Offset
+        public static string[] VariableName = new string[300];
+        /// <summary>
+        /// VariableName and VariableOffset are parallel arrays of 300 slots, with slot 0 unused, so
+        /// 299 variables fit. Offsets are kept as the source text, and prefix handling and hex
+        /// parsing happen where they are read.
+        /// </summary>
+        public static string[] VariableOffset = new string[300];
+        public static int LineNumbers = 0;
+        // Defines Ln and Lo
+        public static int ln, lo;
+        /// <summary>
+        /// vn and vo count the variables defined so far and are the index of the latest one. Like
+        /// ln and lo for labels, they are always incremented together, so each pair stays equal.
+        /// </summary>
+        public static int vn, vo;
+        /// <summary>
+        /// Evaluated once when the type initializes, from the path in repl at that moment. Included
+        /// files walked later therefore log under the same file name.
+        /// </summary>
+        public static string currentfile = Path.GetFileName(MIPSAssemblyIncludeListener.repl);
+
+        // Antler4 prereqs
+        public static AntlrInputStream input;
+        /// <summary>
+        /// These statics are replaced by every instruction handler below. After a walk they hold
+        /// the objects built for the last instruction entered.
+        /// </summary>
+        public static MIPSAssemblyLexer lexer;
+        public static MIPSAssemblyParser parser;
+        public static MIPSAssemblyListener listener;
+        public static MIPSAssemblyErrorVisitor errorvisitor;
+        public static MIPSAssemblyFinalListener finallistener;
+        public static MIPSAssemblyPrefixListener prefixlistener;
+        public static MIPSAssemblyIncludeListener incllistener;
+
+        /// <summary>
+        /// Parses the file at repl once, prints the tree to the console, and removes the unsuffixed
+        /// log files. It walks nothing and does not touch Counter or the tables.
+        /// </summary>
+        public static void DoVisit()
+        {
+            // AntlrInputStream reads the whole reader when it is constructed, so the stream is
+            // consumed before lexing starts.
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            // mips32code is the start rule, so this parses the entire file. Syntax errors go to
+            // the parser's default error listeners.
+            var tree = parser.mips32code();
+            Console.WriteLine($"\n{tree}\n");
+            var Vister = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            // File.Delete does nothing for a missing file, but it throws
+            // DirectoryNotFoundException if the Logs folder itself is missing. These names carry
+            // no per-file suffix, unlike the Variable_Log_ and Label_Log_ files written by the
+            // definition handlers.
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+        }
+
+        /// <summary>
+        /// Every instruction handler follows this sequence. It rebuilds the lexer, parser and
+        /// listeners from the file at repl and parses it whole. It deletes the unsuffixed logs,
+        /// adds the instruction's size to Counter, then passes this context to the error visitor,
+        /// the final listener and a new MIPSAssemblyVisitor. R-type instructions take one 4-byte
+        /// word.
+        /// </summary>
+        public override void EnterRTypeInstruction(MIPSAssemblyParser.RTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            // Counter moves before the three visits. Any of them that reads ReadVariables.Counter
+            // therefore sees the value that already includes this instruction.
+            Counter += 4;
+            errorvisitor.VisitRTypeInstruction(context);
+            finallistener.VisitRTypeInstruction(context);
+            UnnamedInsVisit.VisitRTypeInstruction(context);
+
+            // The generated base listener's Enter methods are empty, so this call only keeps the
+            // override chain in place. The same holds for every base call below.
+            base.EnterRTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Reserved R-type form: one word, counted as 4 bytes and visited the same way as
+        /// EnterRTypeInstruction.
+        /// </summary>
+        public override void EnterRTypeReservedInstruction(MIPSAssemblyParser.RTypeReservedInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitRTypeReservedInstruction(context);
+            finallistener.VisitRTypeReservedInstruction(context);
+            UnnamedInsVisit.VisitRTypeReservedInstruction(context);
+
+            base.EnterRTypeReservedInstruction(context);
+        }
+
+        /// <summary>
+        /// CL-type instruction: one word. The sequence matches EnterRTypeInstruction; only the
+        /// visit methods differ.
+        /// </summary>
+        public override void EnterCLTypeInstruction(MIPSAssemblyParser.CLTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitCLTypeInstruction(context);
+            finallistener.VisitCLTypeInstruction(context);
+            UnnamedInsVisit.VisitCLTypeInstruction(context);
+
+            base.EnterCLTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Multiply and divide forms are counted as a single 4-byte word here.
+        /// </summary>
+        public override void EnterMulDivInstruction(MIPSAssemblyParser.MulDivInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitMulDivInstruction(context);
+            finallistener.VisitMulDivInstruction(context);
+            UnnamedInsVisit.VisitMulDivInstruction(context);
+
+            base.EnterMulDivInstruction(context);
+        }
+
+        /// <summary>
+        /// Shift instructions: one word, 4 bytes.
+        /// </summary>
+        public override void EnterShiftTypeInstruction(MIPSAssemblyParser.ShiftTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitShiftTypeInstruction(context);
+            finallistener.VisitShiftTypeInstruction(context);
+            UnnamedInsVisit.VisitShiftTypeInstruction(context);
+
+            base.EnterShiftTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// MOV-type instruction: one word, 4 bytes.
+        /// </summary>
+        public override void EnterMOVTypeInstruction(MIPSAssemblyParser.MOVTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitMOVTypeInstruction(context);
+            finallistener.VisitMOVTypeInstruction(context);
+            UnnamedInsVisit.VisitMOVTypeInstruction(context);
+
+            base.EnterMOVTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// HI/LO access form: one word, 4 bytes.
+        /// </summary>
+        public override void EnterHILOTypeInstruction(MIPSAssemblyParser.HILOTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitHILOTypeInstruction(context);
+            finallistener.VisitHILOTypeInstruction(context);
+            UnnamedInsVisit.VisitHILOTypeInstruction(context);
+
+            base.EnterHILOTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Second HI/LO form: one word, 4 bytes, same sequence as the first.
+        /// </summary>
+        public override void EnterHILOType2Instruction(MIPSAssemblyParser.HILOType2InstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitHILOType2Instruction(context);
+            finallistener.VisitHILOType2Instruction(context);
+            UnnamedInsVisit.VisitHILOType2Instruction(context);
+
+            base.EnterHILOType2Instruction(context);
+        }
+
+        /// <summary>
+        /// Lui with a literal immediate is always one word here, whatever its value.
+        /// </summary>
+        public override void EnterLuiTypeInstruction(MIPSAssemblyParser.LuiTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitLuiTypeInstruction(context);
+            finallistener.VisitLuiTypeInstruction(context);
+            UnnamedInsVisit.VisitLuiTypeInstruction(context);
+
+            base.EnterLuiTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// I-type with a literal immediate: one word. Unlike li, the immediate's size is not
+        /// checked for this count.
+        /// </summary>
+        public override void EnterITypeInstruction(MIPSAssemblyParser.ITypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitITypeInstruction(context);
+            finallistener.VisitITypeInstruction(context);
+            UnnamedInsVisit.VisitITypeInstruction(context);
+
+            base.EnterITypeInstruction(context);
+        }
+
+        /// <summary>
+        /// I-type form that names a variable: still one word. The variable is not looked up for
+        /// sizing.
+        /// </summary>
+        public override void EnterITypeInstructionVariable(MIPSAssemblyParser.ITypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitITypeInstructionVariable(context);
+            finallistener.VisitITypeInstructionVariable(context);
+            UnnamedInsVisit.VisitITypeInstructionVariable(context);
+
+            base.EnterITypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Lui naming a variable: one word. The variable value is not read here.
+        /// </summary>
+        public override void EnterLuiTypeInstructionVariable(MIPSAssemblyParser.LuiTypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitLuiTypeInstructionVariable(context);
+            finallistener.VisitLuiTypeInstructionVariable(context);
+            UnnamedInsVisit.VisitLuiTypeInstructionVariable(context);
+
+            base.EnterLuiTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Base-register form: one word, 4 bytes.
+        /// </summary>
+        public override void EnterBaseTypeInstruction(MIPSAssemblyParser.BaseTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBaseTypeInstruction(context);
+            finallistener.VisitBaseTypeInstruction(context);
+            UnnamedInsVisit.VisitBaseTypeInstruction(context);
+
+            base.EnterBaseTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Base-register form naming a variable: one word, no variable lookup.
+        /// </summary>
+        public override void EnterBaseTypeInstructionVariable(MIPSAssemblyParser.BaseTypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBaseTypeInstructionVariable(context);
+            finallistener.VisitBaseTypeInstructionVariable(context);
+            UnnamedInsVisit.VisitBaseTypeInstructionVariable(context);
+
+            base.EnterBaseTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// li is the one instruction whose size depends on its operand: 8 bytes when the immediate
+        /// needs more than 16 bits, otherwise 4.
+        /// </summary>
+        public override void EnterLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            // The immediate's source text. It goes through Assembler.PrefixReplace before parsing.
+            string context_string = context.imm().GetText();
+            context_string = Assembler.PrefixReplace(context_string);
+            // NumberStyles.HexNumber accepts only hex digits with optional surrounding white
+            // space, with no 0x prefix and no sign. After PrefixReplace the text must be bare hex.
+            // Anything else throws FormatException, and more than 16 significant digits throws
+            // OverflowException.
+            ulong MalbolgeisMoreComplexThanLiOffset = ulong.Parse(context_string, NumberStyles.HexNumber);
+            // Boundary example: FFFF counts 4 bytes, while 10000 counts 8.
+            if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
+            {
+                Counter += 8;
+            }
+            // The two tests are complementary on the same value, so exactly one of them adds to
+            // Counter.
+            if (MalbolgeisMoreComplexThanLiOffset <= 0xffff)
+            {
+                Counter += 4;
+            }
+            errorvisitor.VisitLITypeInstruction(context);
+            finallistener.VisitLITypeInstruction(context);
+            UnnamedInsVisit.VisitLITypeInstruction(context);
+
+            base.EnterLITypeInstruction(context);
+        }
+
+        /// <summary>
+        /// li naming a variable. It is sized from a variable value with the same 16-bit boundary as
+        /// the literal form.
+        /// </summary>
+        public override void EnterLITypeInstructionVariable(MIPSAssemblyParser.LITypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            // Reads VariableOffset[vo], the variable defined most recently. If no variable has
+            // been defined, vo is 0 and slot 0 was never written, so it is null.
+            string context_string = VariableOffset[vo];
+            context_string = Assembler.PrefixReplace(context_string);
+            // The same HexNumber parsing rules apply as in EnterLITypeInstruction. The text comes
+            // from the variable table instead of the instruction.
+            ulong MalbolgeisMoreComplexThanLiOffset = ulong.Parse(context_string, NumberStyles.HexNumber);
+            if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
+            {
+                Counter += 8;
+            }
+            if (MalbolgeisMoreComplexThanLiOffset <= 0xffff)
+            {
+                Counter += 4;
+            }
+            errorvisitor.VisitLITypeInstructionVariable(context);
+            finallistener.VisitLITypeInstructionVariable(context);
+            UnnamedInsVisit.VisitLITypeInstructionVariable(context);
+
+            base.EnterLITypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// subi with a literal: counted as one 4-byte word.
+        /// </summary>
+        public override void EnterSubiTypeInstruction(MIPSAssemblyParser.SubiTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitSubiTypeInstruction(context);
+            finallistener.VisitSubiTypeInstruction(context);
+            UnnamedInsVisit.VisitSubiTypeInstruction(context);
+
+            base.EnterSubiTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// subi naming a variable: one word, no lookup.
+        /// </summary>
+        public override void EnterSubiTypeInstructionVariable(MIPSAssemblyParser.SubiTypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitSubiTypeInstructionVariable(context);
+            finallistener.VisitSubiTypeInstructionVariable(context);
+            UnnamedInsVisit.VisitSubiTypeInstructionVariable(context);
+
+            base.EnterSubiTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Trap instruction: one word.
+        /// </summary>
+        public override void EnterTrapTypeInstruction(MIPSAssemblyParser.TrapTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitTrapTypeInstruction(context);
+            finallistener.VisitTrapTypeInstruction(context);
+            UnnamedInsVisit.VisitTrapTypeInstruction(context);
+
+            base.EnterTrapTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Second trap form: one word.
+        /// </summary>
+        public override void EnterTrapTypeInstruction2(MIPSAssemblyParser.TrapTypeInstruction2Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitTrapTypeInstruction2(context);
+            finallistener.VisitTrapTypeInstruction2(context);
+            UnnamedInsVisit.VisitTrapTypeInstruction2(context);
+
+            base.EnterTrapTypeInstruction2(context);
+        }
+
+        /// <summary>
+        /// Branch form: one word, 4 bytes.
+        /// </summary>
+        public override void EnterBTypeInstruction(MIPSAssemblyParser.BTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction(context);
+            finallistener.VisitBTypeInstruction(context);
+            UnnamedInsVisit.VisitBTypeInstruction(context);
+
+            base.EnterBTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Second branch form: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction2(MIPSAssemblyParser.BTypeInstruction2Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction2(context);
+            finallistener.VisitBTypeInstruction2(context);
+            UnnamedInsVisit.VisitBTypeInstruction2(context);
+
+            base.EnterBTypeInstruction2(context);
+        }
+
+        /// <summary>
+        /// This branch form occupies two words, so it adds 8 and leaves Counter on its second word.
+        /// </summary>
+        public override void EnterBTypeInstruction3(MIPSAssemblyParser.BTypeInstruction3Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            // 8 bytes: with Counter at 0 before it, the branch starts at 4 and Counter ends at 8.
+            Counter += 8;
+            errorvisitor.VisitBTypeInstruction3(context);
+            finallistener.VisitBTypeInstruction3(context);
+            UnnamedInsVisit.VisitBTypeInstruction3(context);
+
+            base.EnterBTypeInstruction3(context);
+        }
+
+        /// <summary>
+        /// Fourth branch form: two words, 8 bytes, like the third.
+        /// </summary>
+        public override void EnterBTypeInstruction4(MIPSAssemblyParser.BTypeInstruction4Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 8;
+            errorvisitor.VisitBTypeInstruction4(context);
+            finallistener.VisitBTypeInstruction4(context);
+            UnnamedInsVisit.VisitBTypeInstruction4(context);
+
+            base.EnterBTypeInstruction4(context);
+        }
+
+        /// <summary>
+        /// Fifth branch form: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction5(MIPSAssemblyParser.BTypeInstruction5Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction5(context);
+            finallistener.VisitBTypeInstruction5(context);
+            UnnamedInsVisit.VisitBTypeInstruction5(context);
+
+            base.EnterBTypeInstruction5(context);
+        }
+
+        /// <summary>
+        /// Immediate compare-and-branch. Its size depends on the mnemonic rather than on the
+        /// operand.
+        /// </summary>
+        public override void EnterBTypeInstruction6(MIPSAssemblyParser.BTypeInstruction6Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
+            // Upper-casing makes the comparison below ignore the case written in the source.
+            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            // BGTI and BLEI are counted as one word and BGEI and BLTI as two. Any other mnemonic
+            // under OPCODE_BTYPE6 leaves Counter unchanged.
+            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            {
+                Counter += 4;
+            }
+            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            {
+                Counter += 8;
+            }
+            errorvisitor.VisitBTypeInstruction6(context);
+            finallistener.VisitBTypeInstruction6(context);
+            UnnamedInsVisit.VisitBTypeInstruction6(context);
+
+            base.EnterBTypeInstruction6(context);
+        }
+
+        /// <summary>
+        /// Seventh branch form: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction7(MIPSAssemblyParser.BTypeInstruction7Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction7(context);
+            finallistener.VisitBTypeInstruction7(context);
+            UnnamedInsVisit.VisitBTypeInstruction7(context);
+
+            base.EnterBTypeInstruction7(context);
+        }
+
+        /// <summary>
+        /// Branch to a label: one word. The label is not resolved in this pass, so a forward label
+        /// needs no prior entry.
+        /// </summary>
+        public override void EnterBTypeInstructionLabel(MIPSAssemblyParser.BTypeInstructionLabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstructionLabel(context);
+            finallistener.VisitBTypeInstructionLabel(context);
+            UnnamedInsVisit.VisitBTypeInstructionLabel(context);
+
+            base.EnterBTypeInstructionLabel(context);
+        }
+
+        /// <summary>
+        /// Second branch form with a label: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction2Label(MIPSAssemblyParser.BTypeInstruction2LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction2Label(context);
+            finallistener.VisitBTypeInstruction2Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction2Label(context);
+
+            base.EnterBTypeInstruction2Label(context);
+        }
+
+        /// <summary>
+        /// Third branch form with a label: two words, 8 bytes, matching the non-label form.
+        /// </summary>
+        public override void EnterBTypeInstruction3Label(MIPSAssemblyParser.BTypeInstruction3LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 8;
+            errorvisitor.VisitBTypeInstruction3Label(context);
+            finallistener.VisitBTypeInstruction3Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction3Label(context);
+
+            base.EnterBTypeInstruction3Label(context);
+        }
+
+        /// <summary>
+        /// Fourth branch form with a label: two words, 8 bytes.
+        /// </summary>
+        public override void EnterBTypeInstruction4Label(MIPSAssemblyParser.BTypeInstruction4LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 8;
+            errorvisitor.VisitBTypeInstruction4Label(context);
+            finallistener.VisitBTypeInstruction4Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction4Label(context);
+
+            base.EnterBTypeInstruction4Label(context);
+        }
+
+        /// <summary>
+        /// Fifth branch form with a label: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction5Label(MIPSAssemblyParser.BTypeInstruction5LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction5Label(context);
+            finallistener.VisitBTypeInstruction5Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction5Label(context);
+
+            base.EnterBTypeInstruction5Label(context);
+        }
+
+        /// <summary>
+        /// Label variant of the immediate compare-and-branch. It uses the same per-mnemonic sizes
+        /// as EnterBTypeInstruction6.
+        /// </summary>
+        public override void EnterBTypeInstruction6Label(MIPSAssemblyParser.BTypeInstruction6LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
+            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            // BGTI and BLEI are 4 bytes and BGEI and BLTI are 8. Any other mnemonic adds nothing.
+            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            {
+                Counter += 4;
+            }
+            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            {
+                Counter += 8;
+            }
+            errorvisitor.VisitBTypeInstruction6Label(context);
+            finallistener.VisitBTypeInstruction6Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction6Label(context);
+
+            base.EnterBTypeInstruction6Label(context);
+        }
+
+        /// <summary>
+        /// Label-and-variable variant. Sizes are chosen by mnemonic exactly as in
+        /// EnterBTypeInstruction6, and the variable is not read.
+        /// </summary>
+        public override void EnterBTypeInstruction6LabelVariable(MIPSAssemblyParser.BTypeInstruction6LabelVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
+            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
+            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            {
+                Counter += 4;
+            }
+            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            {
+                Counter += 8;
+            }
+            errorvisitor.VisitBTypeInstruction6LabelVariable(context);
+            finallistener.VisitBTypeInstruction6LabelVariable(context);
+            UnnamedInsVisit.VisitBTypeInstruction6LabelVariable(context);
+
+            base.EnterBTypeInstruction6LabelVariable(context);
+        }
+
+        /// <summary>
+        /// Variable variant of the immediate compare-and-branch. It uses the same per-mnemonic
+        /// sizes.
+        /// </summary>
+        public override void EnterBTypeInstruction6Variable(MIPSAssemblyParser.BTypeInstruction6VariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
+            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
+            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            {
+                Counter += 4;
+            }
+            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            {
+                Counter += 8;
+            }
+            errorvisitor.VisitBTypeInstruction6Variable(context);
+            finallistener.VisitBTypeInstruction6Variable(context);
+            UnnamedInsVisit.VisitBTypeInstruction6Variable(context);
+
+            base.EnterBTypeInstruction6Variable(context);
+        }
+
+        /// <summary>
+        /// Seventh branch form with a label: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction7Label(MIPSAssemblyParser.BTypeInstruction7LabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction7Label(context);
+            finallistener.VisitBTypeInstruction7Label(context);
+            UnnamedInsVisit.VisitBTypeInstruction7Label(context);
+
+            base.EnterBTypeInstruction7Label(context);
+        }
+
+        /// <summary>
+        /// Seventh branch form with a label and a variable: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction7LabelVariable(MIPSAssemblyParser.BTypeInstruction7LabelVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction7LabelVariable(context);
+            finallistener.VisitBTypeInstruction7LabelVariable(context);
+            UnnamedInsVisit.VisitBTypeInstruction7LabelVariable(context);
+
+            base.EnterBTypeInstruction7LabelVariable(context);
+        }
+
+        /// <summary>
+        /// Seventh branch form with a variable: one word.
+        /// </summary>
+        public override void EnterBTypeInstruction7Variable(MIPSAssemblyParser.BTypeInstruction7VariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitBTypeInstruction7Variable(context);
+            finallistener.VisitBTypeInstruction7Variable(context);
+            UnnamedInsVisit.VisitBTypeInstruction7Variable(context);
+
+            base.EnterBTypeInstruction7Variable(context);
+        }
+
+        /// <summary>
+        /// Jump with a literal target: one word.
+        /// </summary>
+        public override void EnterJTypeInstruction(MIPSAssemblyParser.JTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitJTypeInstruction(context);
+            finallistener.VisitJTypeInstruction(context);
+            UnnamedInsVisit.VisitJTypeInstruction(context);
+
+            base.EnterJTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Jump naming a variable: one word.
+        /// </summary>
+        public override void EnterJTypeInstructionVariable(MIPSAssemblyParser.JTypeInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitJTypeInstructionVariable(context);
+            finallistener.VisitJTypeInstructionVariable(context);
+            UnnamedInsVisit.VisitJTypeInstructionVariable(context);
+
+            base.EnterJTypeInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// Jump to a label: one word. The label is resolved later, not here.
+        /// </summary>
+        public override void EnterJTypeInstructionLabel(MIPSAssemblyParser.JTypeInstructionLabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitJTypeInstructionLabel(context);
+            finallistener.VisitJTypeInstructionLabel(context);
+            UnnamedInsVisit.VisitJTypeInstructionLabel(context);
+
+            base.EnterJTypeInstructionLabel(context);
+        }
+
+        /// <summary>
+        /// Register jump: one word.
+        /// </summary>
+        public override void EnterJRTypeInstruction(MIPSAssemblyParser.JRTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitJRTypeInstruction(context);
+            finallistener.VisitJRTypeInstruction(context);
+            UnnamedInsVisit.VisitJRTypeInstruction(context);
+
+            base.EnterJRTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Jump-and-link through a register: one word.
+        /// </summary>
+        public override void EnterJALRTypeInstruction(MIPSAssemblyParser.JALRTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitJALRTypeInstruction(context);
+            finallistener.VisitJALRTypeInstruction(context);
+            UnnamedInsVisit.VisitJALRTypeInstruction(context);
+
+            base.EnterJALRTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// sync: one word.
+        /// </summary>
+        public override void EnterSyncTypeInstruction(MIPSAssemblyParser.SyncTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitSyncTypeInstruction(context);
+            finallistener.VisitSyncTypeInstruction(context);
+            UnnamedInsVisit.VisitSyncTypeInstruction(context);
+
+            base.EnterSyncTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Clear form: counted as one word.
+        /// </summary>
+        public override void EnterClearTypeInstruction(MIPSAssemblyParser.ClearTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitClearTypeInstruction(context);
+            finallistener.VisitClearTypeInstruction(context);
+            UnnamedInsVisit.VisitClearTypeInstruction(context);
+
+            base.EnterClearTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// nop: one word.
+        /// </summary>
+        public override void EnterNOPTypeInstruction(MIPSAssemblyParser.NOPTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitNOPTypeInstruction(context);
+            finallistener.VisitNOPTypeInstruction(context);
+            UnnamedInsVisit.VisitNOPTypeInstruction(context);
+
+            base.EnterNOPTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Floating-point register form: one word.
+        /// </summary>
+        public override void EnterFRTypeInstruction(MIPSAssemblyParser.FRTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFRTypeInstruction(context);
+            finallistener.VisitFRTypeInstruction(context);
+            UnnamedInsVisit.VisitFRTypeInstruction(context);
+
+            base.EnterFRTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Second floating-point register form: one word.
+        /// </summary>
+        public override void EnterFRTypeInstruction2(MIPSAssemblyParser.FRTypeInstruction2Context context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFRTypeInstruction2(context);
+            finallistener.VisitFRTypeInstruction2(context);
+            UnnamedInsVisit.VisitFRTypeInstruction2(context);
+
+            base.EnterFRTypeInstruction2(context);
+        }
+
+        /// <summary>
+        /// Floating-point branch: one word.
+        /// </summary>
+        public override void EnterFBTypeInstruction(MIPSAssemblyParser.FBTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFBTypeInstruction(context);
+            finallistener.VisitFBTypeInstruction(context);
+            UnnamedInsVisit.VisitFBTypeInstruction(context);
+
+            base.EnterFBTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Floating-point branch to a label: one word.
+        /// </summary>
+        public override void EnterFBTypeInstructionLabel(MIPSAssemblyParser.FBTypeInstructionLabelContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFBTypeInstructionLabel(context);
+            finallistener.VisitFBTypeInstructionLabel(context);
+            UnnamedInsVisit.VisitFBTypeInstructionLabel(context);
+
+            base.EnterFBTypeInstructionLabel(context);
+        }
+
+        /// <summary>
+        /// Floating-point move: one word.
+        /// </summary>
+        public override void EnterFMovTypeInstruction(MIPSAssemblyParser.FMovTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFMovTypeInstruction(context);
+            finallistener.VisitFMovTypeInstruction(context);
+            UnnamedInsVisit.VisitFMovTypeInstruction(context);
+
+            base.EnterFMovTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Floating-point compare or condition form: one word.
+        /// </summary>
+        public override void EnterFConTypeInstruction(MIPSAssemblyParser.FConTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitFConTypeInstruction(context);
+            finallistener.VisitFConTypeInstruction(context);
+            UnnamedInsVisit.VisitFConTypeInstruction(context);
+
+            base.EnterFConTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Vector register form: one word.
+        /// </summary>
+        public override void EnterVRTypeInstruction(MIPSAssemblyParser.VRTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVRTypeInstruction(context);
+            finallistener.VisitVRTypeInstruction(context);
+            UnnamedInsVisit.VisitVRTypeInstruction(context);
+
+            base.EnterVRTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Vector register form with an element selector: one word.
+        /// </summary>
+        public override void EnterVRTypeInstructionEl(MIPSAssemblyParser.VRTypeInstructionElContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVRTypeInstructionEl(context);
+            finallistener.VisitVRTypeInstructionEl(context);
+            UnnamedInsVisit.VisitVRTypeInstructionEl(context);
+
+            base.EnterVRTypeInstructionEl(context);
+        }
+
+        /// <summary>
+        /// Vector move: one word.
+        /// </summary>
+        public override void EnterVMovTypeInstruction(MIPSAssemblyParser.VMovTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVMovTypeInstruction(context);
+            finallistener.VisitVMovTypeInstruction(context);
+            UnnamedInsVisit.VisitVMovTypeInstruction(context);
+
+            base.EnterVMovTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Vector move with an element selector: one word.
+        /// </summary>
+        public override void EnterVMovTypeInstructionEl(MIPSAssemblyParser.VMovTypeInstructionElContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVMovTypeInstructionEl(context);
+            finallistener.VisitVMovTypeInstructionEl(context);
+            UnnamedInsVisit.VisitVMovTypeInstructionEl(context);
+
+            base.EnterVMovTypeInstructionEl(context);
+        }
+
+        /// <summary>
+        /// Vector load or store: one word.
+        /// </summary>
+        public override void EnterVLoadStoreInstruction(MIPSAssemblyParser.VLoadStoreInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVLoadStoreInstruction(context);
+            finallistener.VisitVLoadStoreInstruction(context);
+            UnnamedInsVisit.VisitVLoadStoreInstruction(context);
+
+            base.EnterVLoadStoreInstruction(context);
+        }
+
+        /// <summary>
+        /// Vector load or store with an element selector: one word.
+        /// </summary>
+        public override void EnterVLoadStoreInstructionEl(MIPSAssemblyParser.VLoadStoreInstructionElContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVLoadStoreInstructionEl(context);
+            finallistener.VisitVLoadStoreInstructionEl(context);
+            UnnamedInsVisit.VisitVLoadStoreInstructionEl(context);
+
+            base.EnterVLoadStoreInstructionEl(context);
+        }
+
+        /// <summary>
+        /// Vector load or store with an element selector and a variable: one word. The variable is
+        /// not read for sizing.
+        /// </summary>
+        public override void EnterVLoadStoreInstructionElVariable(MIPSAssemblyParser.VLoadStoreInstructionElVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVLoadStoreInstructionElVariable(context);
+            finallistener.VisitVLoadStoreInstructionElVariable(context);
+            UnnamedInsVisit.VisitVLoadStoreInstructionElVariable(context);
+
+            base.EnterVLoadStoreInstructionElVariable(context);
+        }
+
+        // Enter a parse tree produced by the 'mips32code'
+        // labeled alternative in MIPSAssemblyBaseListener.MIPSAssemblyParser.mips32code().
+        public override void EnterMips32code([NotNull] MIPSAssemblyParser.Mips32codeContext context)
+        {
+            base.EnterMips32code(context);
+        }
+
+        // Exit a parse tree produced by the 'mips32code'
+        // labeled alternative in MIPSAssemblyBaseListener.MIPSAssemblyParser.mips32code().
+        public override void ExitMips32code([NotNull] MIPSAssemblyParser.Mips32codeContext context)
+        {
+            // Reset to 0, not to the starting -4, when a mips32code tree finishes. This also runs
+            // at the end of an included file's walk inside EnterIncludeTypeInstruction. The
+            // including file therefore resumes with Counter at 0, and its next 4-byte instruction
+            // moves it to 4.
+            Counter = 0x00;
+            base.ExitMips32code(context);
+        }
+
+        /// <summary>
+        /// Records a variable and its value text. It mirrors them into MIPSAssemblyListener at the
+        /// same index and logs the entry to the per-file variable log.
+        /// </summary>
+        public override void EnterVariableDefinition(MIPSAssemblyParser.VariableDefinitionContext context)
+        {
+            string VarName = context.TEXT().GetText();
+            // The value is kept as written, including any prefix; PrefixCheck and PrefixReplace
+            // interpret it.
+            string VarOffset = context.imm().GetText();
+            Prefix = Assembler.PrefixCheck(VarOffset);
+            // Incremented before storing, so the first variable goes to slot 1, and vn and vo stay
+            // equal.
+            vn++;
+            vo++;
+            VariableName[vn] = VarName;
+            VariableOffset[vo] = VarOffset;
+            // The shared indices are set first because the two assignments below index by them.
+            MIPSAssemblyListener.vn = vn;
+            MIPSAssemblyListener.vo = vo;
+            MIPSAssemblyListener.VariableName[MIPSAssemblyListener.vn] = VariableName[vn];
+            MIPSAssemblyListener.VariableOffset[MIPSAssemblyListener.vo] = VariableOffset[vo];
+            if (Directory.Exists("Logs"))
+            {
+                // The file is removed before appending, so the log holds only the entry written by
+                // this call.
+                if (File.Exists("Logs/Variable_Log_" + currentfile + ".txt"))
+                {
+                    File.Delete("Logs/Variable_Log_" + currentfile + ".txt");
+                }
+                using (StreamWriter w = File.AppendText("Logs/Variable_Log_" + currentfile + ".txt"))
+                {
+                    // isdon is static, so the header goes only into the first variable log write
+                    // of the process. Later writes, which start from an empty file, have no
+                    // header.
+                    if (isdon == false)
+                    {
+                        w.WriteLine("Variables:");
+                        w.WriteLine("==========");
+                        isdon = true;
+                    }
+                    w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
+                    // A string argument ignores the X specifier, so this is the value text exactly
+                    // as written, not a converted number.
+                    string VariableOffsetHex = string.Format("{0:X}", VariableOffset[vo]);
+                    w.WriteLine(String.Concat("Variable Content is: ", VariableOffsetHex, '\n'));
+                    w.WriteLine("");
+                }
+            }
+            else if (Directory.Exists("Logs") == false)
+            {
+                // The folder is new here, so there is no old log to delete before appending.
+                Directory.CreateDirectory("Logs");
+                using (StreamWriter w = File.AppendText("Logs/Variable_Log_" + currentfile + ".txt"))
+                {
+                    if (isdon == false)
+                    {
+                        w.WriteLine("Variables:");
+                        w.WriteLine("==========");
+                        isdon = true;
+                    }
+                    w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
+                    string VariableOffsetHex = string.Format("{0:X}", VariableOffset[vo]);
+                    w.WriteLine(String.Concat("Variable Content is: ", VariableOffsetHex, '\n'));
+                    w.WriteLine("");
+                }
+            }
+            base.EnterVariableDefinition(context);
+        }
+
+        /// <summary>
+        /// Handles an include directive. It parses the named file and walks it with a new
+        /// ReadVariables. Because the state is static, its labels and variables go into the same
+        /// tables at the current Counter.
+        /// </summary>
+        public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
+        {
+            string param = context.ascii().GetText();
+            // The quotes are part of the ascii token text. TrimStart and TrimEnd remove every
+            // leading and trailing double quote.
+            string param_cmp_1 = param.TrimStart(new char[] { '"' });
+            string param_cmp = param_cmp_1.TrimEnd(new char[] { '"' });
+            // The file is resolved against the folder of the main assembly file with a backslash
+            // separator, not against the including file. An include inside an included file still
+            // looks in the main file's folder.
+            param_cmp = System.IO.Path.GetDirectoryName(MainRoutine.asmfilepath) + @"\" + param_cmp;
+            // A missing file stops the program: after a message and a key press, the process exits
+            // with code -23.
+            if (File.Exists(param_cmp) == false)
+            {
+                Console.WriteLine("Included file: " + param_cmp + " does not exist. Check name or specify path");
+                Console.ReadKey();
+                Environment.Exit(-23);
+            }
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            StreamReader ReplStream = new StreamReader(param_cmp);
+            // The included file is read in full into a string before lexing.
+            AntlrInputStream includeInput = new AntlrInputStream(ReplStream.ReadToEnd());
+            MIPSAssemblyLexer includeLexer = new MIPSAssemblyLexer(includeInput);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(includeLexer);
+            MIPSAssemblyParser includeParser = new MIPSAssemblyParser(commonTokenStream);
+            Console.WriteLine(""); // fixes double line thing
+            Console.WriteLine("Included File: " + param_cmp);
+            Console.WriteLine("=============================");
+            // Parsing runs between the two rulers, so syntax errors reported for the included file
+            // are printed between them.
+            var tree = includeParser.mips32code();
+            Console.WriteLine("=============================\n");
+            // A new instance shares all static state with this one. An include inside the included
+            // file re-enters this handler before the outer walk continues.
+            ReadVariables IncludeFileVis = new ReadVariables();
+            // When this walk finishes, ExitMips32code sets the shared Counter to 0, and that
+            // applies to the rest of the including file too.
+            walker.Walk(IncludeFileVis, tree);
+            base.EnterIncludeTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// Records a label at the current address. It mirrors the label into MIPSAssemblyListener
+        /// along with Counter and logs it to the per-file label log.
+        /// </summary>
+        public override void EnterLabelDefinition(MIPSAssemblyParser.LabelDefinitionContext context)
+        {
+            string LabelText = context.TEXT().GetText();
+            // Counter is the address of the last word counted, not of the next instruction. After
+            // two 4-byte instructions Counter is 4, and a label there is stored as 4.
+            labelpos = Counter;
+            // This applies only to the first label, and only before any instruction has moved
+            // Counter from -4. Such a label is stored as 0. A second label that also comes before
+            // any instruction is stored as -4.
+            if (ln == 0 && lo == 0 && Counter == -4)
+            {
+                labelpos = Counter + 4;
+            }
+            // Incremented before storing, so the first label goes to slot 1, and ln and lo stay
+            // equal.
+            ln++;
+            lo++;
+            LabelName[ln] = LabelText;
+            LabelOffset[lo] = labelpos;
+            MIPSAssemblyListener.ln = ln;
+            MIPSAssemblyListener.lo = lo;
+            MIPSAssemblyListener.LabelName[MIPSAssemblyListener.ln] = LabelName[ln];
+            MIPSAssemblyListener.LabelOffset[MIPSAssemblyListener.lo] = LabelOffset[lo];
+            // MIPSAssemblyListener.Counter is updated only when a label is defined, so it holds
+            // Counter as of the latest label.
+            MIPSAssemblyListener.Counter = Counter;
+            if (Directory.Exists("Logs"))
+            {
+                if (File.Exists("Logs/Label_Log_" + currentfile + ".txt"))
+                {
+                    // The file is removed before appending, so the log holds only the entry
+                    // written by this call.
+                    File.Delete("Logs/Label_Log_" + currentfile + ".txt");
+                }
+                using (StreamWriter w = File.AppendText("Logs/Label_Log_" + currentfile + ".txt"))
+                {
+                    // isdon2 is static, so the header appears only in the first label log write of
+                    // the process.
+                    if (isdon2 == false)
+                    {
+                        w.WriteLine("Labels:");
+                        w.WriteLine("=======");
+                        isdon2 = true;
+                    }
+                    w.WriteLine("\n============================");
+                    w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
+                    // This logs Counter, not labelpos; the two differ only for the first label
+                    // before any instruction. ToString("X") on a negative long gives all 16
+                    // two's-complement digits, so -4 prints as FFFFFFFFFFFFFFFC. The outer Format
+                    // passes the string through unchanged.
+                    string clamp_label_pos = string.Format("{0:X}", Counter.ToString("X"));
+                    w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
+                    w.WriteLine(String.Concat("============================"));
+                    w.WriteLine("");
+                    isdon3 = true;
+                }
+            }
+            else if (Directory.Exists("Logs") == false)
+            {
+                // The folder is new here, so there is no old log to delete before appending.
+                Directory.CreateDirectory("Logs");
+                using (StreamWriter w = File.AppendText("Logs/Label_Log_" + currentfile + ".txt"))
+                {
+                    if (isdon2 == false)
+                    {
+                        w.WriteLine("Labels:");
+                        w.WriteLine("=======");
+                        isdon2 = true;
+                    }
+                    w.WriteLine("\n============================");
+                    w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
+                    string clamp_label_pos = string.Format("{0:X}", Counter.ToString("X"));
+                    w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
+                    w.WriteLine(String.Concat("============================"));
+                    w.WriteLine("");
+                    isdon3 = true;
+                }
+            }
+            base.EnterLabelDefinition(context);
+        }
+
+        /// <summary>
+        /// An org directive sets Counter to an absolute address instead of adding a size.
+        /// </summary>
+        public override void EnterORGTypeInstruction(MIPSAssemblyParser.ORGTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_1 = context.OPCODE_ORGTYPE().GetText();
+            string context_string = context.target().GetText();
+            // After PrefixReplace the target must be bare hex digits for the HexNumber parse
+            // below.
+            context_string = Assembler.PrefixReplace(context_string);
+            // Counter becomes the target itself, so the next 4-byte instruction is counted at
+            // target + 4. Parsing into int means 80000000 to FFFFFFFF come back negative: 80000000
+            // gives -2147483648, stored as a negative long. More than 8 significant digits throws
+            // OverflowException.
+            Counter = int.Parse(context_string, NumberStyles.HexNumber);
+            errorvisitor.VisitORGTypeInstruction(context);
+            finallistener.VisitORGTypeInstruction(context);
+            UnnamedInsVisit.VisitORGTypeInstruction(context);
+
+            base.EnterORGTypeInstruction(context);
+        }
+
+        /// <summary>
+        /// A raw hex block adds one byte to Counter for each pair of hex digits.
+        /// </summary>
+        public override void EnterHexWriteInstruction(MIPSAssemblyParser.HexWriteInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_string = context.rawhex().GetText();
+            // Braces and all white space, including line breaks, are removed so that only digit
+            // characters are counted.
+            context_string = context_string.Replace("{", string.Empty);
+            context_string = context_string.Replace("}", string.Empty);
+            context_string = Regex.Replace(context_string, @"\s+", "");
+            // Integer division drops an unpaired digit. {12 34 56} becomes 123456, which adds 3,
+            // and 12345 also adds 2. Nothing here rounds Counter to a multiple of 4.
+            Counter += ((context_string.Length) / 2);
+            errorvisitor.VisitHexWriteInstruction(context);
+            finallistener.VisitHexWriteInstruction(context);
+            UnnamedInsVisit.VisitHexWriteInstruction(context);
+
+            base.EnterHexWriteInstruction(context);
+        }
+
+        /// <summary>
+        /// ascii directive. Its size is taken from the length of the token text, which includes the
+        /// surrounding quotes.
+        /// </summary>
+        public override void EnterASCIITypeInstruction(MIPSAssemblyParser.ASCIITypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_string = context.ascii().GetText();
+            // Together with the next line this adds the text length plus 4. A quoted hi has length
+            // 4 and adds 8; a quoted hello has length 7 and adds 11. Counter is not rounded
+            // afterwards.
+            Counter += context_string.Length - 4;
+            Counter += 8;
+            errorvisitor.VisitASCIITypeInstruction(context);
+            finallistener.VisitASCIITypeInstruction(context);
+            UnnamedInsVisit.VisitASCIITypeInstruction(context);
+
+            base.EnterASCIITypeInstruction(context);
+        }
+
+        /// <summary>
+        /// asciiz directive. It uses the same size formula as ascii, and no extra byte is added for
+        /// a terminator.
+        /// </summary>
+        public override void EnterASCIIZTypeInstruction(MIPSAssemblyParser.ASCIIZTypeInstructionContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            string context_string = context.ascii().GetText();
+            // As in the ascii handler, this line and the next add the token length plus 4. A
+            // quoted hi adds 8.
+            Counter += context_string.Length - 4;
+            Counter += 8;
+            errorvisitor.VisitASCIIZTypeInstruction(context);
+            finallistener.VisitASCIIZTypeInstruction(context);
+            UnnamedInsVisit.VisitASCIIZTypeInstruction(context);
+
+            base.EnterASCIIZTypeInstruction(context);
+        }
+    }
+}
