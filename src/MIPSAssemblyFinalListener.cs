@@ -4,7 +4,6 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
 using System.Diagnostics;
 using System.Globalization;
-using System.Windows.Forms;
 
 namespace BelnoVia
 {

@@ -9,8 +9,6 @@ using DFA = Antlr4.Runtime.Dfa.DFA;
 
 using IToken = Antlr4.Runtime.IToken;
 
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.3")]
-[System.CLSCompliant(false)]
 public partial class MIPSAssemblyParser : Parser {
 	public partial class VariableinstructionContext : VarnameContext {
 		public override void EnterRule(IParseTreeListener listener) {

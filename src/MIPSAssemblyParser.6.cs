@@ -3,8 +3,6 @@ using Antlr4.Runtime;
 using Antlr4.Runtime.Tree;
 
 namespace BelnoVia {
-[System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.3")]
-[System.CLSCompliant(false)]
 public partial class MIPSAssemblyParser : Parser {
 	public partial class LuiTypeInstructionContext : InstructionContext {
 		public override void EnterRule(IParseTreeListener listener) {

@@ -1,6 +1,4 @@
 namespace BelnoVia {
-    [System.CodeDom.Compiler.GeneratedCode("ANTLR", "4.3")]
-    [System.CLSCompliant(false)]
     public partial class MIPSAssemblyParser : Antlr4.Runtime.Parser {
         public partial class RdexprContext : RdContext {
             public override void EnterRule(Antlr4.Runtime.Tree.IParseTreeListener listener) {

@@ -10,16 +10,13 @@ namespace BelnoVia
     /// The visitor class is useful mainly for containing Pseudo Instructions
     /// along with their operands, which are not the main instructions but the one that is..
     /// </summary>
-    internal class MIPSAssemblyVisitor : MIPSAssemblyBaseVisitor<long>
+    internal partial class MIPSAssemblyVisitor : MIPSAssemblyBaseVisitor<long>
     {
         #region Parser rule ctx (context) variables;
         /// <summary>
         /// Static state shared by every visit and set up before visiting starts. Each visit method
         /// reads and changes it, so visits must not run at the same time.
         /// </summary>
-        public static int vn;
-        public static int vo;
-        public static string HijackedOffset;
         public static MainRoutine prg;
         public static string Prefix;
         #endregion

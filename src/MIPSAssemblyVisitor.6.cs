@@ -7,30 +7,11 @@ namespace BelnoVia
         /// is read from MIPSAssemblyListener on each visit, and the visit returns the base
         /// visitor's result.
         /// </summary>
-        class MIPSAssemblyVisitor : MIPSAssemblyBaseVisitor<long>
+        partial class MIPSAssemblyVisitor : MIPSAssemblyBaseVisitor<long>
     {
         // FUNCTIONS FOR OUTPUT
         //variable for target and link and label variable lookup
 
-        public static int vn;
-        public static int vo;
-        public static string HijackedOffset;
-        public static MainRoutine prg;
-        public static string Prefix;
-        /// <summary>
-        /// LabelName and LabelOffset are parallel arrays indexed together; ln and lo are cursors
-        /// into them.
-        /// </summary>
-        public static string[] LabelName;
-        public static long[] LabelOffset;
-        public static int ln;
-        public static int lo;
-        /// <summary>
-        /// VariableName and VariableOffset are parallel; each offset is kept as text with its radix
-        /// prefix.
-        /// </summary>
-        public static string[] VariableName;
-        public static string[] VariableOffset;
 
 
  
