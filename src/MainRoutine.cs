@@ -1,1 +1,54 @@
-namespace BelnoVia { class MainRoutine { public static string asmfilepath; public System.IO.FileStream fs; static void Main(string[] a){} } }
+using System;
+using System.IO;
+using Antlr4.Runtime;
+using Antlr4.Runtime.Tree;
+
+namespace BelnoVia
+{
+    /// <summary>
+    /// The start: BelnoVia source.asm output.bin. The first pass (MIPSAssemblyListener) finds the
+    /// label addresses and constants, then ReadVariables sends every instruction through the
+    /// checks and MIPSAssemblyVisitor, which writes the words to fs.
+    /// </summary>
+    class MainRoutine
+    {
+        public static string asmfilepath;
+        public FileStream fs;
+
+        static int Main(string[] args)
+        {
+            if (args.Length != 2)
+            {
+                Console.WriteLine("Usage: BelnoVia <source.asm> <output.bin>");
+                return 1;
+            }
+
+            asmfilepath = Path.GetFullPath(args[0]);
+            MIPSAssemblyIncludeListener.repl = asmfilepath;
+            Directory.CreateDirectory("Logs");
+
+            MainRoutine prg = new MainRoutine();
+            prg.fs = new FileStream(args[1], FileMode.Create, FileAccess.ReadWrite);
+            MIPSAssemblyVisitor.prg = prg;
+
+            MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(new AntlrInputStream(File.ReadAllText(asmfilepath)));
+            MIPSAssemblyParser parser = new MIPSAssemblyParser(new CommonTokenStream(lexer));
+            IParseTree tree = parser.mips32code();
+
+            ParseTreeWalker walker = new ParseTreeWalker();
+            walker.Walk(new MIPSAssemblyListener(), tree);
+
+            // Label variables to be imported from the Listener.
+            MIPSAssemblyVisitor.LabelName = MIPSAssemblyListener.LabelName;
+            MIPSAssemblyVisitor.LabelOffset = MIPSAssemblyListener.LabelOffset;
+            MIPSAssemblyVisitor.ln = MIPSAssemblyListener.ln;
+            MIPSAssemblyVisitor.lo = MIPSAssemblyListener.lo;
+            MIPSAssemblyVisitor.VariableName = MIPSAssemblyListener.VariableName;
+            MIPSAssemblyVisitor.VariableOffset = MIPSAssemblyListener.VariableOffset;
+
+            walker.Walk(new ReadVariables(), tree);
+            prg.fs.Close();
+            return Debugger.IsErrorAvailable ? 1 : 0;
+        }
+    }
+}

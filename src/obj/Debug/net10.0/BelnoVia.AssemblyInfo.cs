@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+988bc839f0ad76f4e3b2fa762ecd7ca1e96276e5")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+f67adbbfaee7ba9df93fc331b13ebb00756216ca")]
 [assembly: System.Reflection.AssemblyProductAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyTitleAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
