@@ -8,9 +8,10 @@ namespace BelnoVia
     /// <summary>
     /// The start: BelnoVia source.asm output.bin. The first pass (MIPSAssemblyListener) finds the
     /// label addresses and constants, then ReadVariables sends every instruction through the
-    /// checks and MIPSAssemblyVisitor, which writes the words to fs.
+    /// checks and MIPSAssemblyVisitor, which writes the words to fs. It also prints the syntax
+    /// errors of the source with their line.
     /// </summary>
-    class MainRoutine
+    class MainRoutine : BaseErrorListener
     {
         public static string asmfilepath;
         public FileStream fs;
@@ -33,6 +34,7 @@ namespace BelnoVia
 
             MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(new AntlrInputStream(File.ReadAllText(asmfilepath)));
             MIPSAssemblyParser parser = new MIPSAssemblyParser(new CommonTokenStream(lexer));
+            parser.AddErrorListener(prg);
             IParseTree tree = parser.mips32code();
 
             ParseTreeWalker walker = new ParseTreeWalker();
@@ -49,6 +51,11 @@ namespace BelnoVia
             walker.Walk(new ReadVariables(), tree);
             prg.fs.Close();
             return Debugger.IsErrorAvailable ? 1 : 0;
+        }
+
+        public override void SyntaxError(IRecognizer recognizer, IToken offendingSymbol, int line, int charPositionInLine, string msg, RecognitionException e)
+        {
+            Console.WriteLine("line " + line + ":" + charPositionInLine + " " + msg);
         }
     }
 }
