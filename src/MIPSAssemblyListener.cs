@@ -44,20 +44,13 @@ namespace BelnoVia
         public static int vo = 0;
 
         /// <summary>
-        /// Records a label at the current Counter, which is the address of the instruction before
-        /// the label, then appends it to Logs/Label_Log.txt.
+        /// Records a label at Counter + 4, the address of the instruction after the label, then
+        /// appends it to Logs/Label_Log.txt.
         /// </summary>
         public override void EnterLabelDefinition(MIPSAssemblyParser.LabelDefinitionContext context)
         {
             string labelname = context.TEXT().GetText();
-            labelpos = Counter;
-
-            // Only a label ahead of every instruction sees Counter still at -4; it is given
-            // address 0 instead. For example, "start:" on the first line gets 0, not -4.
-            if (ln == 0 && lo == 0 && Counter == -4)
-            {
-                labelpos = Counter + 4;
-            }
+            labelpos = Counter + 4;
 
             ln++;
             lo++;
@@ -80,9 +73,7 @@ namespace BelnoVia
                      }
                      writer.WriteLine("\n============================");
                      writer.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                     // The logged address is Counter, not labelpos, so a label before every
-                     // instruction is logged as FFFFFFFFFFFFFFFC while being stored as 0.
-                     String labeloffset = String.Format("{0:X}", Counter.ToString("X"));
+                     String labeloffset = String.Format("{0:X}", labelpos.ToString("X"));
                      writer.WriteLine("Label Address is: 0x" + labeloffset + '\n');
                      writer.WriteLine("============================");
                      writer.WriteLine("");
@@ -101,7 +92,7 @@ namespace BelnoVia
                      }
                      writer.WriteLine("\n============================");
                      writer.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                     String labeloffset = String.Format("{0:X}", Counter.ToString("X"));
+                     String labeloffset = String.Format("{0:X}", labelpos.ToString("X"));
                      writer.WriteLine("Label Address is: 0x" + labeloffset + '\n');
                      writer.WriteLine("============================");
                      writer.WriteLine("");
@@ -354,25 +345,24 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// Adds the quoted text length, including both quote characters, plus 4. For example, "abc"
-        /// gives 5 + 4 = 9, which can leave Counter unaligned.
+        /// Adds the text length without its quotes. For example, "abc" gives 3, which can leave
+        /// Counter unaligned.
         /// </summary>
         public override void EnterASCIITypeInstruction(MIPSAssemblyParser.ASCIITypeInstructionContext context)
         {
             string counterascii = context.ascii().GetText();
-            Counter = Counter + counterascii.Length + 4;
+            Counter = Counter + counterascii.Length - 2;
 
             base.EnterASCIITypeInstruction(context);
         }
 
         /// <summary>
-        /// Same rule as ASCII: the quoted length plus 4, so the terminator is counted within that
-        /// 4.
+        /// Same rule as ASCII plus one byte for the NUL terminator.
         /// </summary>
         public override void EnterASCIIZTypeInstruction(MIPSAssemblyParser.ASCIIZTypeInstructionContext context)
         {
             string counterasciiz = context.ascii().GetText();
-            Counter = Counter + counterasciiz.Length + 4;
+            Counter = Counter + counterasciiz.Length - 1;
 
             base.EnterASCIIZTypeInstruction(context);
         }
@@ -383,10 +373,10 @@ namespace BelnoVia
             context.OPCODE_ORGTYPE().GetText();
             string orgtarget = context.target().GetText();
             orgtarget = Assembler.PrefixReplace(orgtarget);
-            // .org sets Counter to the hex target itself, so the next instruction is placed at
-            // target + 4 and a label right after .org gets the target. A target above int.MaxValue
-            // throws even though Counter is a long.
-            Counter = int.Parse(orgtarget, NumberStyles.HexNumber);
+            // .org sets Counter to the word before the hex target, so the next instruction and a
+            // label right after .org get the target. A target above int.MaxValue throws even
+            // though Counter is a long.
+            Counter = int.Parse(orgtarget, NumberStyles.HexNumber) - 4;
             base.EnterORGTypeInstruction(context);
         }
 
@@ -434,8 +424,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// This form and BTypeInstruction4 always take 8 bytes, matching the two-word sequence the
-        /// second pass is expected to emit.
+        /// This form always takes 8 bytes, matching the two-word sequence the second pass emits.
         /// </summary>
         public override void EnterBTypeInstruction3(MIPSAssemblyParser.BTypeInstruction3Context context)
         {
@@ -446,7 +435,7 @@ namespace BelnoVia
 
         public override void EnterBTypeInstruction4(MIPSAssemblyParser.BTypeInstruction4Context context)
         {
-            Counter = Counter + 8;
+            Counter = Counter + 4;
 
             base.EnterBTypeInstruction4(context);
         }
@@ -508,7 +497,7 @@ namespace BelnoVia
 
         public override void EnterBTypeInstruction4Label(MIPSAssemblyParser.BTypeInstruction4LabelContext context)
         {
-            Counter = Counter + 8;
+            Counter = Counter + 4;
 
             base.EnterBTypeInstruction4Label(context);
         }
@@ -606,6 +595,13 @@ namespace BelnoVia
             Counter = Counter + 4;
 
             base.EnterJTypeInstruction(context);
+        }
+
+        public override void EnterJTypeInstructionLabel(MIPSAssemblyParser.JTypeInstructionLabelContext context)
+        {
+            Counter = Counter + 4;
+
+            base.EnterJTypeInstructionLabel(context);
         }
 
         public override void EnterJRTypeInstruction(MIPSAssemblyParser.JRTypeInstructionContext context)

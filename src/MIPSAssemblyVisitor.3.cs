@@ -394,8 +394,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// Writes a quoted string as ASCII. All double quotes are removed, and WriteLine adds a
-        /// line terminator after the text.
+        /// Writes a quoted string as ASCII. All double quotes are removed.
         /// </summary>
         public override Int64 VisitASCIITypeInstruction([NotNull] MIPSAssemblyParser.ASCIITypeInstructionContext context)
         {
@@ -407,7 +406,7 @@ namespace BelnoVia
             string expASCT = ASCT.Replace("\"", "");
             // The writer is not disposed, since that would close the shared stream.
             StreamWriter sw = new StreamWriter(prg.fs, Encoding.ASCII);
-            sw.WriteLine(expASCT);
+            sw.Write(expASCT);
             // Flush must happen before returning. Otherwise the buffered text could reach the
             // stream after bytes written directly by later instructions, and the output would be
             // out of order.
@@ -431,7 +430,7 @@ namespace BelnoVia
             string eASCZT = expASCZT.Substring(0, expASCZT.Length-1) + fin;
 
             StreamWriter sw = new StreamWriter(prg.fs, Encoding.ASCII);
-            sw.WriteLine(eASCZT);
+            sw.Write(eASCZT);
             sw.Flush();
 
             return base.VisitASCIIZTypeInstruction(context);

@@ -918,8 +918,8 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg1(Pseudo, OPCODE_BTYPE);
 
             long curr_label_offset = LabelOffset[lo];
-            // Counted from curr_instr + 8, even though each of these forms writes a single word.
-            long offset = (long)((curr_label_offset - (curr_instr + 8)) / 4);
+            // Counted from curr_instr + 4, the address after this single word.
+            long offset = (long)((curr_label_offset - (curr_instr + 4)) / 4);
             byte[] offset_bytes = BitConverter.GetBytes(offset);
 
             // For B, both 5-bit fields are all zeros.

@@ -40,8 +40,7 @@ namespace BelnoVia
         /// </summary>
         public static long[] LabelOffset = new long[500];
         /// <summary>
-        /// Address stored for the most recent label. It equals Counter at the label, except for the
-        /// first label seen before any instruction, which gets 0.
+        /// Address stored for the most recent label: Counter + 4 at the label.
         /// </summary>
         public static long labelpos;
         public static string currlabelname;
@@ -806,7 +805,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 8;
+            Counter += 4;
             errorvisitor.VisitBTypeInstruction4(context);
             finallistener.VisitBTypeInstruction4(context);
             UnnamedInsVisit.VisitBTypeInstruction4(context);
@@ -1009,7 +1008,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 8;
+            Counter += 4;
             errorvisitor.VisitBTypeInstruction4Label(context);
             finallistener.VisitBTypeInstruction4Label(context);
             UnnamedInsVisit.VisitBTypeInstruction4Label(context);
@@ -1818,11 +1817,6 @@ namespace BelnoVia
         // labeled alternative in MIPSAssemblyBaseListener.MIPSAssemblyParser.mips32code().
         public override void ExitMips32code([NotNull] MIPSAssemblyParser.Mips32codeContext context)
         {
-            // Reset to 0, not to the starting -4, when a mips32code tree finishes. This also runs
-            // at the end of an included file's walk inside EnterIncludeTypeInstruction. The
-            // including file therefore resumes with Counter at 0, and its next 4-byte instruction
-            // moves it to 4.
-            Counter = 0x00;
             base.ExitMips32code(context);
         }
 
@@ -1850,9 +1844,8 @@ namespace BelnoVia
             MIPSAssemblyListener.VariableOffset[MIPSAssemblyListener.vo] = VariableOffset[vo];
             if (Directory.Exists("Logs"))
             {
-                // The file is removed before appending, so the log holds only the entry written by
-                // this call.
-                if (File.Exists("Logs/Variable_Log_" + currentfile + ".txt"))
+                // The first variable of the run removes the log of an earlier run before appending.
+                if (vn == 1 && File.Exists("Logs/Variable_Log_" + currentfile + ".txt"))
                 {
                     File.Delete("Logs/Variable_Log_" + currentfile + ".txt");
                 }
@@ -1937,8 +1930,8 @@ namespace BelnoVia
             // A new instance shares all static state with this one. An include inside the included
             // file re-enters this handler before the outer walk continues.
             ReadVariables IncludeFileVis = new ReadVariables();
-            // When this walk finishes, ExitMips32code sets the shared Counter to 0, and that
-            // applies to the rest of the including file too.
+            // Counter is shared, so the rest of the including file continues after the included
+            // code.
             walker.Walk(IncludeFileVis, tree);
             base.EnterIncludeTypeInstruction(context);
         }
@@ -1950,16 +1943,10 @@ namespace BelnoVia
         public override void EnterLabelDefinition(MIPSAssemblyParser.LabelDefinitionContext context)
         {
             string LabelText = context.TEXT().GetText();
-            // Counter is the address of the last word counted, not of the next instruction. After
-            // two 4-byte instructions Counter is 4, and a label there is stored as 4.
-            labelpos = Counter;
-            // This applies only to the first label, and only before any instruction has moved
-            // Counter from -4. Such a label is stored as 0. A second label that also comes before
-            // any instruction is stored as -4.
-            if (ln == 0 && lo == 0 && Counter == -4)
-            {
-                labelpos = Counter + 4;
-            }
+            // Counter is the address of the last word counted, so the next instruction is at
+            // Counter + 4. After two 4-byte instructions Counter is 4, and a label there is stored
+            // as 8.
+            labelpos = Counter + 4;
             // Incremented before storing, so the first label goes to slot 1, and ln and lo stay
             // equal.
             ln++;
@@ -1975,10 +1962,10 @@ namespace BelnoVia
             MIPSAssemblyListener.Counter = Counter;
             if (Directory.Exists("Logs"))
             {
-                if (File.Exists("Logs/Label_Log_" + currentfile + ".txt"))
+                if (ln == 1 && File.Exists("Logs/Label_Log_" + currentfile + ".txt"))
                 {
-                    // The file is removed before appending, so the log holds only the entry
-                    // written by this call.
+                    // The first label of the run removes the log of an earlier run before
+                    // appending.
                     File.Delete("Logs/Label_Log_" + currentfile + ".txt");
                 }
                 using (StreamWriter w = File.AppendText("Logs/Label_Log_" + currentfile + ".txt"))
@@ -1993,11 +1980,7 @@ namespace BelnoVia
                     }
                     w.WriteLine("\n============================");
                     w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                    // This logs Counter, not labelpos; the two differ only for the first label
-                    // before any instruction. ToString("X") on a negative long gives all 16
-                    // two's-complement digits, so -4 prints as FFFFFFFFFFFFFFFC. The outer Format
-                    // passes the string through unchanged.
-                    string clamp_label_pos = string.Format("{0:X}", Counter.ToString("X"));
+                    string clamp_label_pos = string.Format("{0:X}", labelpos.ToString("X"));
                     w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
                     w.WriteLine(String.Concat("============================"));
                     w.WriteLine("");
@@ -2018,7 +2001,7 @@ namespace BelnoVia
                     }
                     w.WriteLine("\n============================");
                     w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                    string clamp_label_pos = string.Format("{0:X}", Counter.ToString("X"));
+                    string clamp_label_pos = string.Format("{0:X}", labelpos.ToString("X"));
                     w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
                     w.WriteLine(String.Concat("============================"));
                     w.WriteLine("");
@@ -2052,11 +2035,10 @@ namespace BelnoVia
             // After PrefixReplace the target must be bare hex digits for the HexNumber parse
             // below.
             context_string = Assembler.PrefixReplace(context_string);
-            // Counter becomes the target itself, so the next 4-byte instruction is counted at
-            // target + 4. Parsing into int means 80000000 to FFFFFFFF come back negative: 80000000
-            // gives -2147483648, stored as a negative long. More than 8 significant digits throws
-            // OverflowException.
-            Counter = int.Parse(context_string, NumberStyles.HexNumber);
+            // Counter becomes the word before the target, so the next 4-byte instruction is counted
+            // at the target. Parsing into int means 80000000 to FFFFFFFF come back negative.
+            // More than 8 significant digits throws OverflowException.
+            Counter = int.Parse(context_string, NumberStyles.HexNumber) - 4;
             errorvisitor.VisitORGTypeInstruction(context);
             finallistener.VisitORGTypeInstruction(context);
             UnnamedInsVisit.VisitORGTypeInstruction(context);
@@ -2100,8 +2082,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// ascii directive. Its size is taken from the length of the token text, which includes the
-        /// surrounding quotes.
+        /// ascii directive. Its size is the length of the text between the quotes.
         /// </summary>
         public override void EnterASCIITypeInstruction(MIPSAssemblyParser.ASCIITypeInstructionContext context)
         {
@@ -2120,11 +2101,9 @@ namespace BelnoVia
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             string context_string = context.ascii().GetText();
-            // Together with the next line this adds the text length plus 4. A quoted hi has length
-            // 4 and adds 8; a quoted hello has length 7 and adds 11. Counter is not rounded
-            // afterwards.
-            Counter += context_string.Length - 4;
-            Counter += 8;
+            // This adds the text length without its quotes: a quoted hi adds 2. Counter is not
+            // rounded afterwards.
+            Counter += context_string.Length - 2;
             errorvisitor.VisitASCIITypeInstruction(context);
             finallistener.VisitASCIITypeInstruction(context);
             UnnamedInsVisit.VisitASCIITypeInstruction(context);
@@ -2133,8 +2112,8 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// asciiz directive. It uses the same size formula as ascii, and no extra byte is added for
-        /// a terminator.
+        /// asciiz directive. It uses the same size formula as ascii, plus one byte for the
+        /// terminator.
         /// </summary>
         public override void EnterASCIIZTypeInstruction(MIPSAssemblyParser.ASCIIZTypeInstructionContext context)
         {
@@ -2153,10 +2132,8 @@ namespace BelnoVia
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             string context_string = context.ascii().GetText();
-            // As in the ascii handler, this line and the next add the token length plus 4. A
-            // quoted hi adds 8.
-            Counter += context_string.Length - 4;
-            Counter += 8;
+            // As in the ascii handler, plus the NUL terminator: a quoted hi adds 3.
+            Counter += context_string.Length - 1;
             errorvisitor.VisitASCIIZTypeInstruction(context);
             finallistener.VisitASCIIZTypeInstruction(context);
             UnnamedInsVisit.VisitASCIIZTypeInstruction(context);

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+29cc446e0ba1b693005d9c72705fe19490dffc33")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+659c40bcb2a5c38ef4dcd2e0801208459c22a763")]
 [assembly: System.Reflection.AssemblyProductAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyTitleAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
