@@ -55,13 +55,13 @@ namespace BelnoVia
 
         /// <summary>
         /// First word of each pseudo-instruction: lui for LI, the slt funct for BGT/BLE/BGE/BLT,
-        /// slti for BGTI/BLEI/BGEI/BLTI, ori into the compare register for BEQI/BNEI, beq for B,
+        /// slti for BGTI/BLEI/BGEI/BLTI, xori into the compare register for BEQI/BNEI, beq for B,
         /// REGIMM for BAL and the addu funct for CLEAR.
         /// </summary>
         private static readonly Dictionary<string, int> PseudoFirst = new(StringComparer.OrdinalIgnoreCase)
         {
             { "LI", 15 }, { "BGT", 42 }, { "BLE", 42 }, { "BGE", 42 }, { "BLT", 42 }, { "BGTI", 10 },
-            { "BLEI", 10 }, { "BGEI", 10 }, { "BLTI", 10 }, { "BEQI", 13 }, { "BNEI", 13 }, { "B", 4 },
+            { "BLEI", 10 }, { "BGEI", 10 }, { "BLTI", 10 }, { "BEQI", 14 }, { "BNEI", 14 }, { "B", 4 },
             { "BAL", 1 }, { "CLEAR", 33 }
         };
 

@@ -452,16 +452,16 @@ namespace BelnoVia
             string bformat = context.OPCODE_BTYPE6().GetText();
             bformat = bformat.ToUpper();
 
-            // BGTI and BLEI take 4 bytes and BGEI and BLTI take 8. Any other opcode text adds
+            // BGTI and BLEI take 8 bytes and BGEI and BLTI take 12. Any other opcode text adds
             // nothing, which would shift every later label.
             if (bformat == "BGTI" || bformat == "BLEI")
             {
-                Counter = Counter + 4;
+                Counter = Counter + 8;
             }
 
             if (bformat == "BGEI" || bformat == "BLTI")
             {
-                Counter = Counter + 8;
+                Counter = Counter + 12;
             }
 
             base.EnterBTypeInstruction6(context);
@@ -469,7 +469,7 @@ namespace BelnoVia
 
         public override void EnterBTypeInstruction7(MIPSAssemblyParser.BTypeInstruction7Context context)
         {
-            Counter = Counter + 4;
+            Counter = Counter + 8;
 
             base.EnterBTypeInstruction7(context);
         }
@@ -518,12 +518,12 @@ namespace BelnoVia
 
             if (bformat6 == "BGTI" || bformat6 == "BLEI")
             {
-                Counter = Counter + 4;
+                Counter = Counter + 8;
             }
 
             if (bformat6 == "BGEI" || bformat6 == "BLTI")
             {
-                Counter = Counter + 8;
+                Counter = Counter + 12;
             }
 
             base.EnterBTypeInstruction6Label(context);
@@ -531,7 +531,7 @@ namespace BelnoVia
 
         public override void EnterBTypeInstruction7Label(MIPSAssemblyParser.BTypeInstruction7LabelContext context)
         {
-            Counter = Counter + 4;
+            Counter = Counter + 8;
 
             base.EnterBTypeInstruction7Label(context);
         }
@@ -544,19 +544,19 @@ namespace BelnoVia
 
             if (bformatlv6 == "BGTI" || bformatlv6 == "BLEI")
             {
-                Counter = Counter + 4;
+                Counter = Counter + 8;
             }
 
             if (bformatlv6 == "BGEI" || bformatlv6 == "BLTI")
             {
-                Counter = Counter + 8;
+                Counter = Counter + 12;
             }
             base.EnterBTypeInstruction6LabelVariable(context);
         }
 
         public override void EnterBTypeInstruction7LabelVariable(MIPSAssemblyParser.BTypeInstruction7LabelVariableContext context)
         {
-            Counter = Counter + 4;
+            Counter = Counter + 8;
             base.EnterBTypeInstruction7LabelVariable(context);
         }
 
@@ -568,19 +568,19 @@ namespace BelnoVia
 
             if (bformatv6 == "BGTI" || bformatv6 == "BLEI")
             {
-                Counter = Counter + 4;
+                Counter = Counter + 8;
             }
 
             if (bformatv6 == "BGEI" || bformatv6 == "BLTI")
             {
-                Counter = Counter + 8;
+                Counter = Counter + 12;
             }
             base.EnterBTypeInstruction6Variable(context);
         }
 
         public override void EnterBTypeInstruction7Variable(MIPSAssemblyParser.BTypeInstruction7VariableContext context)
         {
-            Counter = Counter + 4;
+            Counter = Counter + 8;
             base.EnterBTypeInstruction7Variable(context);
         }
 

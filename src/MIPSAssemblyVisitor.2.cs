@@ -182,7 +182,7 @@ namespace BelnoVia
                 }
                 
             }
-            // Single-word path: 6-bit opcode, Rt, Rt again, then 16 immediate bits, for 32 bits in
+            // Single-word path: 6-bit opcode, zero, Rt, then 16 immediate bits, for 32 bits in
             // total.
             if (ImmNumber <= 0xFFFF)
             {
@@ -212,8 +212,8 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Assembler.ToDecimal(Imm);
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
-                    // Rt goes into both register fields of the single word.
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
+                    // The zero register is the source and Rt the destination of the single word.
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                     // The padded four-digit hex string gives the 16-bit immediate. For example,
                     // "0x12" becomes "0012", which is 16 bits appended after the 16 header bits.
@@ -238,7 +238,7 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Assembler.ToBinary(Imm);
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                     BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
                     prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
@@ -259,7 +259,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_7);
+                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                     BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
                     prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);

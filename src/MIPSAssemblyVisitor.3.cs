@@ -306,7 +306,7 @@ namespace BelnoVia
 
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
 
-                    OpCodeBit = Assembler.Append(PINSBit, RdBit);
+                    OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);
                     InstrBit = Assembler.Append(OffsetBit, Assembler.ConvertHexToBitArray(HijackedOffset));
 
@@ -327,7 +327,7 @@ namespace BelnoVia
 
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
 
-                    OpCodeBit = Assembler.Append(PINSBit, RdBit);
+                    OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);
                     InstrBit = Assembler.Append(OffsetBit, Assembler.ConvertHexToBitArray(HijackedOffset));
 
@@ -346,7 +346,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
 
-                    OpCodeBit = Assembler.Append(PINSBit, RdBit);
+                    OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);
                     InstrBit = Assembler.Append(OffsetBit, Assembler.ConvertHexToBitArray(HijackedOffset));
 
@@ -799,13 +799,13 @@ namespace BelnoVia
             }
 
 
-            // Second word: the branch opcode, a zeroed first register field, and a second field
-            // with only bit 4 set, followed by the offset.
+            // Second word: the branch opcode, a zeroed first register field, and Rd, the register
+            // the compare word wrote, followed by the offset.
             Instruction.PseudoInstrLIArg2(PINSBit2, OpCode);
             PINSBitZ.SetAll(false);
             Src.SetAll(false);
 
-            Src.Set(4, true);
+            Instruction.CheckReg(Src, Rd);
 
             OpCodeBit = Assembler.Append(PINSBit2, PINSBitZ);
             OffsetBit = Assembler.Append(OpCodeBit, Src);

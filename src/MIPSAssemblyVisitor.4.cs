@@ -87,7 +87,7 @@ namespace BelnoVia
             // (0x40 - 0x28) / 4 = 6. Integer division truncates toward zero, so an unaligned
             // distance loses its remainder.
             long offset = (long)Assembler.HexLiteral2signed(branchlabel);
-            long true_offset = ((offset - (curr_instr + 8)) / 4);
+            long true_offset = ((offset - (curr_instr + (OPCODE == "BGEI" || OPCODE == "BLTI" ? 12 : 8))) / 4);
             // BitConverter.GetBytes returns the long in the machine's byte order, which is
             // little-endian on the platforms .NET Framework runs on. Element 0 is therefore the
             // lowest byte, and this fact is relied on where the offset is written.
@@ -351,9 +351,9 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg2(Pseudo, OPCODE);
             BInstrArg1.SetAll(false);
             BInstrArg2.SetAll(false);
-            // The second register field of the branch word gets only bit 4 set, and the first
-            // field stays all zeros. Bit order inside the field follows Assembler.Append.
-            BInstrArg2.Set(4, true);
+            // The second register field of the branch word is Rd_, the register the compare words
+            // wrote, and the first field stays all zeros.
+            Instruction.CheckReg(BInstrArg2, Rd);
 
 
             BRelArg1 = Assembler.Append(Pseudo, BInstrArg1);
@@ -577,14 +577,14 @@ namespace BelnoVia
             }
 
             Instruction.PseudoInstrLIArg2(Pseudo, OPCODE);
-            // Unlike the six-operand form, the offset here is counted from curr_instr + 4. For
-            // example, a target of 0x30 with curr_instr at 0x10 gives (0x30 - 0x14) / 4 = 7.
+            // The branch is the second word, so the offset is counted from curr_instr + 8. For
+            // example, a target of 0x30 with curr_instr at 0x10 gives (0x30 - 0x18) / 4 = 6.
             long offset = (long)Assembler.HexLiteral2signed(branch);
-            long true_offset = ((offset - (curr_instr + 4)) / 4);
+            long true_offset = ((offset - (curr_instr + 8)) / 4);
             byte[] offset_bytes = BitConverter.GetBytes(true_offset);
-            // The branch word reuses Rs_ and Rd_ from the compare word. Only its opcode differs,
-            // set by PseudoInstrLIArg2 above.
-            BRelArg1 = Assembler.Append(Pseudo, Rs_);
+            // The branch word tests Rd_, which the compare word set to Rs_ xor the immediate, against
+            // zero. Its opcode is set by PseudoInstrLIArg2 above.
+            BRelArg1 = Assembler.Append(Pseudo, new BitArray(5));
             BRelArg2 = Assembler.Append(BRelArg1, Rd_);
             prg.fs.Write(Assembler.ToByteArray(BRelArg2), 0, 2);
             prg.fs.WriteByte(offset_bytes[1]);
@@ -851,11 +851,11 @@ namespace BelnoVia
             // Pseudo receives the branch opcode only now, after the compare word has gone out with
             // Pseudo all zeros.
             Instruction.PseudoInstrLIArg2(Pseudo, OPCODE_BTYPE);
-            // Rt and Rs are reused as the branch word's register fields. They are cleared first so
-            // that nothing from the compare word carries over, and then only bit 4 of Rs is set.
+            // Rt and Rs are reused as the branch word's register fields: zero, and rd, the register
+            // the compare word wrote.
             Rt.SetAll(false);
             Rs.SetAll(false);
-            Rs.Set(4, true);
+            Instruction.CheckReg(Rs, rd);
 
             BRelArg1 = Assembler.Append(Pseudo, Rt);
             BRelArg2 = Assembler.Append(BRelArg1, Rs);

@@ -96,9 +96,9 @@ namespace BelnoVia
 
             long b = LabelOffset[lo];
             // Counted in 4-byte words, relative to the word after the branch word, which is the
-            // second word written. Example: a = 0x100 and label at 0x120 give (0x120 - 0x108) / 4
-            // = 6.
-            long d = (b - (a + 8)) / 4;
+            // second word written (the third for BGEI and BLTI). Example: a = 0x100 and label at
+            // 0x120 give (0x120 - 0x108) / 4 = 6.
+            long d = (b - (a + (o == "BGEI" || o == "BLTI" ? 12 : 8))) / 4;
             // BitConverter yields the bytes of the 64-bit value. Only c[0] and c[1] are used
             // later, so only the low 16 bits of the distance reach the output.
             byte[] c = BitConverter.GetBytes(d);
@@ -358,9 +358,8 @@ namespace BelnoVia
 
             p7.SetAll(false);
             p8.SetAll(false);
-            // The branch word has p7 all clear and a single bit set in p8. Its register fields are
-            // fixed and do not come from the operands.
-            p8.Set(4, true);
+            // The branch word has p7 all clear and p8 the rd that the compare word wrote.
+            Instruction.CheckReg(p8, o2);
 
             BitArray arg2 = Assembler.Append(p, p7);
             BitArray arg3 = Assembler.Append(arg2, p8);
@@ -580,12 +579,13 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg2(p, o);
 
             long b = LabelOffset[lo];
-            // Measured from a + 4 rather than a + 8 as in the BTYPE6 forms. Example: a = 0x100 and
-            // label at 0x120 give (0x120 - 0x104) / 4 = 7.
-            long d = (b - (a + 4)) / 4;
+            // Measured from a + 8, the word after the branch word. Example: a = 0x100 and label at
+            // 0x120 give (0x120 - 0x108) / 4 = 6.
+            long d = (b - (a + 8)) / 4;
             byte[] c = BitConverter.GetBytes(d);
 
-            BitArray arg2 = Assembler.Append(p, p1);
+            // The branch tests p3, which the compare word set to rs xor the immediate, against zero.
+            BitArray arg2 = Assembler.Append(p, new BitArray(5));
             BitArray arg6 = Assembler.Append(arg2, p3);
             // Opcode and register fields go in the upper two bytes, then the offset's low 16 bits
             // are written high byte first.
@@ -771,7 +771,7 @@ namespace BelnoVia
 
             // Same word distance as the label form. Example: a = 0x200 and target 0x240 give
             // (0x240 - 0x208) / 4 = 14. Only the low 16 bits of d are written.
-            long d = (offset - (a + 8)) / 4;
+            long d = (offset - (a + (o == "BGEI" || o == "BLTI" ? 12 : 8))) / 4;
             byte[] c = BitConverter.GetBytes(d);
 
             // Get the correct Variable's address/hijack offset:
@@ -1026,7 +1026,7 @@ namespace BelnoVia
 
             p7.SetAll(false);
             p8.SetAll(false);
-            p8.Set(4, true);
+            Instruction.CheckReg(p8, o2);
 
             BitArray arg2 = Assembler.Append(p, p7);
             BitArray arg3 = Assembler.Append(arg2, p8);

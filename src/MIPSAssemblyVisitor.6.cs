@@ -208,16 +208,17 @@ namespace BelnoVia
             //converting the hexliteral to something we can work with.
             long ssss = Assembler.HexLiteral2signed(arg4);
 
-            // Branch offset in words, relative to the word after the instruction start. Example:
-            // target 0x40 and position 0x10 give (64 - 20) / 4 = 11. Integer division truncates
-            // toward zero, so a target that is not a multiple of 4 away loses its remainder.
-            long offsetvalue = ((ssss  - (position + 4)) / 4);
+            // Branch offset in words, relative to the word after the branch, the second word.
+            // Example: target 0x40 and position 0x10 give (64 - 24) / 4 = 10. Integer division
+            // truncates toward zero, so a target that is not a multiple of 4 away loses its
+            // remainder.
+            long offsetvalue = ((ssss  - (position + 8)) / 4);
 
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
 
-            //write bytes to the output stream
-            comparison = Assembler.Append(terminator, rt);
+            //write bytes to the output stream: rd, set to rs xor the immediate, against zero
+            comparison = Assembler.Append(terminator, new BitArray(5));
             comparison2 = Assembler.Append(comparison, rd);
             // Only the first 2 bytes are written: 6 terminator bits, 5 rt bits and 5 rd bits make
             // exactly 16 bits. The 16-bit immediate follows as two single bytes.
@@ -309,7 +310,7 @@ namespace BelnoVia
             // The compare word is always emitted before the branch, so the branch sits at position
             // + 4 and its following word is at position + 8. Example: label 0x40 and position 0x10
             // give (64 - 24) / 4 = 10.
-            long offsetvalue = ((indval  - (position + 8)) / 4);
+            long offsetvalue = ((indval  - (position + (arg1 == "BGEI" || arg1 == "BLTI" ? 12 : 8))) / 4);
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
             HijackedOffset = VariableOffset[vo];
@@ -497,10 +498,9 @@ namespace BelnoVia
             //write bytes to the output stream
 
             rs.SetAll(false);
-            // For the branch word, rs is cleared and rt holds only bit 4. The branch registers are
-            // therefore fixed here and are not taken from the statement's operands.
+            // For the branch word, rs is cleared and rt is the rd that the compare word wrote.
             rt.SetAll(false);
-            rt.Set(4, true);
+            Instruction.CheckReg(rt, arg3);
             comparison = Assembler.Append(terminator, rs);
             comparison2 = Assembler.Append(comparison, rt);
             prg.fs.Write(Assembler.ToByteArray(comparison2), 0, 2);
@@ -667,14 +667,14 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg2(terminator, arg1);
 
             long indval = LabelOffset[lo];
-            // Example: label 0x40 and position 0x10 give (64 - 20) / 4 = 11 words.
-            long offsetvalue = ((indval  - (position + 4)) / 4);
+            // Example: label 0x40 and position 0x10 give (64 - 24) / 4 = 10 words.
+            long offsetvalue = ((indval  - (position + 8)) / 4);
             
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
 
-            //write bytes to the output stream
-            comparison = Assembler.Append(terminator, rt);
+            //write bytes to the output stream: rd, set to rs xor the immediate, against zero
+            comparison = Assembler.Append(terminator, new BitArray(5));
             comparison2 = Assembler.Append(comparison, rd);
             prg.fs.Write(Assembler.ToByteArray(comparison2), 0, 2);
             prg.fs.WriteByte(bytes[1]);

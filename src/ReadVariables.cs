@@ -863,15 +863,15 @@ namespace BelnoVia
             string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
             // Upper-casing makes the comparison below ignore the case written in the source.
             context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
-            // BGTI and BLEI are counted as one word and BGEI and BLTI as two. Any other mnemonic
+            // BGTI and BLEI are counted as two words and BGEI and BLTI as three. Any other mnemonic
             // under OPCODE_BTYPE6 leaves Counter unchanged.
             if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
             {
-                Counter += 4;
+                Counter += 8;
             }
             if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
             {
-                Counter += 8;
+                Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6(context);
             finallistener.VisitBTypeInstruction6(context);
@@ -899,7 +899,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 4;
+            Counter += 8;
             errorvisitor.VisitBTypeInstruction7(context);
             finallistener.VisitBTypeInstruction7(context);
             UnnamedInsVisit.VisitBTypeInstruction7(context);
@@ -1065,14 +1065,14 @@ namespace BelnoVia
             File.Delete("Logs/Label_Log.txt");
             string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
             context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
-            // BGTI and BLEI are 4 bytes and BGEI and BLTI are 8. Any other mnemonic adds nothing.
+            // BGTI and BLEI are 8 bytes and BGEI and BLTI are 12. Any other mnemonic adds nothing.
             if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
             {
-                Counter += 4;
+                Counter += 8;
             }
             if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
             {
-                Counter += 8;
+                Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6Label(context);
             finallistener.VisitBTypeInstruction6Label(context);
@@ -1106,11 +1106,11 @@ namespace BelnoVia
             // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
             if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
             {
-                Counter += 4;
+                Counter += 8;
             }
             if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
             {
-                Counter += 8;
+                Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6LabelVariable(context);
             finallistener.VisitBTypeInstruction6LabelVariable(context);
@@ -1144,11 +1144,11 @@ namespace BelnoVia
             // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
             if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
             {
-                Counter += 4;
+                Counter += 8;
             }
             if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
             {
-                Counter += 8;
+                Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6Variable(context);
             finallistener.VisitBTypeInstruction6Variable(context);
@@ -1176,7 +1176,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 4;
+            Counter += 8;
             errorvisitor.VisitBTypeInstruction7Label(context);
             finallistener.VisitBTypeInstruction7Label(context);
             UnnamedInsVisit.VisitBTypeInstruction7Label(context);
@@ -1203,7 +1203,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 4;
+            Counter += 8;
             errorvisitor.VisitBTypeInstruction7LabelVariable(context);
             finallistener.VisitBTypeInstruction7LabelVariable(context);
             UnnamedInsVisit.VisitBTypeInstruction7LabelVariable(context);
@@ -1230,7 +1230,7 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            Counter += 4;
+            Counter += 8;
             errorvisitor.VisitBTypeInstruction7Variable(context);
             finallistener.VisitBTypeInstruction7Variable(context);
             UnnamedInsVisit.VisitBTypeInstruction7Variable(context);

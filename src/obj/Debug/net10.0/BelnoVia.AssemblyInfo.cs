@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+659c40bcb2a5c38ef4dcd2e0801208459c22a763")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+beaf6c9d1fe9e935d591066c49399fdc4a3ad3f9")]
 [assembly: System.Reflection.AssemblyProductAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyTitleAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
