@@ -247,9 +247,10 @@ namespace BelnoVia
             { "BC1F", 0 }, { "BC1T", 1 }, { "BC1FL", 2 }, { "BC1TL", 3 },
         };
 
-        // The rs field of the COP1 and COP2 moves.
+        // The rs field of the COP0, COP1 and COP2 moves.
         private static readonly Dictionary<string, int> CopMoves = new Dictionary<string, int>
         {
+            { "MFC0", 0 }, { "MTC0", 4 },
             { "MFC1", 0 }, { "DMFC1", 1 }, { "CFC1", 2 }, { "MTC1", 4 }, { "DMTC1", 5 }, { "CTC1", 6 },
             { "MFC2", 0 }, { "CFC2", 2 }, { "MTC2", 4 }, { "CTC2", 6 },
         };
@@ -281,6 +282,22 @@ namespace BelnoVia
         {
             { "0q", 2 }, { "1q", 3 }, { "0h", 4 }, { "1h", 5 }, { "2h", 6 }, { "3h", 7 },
             { "0", 8 }, { "1", 9 }, { "2", 10 }, { "3", 11 }, { "4", 12 }, { "5", 13 }, { "6", 14 }, { "7", 15 },
+        };
+
+        // The function codes of the COP0 TLB operations and eret.
+        private static readonly Dictionary<string, int> TLBFuncts = new Dictionary<string, int>
+        {
+            { "TLBR", 1 }, { "TLBWI", 2 }, { "TLBWR", 6 }, { "TLBP", 8 }, { "ERET", 24 },
+        };
+
+        // The COP0 register numbers, keyed by the register name.
+        private static readonly Dictionary<string, int> Cop0Registers = new Dictionary<string, int>
+        {
+            { "INDEX", 0 }, { "RANDOM", 1 }, { "ENTRYLO0", 2 }, { "ENTRYLO1", 3 }, { "CONTEXT", 4 },
+            { "PAGEMASK", 5 }, { "WIRED", 6 }, { "BADVADDR", 8 }, { "COUNT", 9 }, { "ENTRYHI", 10 },
+            { "COMPARE", 11 }, { "STATUS", 12 }, { "CAUSE", 13 }, { "EPC", 14 }, { "PRID", 15 },
+            { "CONFIG", 16 }, { "LLADDR", 17 }, { "WATCHLO", 18 }, { "WATCHHI", 19 }, { "XCONTEXT", 20 },
+            { "ECC", 26 }, { "CACHEERR", 27 }, { "TAGLO", 28 }, { "TAGHI", 29 }, { "ERROREPC", 30 },
         };
 
         /// <summary>
@@ -354,7 +371,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// The 5-bit rs field of a COP1 or COP2 move: MF 0, DMF 1, CF 2, MT 4, DMT 5, CT 6.
+        /// The 5-bit rs field of a COP0, COP1 or COP2 move: MF 0, DMF 1, CF 2, MT 4, DMT 5, CT 6.
         /// </summary>
         public static void CurrMove(BitArray bits, string text)
         {
@@ -420,6 +437,41 @@ namespace BelnoVia
         {
             if (int.TryParse(text, NumberStyles.None, CultureInfo.InvariantCulture, out int e) && e < 16)
                 SetValue(bits, e);
+        }
+
+        /// <summary>
+        /// The 7-bit signed offset of a vector load or store: the byte offset divided by the access
+        /// size, BV 1, SV 2, LV 4, DV 8 and 16 for QV and the later kinds.
+        /// </summary>
+        public static void VectorOffset(BitArray bits, string text, long offset)
+        {
+            if (text.Length == 3 && RSPLoadKinds.TryGetValue(text.Substring(1), out int kind))
+                SetValue(bits, offset >> Math.Min(kind, 4));
+        }
+
+        /// <summary>
+        /// The 6-bit COP0 opcode 010000 for the TLB operations, eret, mfc0 and mtc0.
+        /// </summary>
+        public static void CurrCop0Instr(BitArray bits, string text)
+        {
+            if (TLBFuncts.ContainsKey(text) || (CopMoves.ContainsKey(text) && text.EndsWith("0")))
+                SetValue(bits, 0b010000);
+        }
+
+        /// <summary>
+        /// The 6-bit function code of a TLB operation or eret, for example TLBWI 2, ERET 24.
+        /// </summary>
+        public static void CurrTLBFunct(BitArray bits, string text)
+        {
+            Lookup(bits, TLBFuncts, text);
+        }
+
+        /// <summary>
+        /// The 5-bit number of a COP0 register from its name, for example STATUS 12, EPC 14.
+        /// </summary>
+        public static void CheckCop0Reg(BitArray bits, string text)
+        {
+            Lookup(bits, Cop0Registers, text);
         }
     }
 }

@@ -21,13 +21,13 @@ namespace BelnoVia
             // The include name is resolved only against the directory of MainRoutine.asmfilepath,
             // never the current directory; an absolute path in quotes would be appended after that
             // directory too.
-            repl = Path.GetDirectoryName(MainRoutine.asmfilepath) + "\\" + repl;
+            repl = Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + repl;
             if (!File.Exists(repl))
             {
                 Console.WriteLine("Included file: " + repl + " does not exist. Check name or specify path");
-                // Waits for a key before exiting so the message stays visible when the console
+                // Waits for a line before exiting so the message stays visible when the console
                 // window would otherwise close.
-                Console.ReadKey();
+                Console.Read();
                 Environment.Exit(-23);
             }
 

@@ -2,7 +2,9 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
+using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
+using Antlr4.Runtime.Tree;
 
 namespace BelnoVia
 {
@@ -322,13 +324,11 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// The size is taken from the most recently defined constant, VariableOffset[vo], not from
-        /// the constant this instruction names. If no constant has been defined yet, slot 0 is null
-        /// and the parse throws.
+        /// The size is taken from the value of the constant this instruction names.
         /// </summary>
         public override void EnterLITypeInstructionVariable(MIPSAssemblyParser.LITypeInstructionVariableContext context)
         {
-            string vartexttemp = VariableOffset[vo];
+            string vartexttemp = VariableOffset[Array.LastIndexOf(VariableName, context.varname().GetText())];
             vartexttemp = Assembler.PrefixReplace(vartexttemp);
             ulong il = ulong.Parse(vartexttemp, NumberStyles.HexNumber);
             if(il > 65535)
@@ -602,6 +602,22 @@ namespace BelnoVia
             Counter = Counter + 4;
 
             base.EnterJTypeInstructionLabel(context);
+        }
+
+        /// <summary>
+        /// Walks the included file with this listener where the include stands, so its labels,
+        /// constants and sizes are counted in place. A missing file is reported by ReadVariables.
+        /// </summary>
+        public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
+        {
+            string file = Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + context.ascii().GetText().Trim('"');
+            if (File.Exists(file))
+            {
+                MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(new AntlrInputStream(File.ReadAllText(file)));
+                new ParseTreeWalker().Walk(this, new MIPSAssemblyParser(new CommonTokenStream(lexer)).mips32code());
+            }
+
+            base.EnterIncludeTypeInstruction(context);
         }
 
         public override void EnterJRTypeInstruction(MIPSAssemblyParser.JRTypeInstructionContext context)

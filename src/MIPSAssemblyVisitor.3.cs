@@ -59,7 +59,8 @@ namespace BelnoVia
             // no output word for this jump.
             if (Prefix == "0x" || Prefix == "$")
             {
-                HijackedOffset = Assembler.PrefixReplace(HijackedOffset);
+                // Padded to eight digits, as the literal jump target is.
+                HijackedOffset = Assembler.PrefixReplace(HijackedOffset).PadLeft(8, '0');
 
                 BitArray OpCodeBit = new BitArray(6);
                 BitArray Offset = new BitArray(26);

@@ -246,7 +246,9 @@ namespace BelnoVia
                 return base.VisitFBTypeInstructionLabel(context);
             opcodeText = opcodeText.ToUpper();
             // This searches backward from the current ln for the entry whose name matches the
-            // label text. ln is left at that index and then used to look up its offset.
+            // label text. ln and lo are saved first and restored after the word is written.
+            int temp1 = ln;
+            int temp2 = lo;
             if (ln != 0)
             {
                 while (LabelName[ln] != labelText) { ln -= 1; }
@@ -292,6 +294,8 @@ namespace BelnoVia
             prg.fs.WriteByte(offsetBytes[1]);
             prg.fs.WriteByte(offsetBytes[0]);
             part1.SetAll(false);
+            ln = temp1;
+            lo = temp2;
             return base.VisitFBTypeInstructionLabel(context);
         }
 
@@ -542,8 +546,8 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// This is the element form of the vector move. The trailing 11 bits split into a 4-bit
-        /// element specifier and 7 zero bits. Here the element text is passed without case folding.
+        /// This is the element form of the vector move. The trailing 11 bits split into the 4-bit
+        /// element number (0 to 15) and 7 zero bits.
         /// </summary>
         public override long VisitVMovTypeInstructionEl(MIPSAssemblyParser.VMovTypeInstructionElContext context)
         {
@@ -574,7 +578,7 @@ namespace BelnoVia
             Instruction.CurrMove(MoveSpecifier, opcodeText);
             Instruction.CheckVectorReg(vs, vsText);
             Instruction.CheckReg(rt, rtText);
-            Instruction.ElementSpecifier(ElementSpec, elementText);
+            Instruction.ElemNoScalarMode(ElementSpec, elementText);
 
             part1 = Assembler.Append(iww, MoveSpecifier);
             part2 = Assembler.Append(part1, rt);
@@ -641,25 +645,9 @@ namespace BelnoVia
                 // below always reads hex digits.
                 immText = Assembler.ToDecimal(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                // An immediate above 127 is masked to 9 bits and halved. For example, 0x100 gives
-                // 256 & 511 = 256, then 128.
-                if (value > 127)
-                {
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                // This runs after the branch above, on the value that branch may already have
-                // changed. For a small input, 0x10 gives 16 & 127 = 16, then 8.
-                if (value <= 127)
-                {
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                // The offset is written as the last field, so its bit width decides whether the
-                // word comes to 32 bits.
-                offset = Assembler.ConvertHexToBitArray(immText);
+                // The 7-bit field holds the offset in units of the access size, for example 0x10
+                // gives 1 for LQV and 2 for LDV.
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -682,19 +670,7 @@ namespace BelnoVia
                 // end in the same hex path.
                 immText = Assembler.ToBinary(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                if (value > 127)
-                {
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                if (value <= 127)
-                {
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                offset = Assembler.ConvertHexToBitArray(immText);
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -715,19 +691,7 @@ namespace BelnoVia
                     immText = immText.Insert(immText.Length - 2, "0");
                 }
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                if (value > 127)
-                {
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                if (value <= 127)
-                {
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                offset = Assembler.ConvertHexToBitArray(immText);
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -745,16 +709,23 @@ namespace BelnoVia
         /// </summary>
         public override long VisitVLoadStoreInstructionEl(MIPSAssemblyParser.VLoadStoreInstructionElContext context)
         {
-            String opcodeText = context.OPCODE_LOADSTORE().GetText();
-            String vtText = context.vt().GetText();
-            String baseText = context.@base().GetText();
-            String immText = context.imm().GetText();
-            String elementText = context.ELEM().GetText();
+            VLoadStoreWord(context.OPCODE_LOADSTORE().GetText(), context.vt().GetText(), context.ELEM().GetText(),
+                context.imm().GetText(), context.@base().GetText());
+            return base.VisitVLoadStoreInstructionEl(context);
+        }
+
+        /// <summary>
+        /// Writes the word of the element form from its operand texts, the offset text with its
+        /// prefix. The @NAME forms pass the constant's value text, and the one without an element
+        /// passes element "0".
+        /// </summary>
+        private void VLoadStoreWord(String opcodeText, String vtText, String elementText, String immText, String baseText)
+        {
             opcodeText = opcodeText.ToUpper();
             vtText = vtText.ToUpper();
             baseText = baseText.ToUpper();
             if (Debugger.IsErrorAvailable == true)
-                return base.VisitVLoadStoreInstructionEl(context);
+                return;
             BitArray iww = new BitArray(6);
             BitArray base2 = new BitArray(5);
             BitArray vt = new BitArray(5);
@@ -791,23 +762,7 @@ namespace BelnoVia
                 // as hex.
                 immText = Assembler.ToDecimal(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                if (value > 127)
-                {
-                    // An immediate above 127 is masked to 9 bits and halved, for example 0x1FE
-                    // gives 510, then 255.
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                if (value <= 127)
-                {
-                    // A value of 127 or less is masked to 7 bits and halved, for example 0x40
-                    // gives 64, then 32.
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                offset = Assembler.ConvertHexToBitArray(immText);
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -829,19 +784,7 @@ namespace BelnoVia
                 // The "%" text is converted by ToBinary before the hex parse.
                 immText = Assembler.ToBinary(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                if (value > 127)
-                {
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                if (value <= 127)
-                {
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                offset = Assembler.ConvertHexToBitArray(immText);
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -862,19 +805,7 @@ namespace BelnoVia
                     immText = immText.Insert(immText.Length - 2, "0");
                 }
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                if (value > 127)
-                {
-                    value = value & 511;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                if (value <= 127)
-                {
-                    value = value & 127;
-                    value = value / 2;
-                    immText = value.ToString("X2");
-                }
-                offset = Assembler.ConvertHexToBitArray(immText);
+                Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(iww, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
@@ -882,7 +813,107 @@ namespace BelnoVia
                 part5 = Assembler.Append(part4, offset);
                 prg.fs.Write(Assembler.ToByteArray(part5), 0, 4);
             }
-            return base.VisitVLoadStoreInstructionEl(context);
+        }
+
+        /// <summary>
+        /// The vector load or store with a constant as its offset, encoded as the element form with
+        /// element 0 and the constant's value text.
+        /// </summary>
+        public override long VisitVLoadStoreInstructionVariable(MIPSAssemblyParser.VLoadStoreInstructionVariableContext context)
+        {
+            if (Debugger.IsErrorAvailable == false)
+                VLoadStoreWord(context.OPCODE_LOADSTORE().GetText(), context.vt().GetText(), "0",
+                    ConstantText(context.varname().GetText()), context.@base().GetText());
+            return base.VisitVLoadStoreInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// The element form of the vector load or store with a constant as its offset.
+        /// </summary>
+        public override long VisitVLoadStoreInstructionElVariable(MIPSAssemblyParser.VLoadStoreInstructionElVariableContext context)
+        {
+            if (Debugger.IsErrorAvailable == false)
+                VLoadStoreWord(context.OPCODE_LOADSTORE().GetText(), context.vt().GetText(), context.ELEM().GetText(),
+                    ConstantText(context.varname().GetText()), context.@base().GetText());
+            return base.VisitVLoadStoreInstructionElVariable(context);
+        }
+
+        /// <summary>
+        /// The value text, prefix included, of the latest constant with this name, found by the
+        /// same downward walk as the other variable forms.
+        /// </summary>
+        private static string ConstantText(string name)
+        {
+            vn = MIPSAssemblyListener.vn;
+            vo = MIPSAssemblyListener.vo;
+            while (VariableName[vn] != name)
+            {
+                vn--;
+            }
+            while (vo != vn)
+            {
+                vo--;
+            }
+            return VariableOffset[vo];
+        }
+
+        /// <summary>
+        /// Encodes a TLB operation or eret. The fields are the COP0 opcode(6), the CO bit, 19 zero
+        /// bits and the function(6), for 32 bits in total.
+        /// </summary>
+        public override long VisitTLBType(MIPSAssemblyParser.TLBTypeContext context)
+        {
+            String opcodeText = context.OPCODE_TLB().GetText();
+            opcodeText = opcodeText.ToUpper();
+            if (Debugger.IsErrorAvailable == true)
+                return base.VisitTLBType(context);
+            BitArray opcode = new BitArray(6);
+            BitArray co = new BitArray(1);
+            co.Set(0, true);
+            BitArray spacer = new BitArray(19);
+            BitArray funct = new BitArray(6);
+
+            Instruction.CurrCop0Instr(opcode, opcodeText);
+            Instruction.CurrTLBFunct(funct, opcodeText);
+
+            BitArray part1 = Assembler.Append(opcode, co);
+            BitArray part2 = Assembler.Append(part1, spacer);
+            BitArray part3 = Assembler.Append(part2, funct);
+            prg.fs.Write(Assembler.ToByteArray(part3), 0, 4);
+            return base.VisitTLBType(context);
+        }
+
+        /// <summary>
+        /// Encodes mfc0 or mtc0. The fields are the COP0 opcode(6), move code(5), the general
+        /// register rt(5), the COP0 register rd(5) and 11 zero bits.
+        /// </summary>
+        public override long VisitTLBMovType(MIPSAssemblyParser.TLBMovTypeContext context)
+        {
+            String opcodeText = context.OPCODE_TLBMOV().GetText();
+            String rtText = context.rd().GetText();
+            String rdText = context.ts().GetText();
+            opcodeText = opcodeText.ToUpper();
+            rtText = rtText.ToUpper();
+            rdText = rdText.ToUpper();
+            if (Debugger.IsErrorAvailable == true)
+                return base.VisitTLBMovType(context);
+            BitArray opcode = new BitArray(6);
+            BitArray move = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            BitArray rd = new BitArray(5);
+            BitArray spacer = new BitArray(11);
+
+            Instruction.CurrCop0Instr(opcode, opcodeText);
+            Instruction.CurrMove(move, opcodeText);
+            Instruction.CheckReg(rt, rtText);
+            Instruction.CheckCop0Reg(rd, rdText);
+
+            BitArray part1 = Assembler.Append(opcode, move);
+            BitArray part2 = Assembler.Append(part1, rt);
+            BitArray part3 = Assembler.Append(part2, rd);
+            BitArray part4 = Assembler.Append(part3, spacer);
+            prg.fs.Write(Assembler.ToByteArray(part4), 0, 4);
+            return base.VisitTLBMovType(context);
         }
     }
 }

@@ -574,9 +574,8 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            // Reads VariableOffset[vo], the variable defined most recently. If no variable has
-            // been defined, vo is 0 and slot 0 was never written, so it is null.
-            string context_string = VariableOffset[vo];
+            // Reads the value of the named variable, the latest definition of that name.
+            string context_string = VariableOffset[Array.LastIndexOf(VariableName, context.varname().GetText())];
             context_string = Assembler.PrefixReplace(context_string);
             // The same HexNumber parsing rules apply as in EnterLITypeInstruction. The text comes
             // from the variable table instead of the instruction.
@@ -1901,16 +1900,16 @@ namespace BelnoVia
             // leading and trailing double quote.
             string param_cmp_1 = param.TrimStart(new char[] { '"' });
             string param_cmp = param_cmp_1.TrimEnd(new char[] { '"' });
-            // The file is resolved against the folder of the main assembly file with a backslash
-            // separator, not against the including file. An include inside an included file still
+            // The file is resolved against the folder of the main assembly file, not against the
+            // including file. An include inside an included file still
             // looks in the main file's folder.
-            param_cmp = System.IO.Path.GetDirectoryName(MainRoutine.asmfilepath) + @"\" + param_cmp;
-            // A missing file stops the program: after a message and a key press, the process exits
-            // with code -23.
+            param_cmp = System.IO.Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + param_cmp;
+            // A missing file stops the program: after a message and a line from the console (none
+            // when input is redirected), the process exits with code -23.
             if (File.Exists(param_cmp) == false)
             {
                 Console.WriteLine("Included file: " + param_cmp + " does not exist. Check name or specify path");
-                Console.ReadKey();
+                Console.Read();
                 Environment.Exit(-23);
             }
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();

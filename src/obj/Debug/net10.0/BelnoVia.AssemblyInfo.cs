@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+beaf6c9d1fe9e935d591066c49399fdc4a3ad3f9")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+bfb25c151deb3b2cecbb7034f58482b58371d31d")]
 [assembly: System.Reflection.AssemblyProductAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyTitleAttribute("BelnoVia")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
