@@ -730,5 +730,19 @@ namespace BelnoVia
 
             base.EnterVLoadStoreInstructionVariable(context);
         }
+
+        public override void EnterTLBType(MIPSAssemblyParser.TLBTypeContext context)
+        {
+            Counter = Counter + 4;
+
+            base.EnterTLBType(context);
+        }
+
+        public override void EnterTLBMovType(MIPSAssemblyParser.TLBMovTypeContext context)
+        {
+            Counter = Counter + 4;
+
+            base.EnterTLBMovType(context);
+        }
     }
 }

@@ -1805,6 +1805,87 @@ namespace BelnoVia
             base.EnterVLoadStoreInstructionElVariable(context);
         }
 
+        /// <summary>
+        /// Vector load or store with a variable: one word. The variable is not read for sizing.
+        /// </summary>
+        public override void EnterVLoadStoreInstructionVariable(MIPSAssemblyParser.VLoadStoreInstructionVariableContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitVLoadStoreInstructionVariable(context);
+            finallistener.VisitVLoadStoreInstructionVariable(context);
+            UnnamedInsVisit.VisitVLoadStoreInstructionVariable(context);
+
+            base.EnterVLoadStoreInstructionVariable(context);
+        }
+
+        /// <summary>
+        /// TLB operation or eret: one word.
+        /// </summary>
+        public override void EnterTLBType(MIPSAssemblyParser.TLBTypeContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitTLBType(context);
+            finallistener.VisitTLBType(context);
+            UnnamedInsVisit.VisitTLBType(context);
+
+            base.EnterTLBType(context);
+        }
+
+        /// <summary>
+        /// mfc0 or mtc0: one word.
+        /// </summary>
+        public override void EnterTLBMovType(MIPSAssemblyParser.TLBMovTypeContext context)
+        {
+            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
+            input = new AntlrInputStream(ReplStream);
+            lexer = new MIPSAssemblyLexer(input);
+            CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
+            parser = new MIPSAssemblyParser(commonTokenStream);
+            errorvisitor = new MIPSAssemblyErrorVisitor();
+            listener = new MIPSAssemblyListener();
+            finallistener = new MIPSAssemblyFinalListener();
+            prefixlistener = new MIPSAssemblyPrefixListener();
+            var tree = parser.mips32code();
+            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
+            File.Delete("Logs/Variable_Log.txt");
+            File.Delete("Logs/Label_Log.txt");
+            Counter += 4;
+            errorvisitor.VisitTLBMovType(context);
+            finallistener.VisitTLBMovType(context);
+            UnnamedInsVisit.VisitTLBMovType(context);
+
+            base.EnterTLBMovType(context);
+        }
+
         // Enter a parse tree produced by the 'mips32code'
         // labeled alternative in MIPSAssemblyBaseListener.MIPSAssemblyParser.mips32code().
         public override void EnterMips32code([NotNull] MIPSAssemblyParser.Mips32codeContext context)

@@ -17,6 +17,7 @@ record Run(string Output, byte[] Bin, int ExitCode, string Dir)
         start.ArgumentList.Add("prog.asm");
         start.ArgumentList.Add("prog.bin");
         using var process = Process.Start(start)!;
+        process.StandardInput.Close();
         string output = process.StandardOutput.ReadToEnd();
         process.WaitForExit();
         string bin = Path.Combine(dir, "prog.bin");
