@@ -485,11 +485,10 @@ namespace BelnoVia
                     comparison3.SetAll(false);
                     result.SetAll(false);
                 }
-                // Restores the label cursors saved before the search. This is done inside the
-                // BGEI/BLTI block.
-                ln = hrm;
-                lo = hrm2;
             }
+            // Restores the label cursors saved before the search.
+            ln = hrm;
+            lo = hrm2;
 
 
             //create curr instruction terminator.

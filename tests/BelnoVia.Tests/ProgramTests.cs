@@ -31,6 +31,7 @@ public class ProgramTests
     public void ConstantsGiveTheSameWordsAsTheirValues()
     {
         string code = """
+            top:
             addi t0, t1, @SIZE
             lui t0, @SIZE
             lw t0, @SIZE(sp)
@@ -38,14 +39,14 @@ public class ProgramTests
             li t0, @BIG
             subi t0, t1, @SIZE
             j @ADDR
-            bgei t0, t1, @SIZE, there
+            bgti t0, t1, @SIZE, top
             beqi t0, t1, @SIZE, there
             there:
             """;
         var named = Run.Assemble("[SIZE]: #16\n[BIG]: 0x12345678\n[ADDR]: 0x400\n" + code);
         var literal = Run.Assemble(code.Replace("@SIZE", "#16").Replace("@BIG", "0x12345678").Replace("@ADDR", "0x400"));
         Assert.Equal(literal.Words, named.Words);
-        Assert.Equal(13 * 4, named.Bin.Length);
+        Assert.Equal(12 * 4, named.Bin.Length);
         Assert.Contains("Name: BIG", File.ReadAllText(Path.Combine(named.Dir, "Logs", "Variable_Log_prog.asm.txt")));
     }
 
