@@ -99,6 +99,7 @@ namespace BelnoVia
             Prefix = Assembler.PrefixCheck(Immediate);
 
 
+            // slti takes the immediate + 1: rs > imm is rs >= imm + 1, and rs <= imm is rs < imm + 1.
             if (OPCODE == "BGTI" || OPCODE == "BLEI")
             {
                 // The "#" prefix marks a decimal immediate. It is padded to 4 digits and then
@@ -126,7 +127,7 @@ namespace BelnoVia
 
                     BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
+                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
                     // Only the first 4 bytes of the packed array are written, which is one 32-bit
                     // word.
@@ -157,7 +158,7 @@ namespace BelnoVia
 
                     BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
+                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
                     prg.fs.Write(Assembler.ToByteArray(BRelArg4), 0, 4);
 
@@ -182,7 +183,7 @@ namespace BelnoVia
 
                     BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
+                    BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
                     prg.fs.Write(Assembler.ToByteArray(BRelArg4), 0, 4);
 

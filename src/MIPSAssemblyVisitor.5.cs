@@ -106,6 +106,7 @@ namespace BelnoVia
             // Check if hijack offset is prefixed:
             Prefix = Assembler.PrefixCheck(o3);
 
+            // slti takes the immediate + 1: rs > imm is rs >= imm + 1, and rs <= imm is rs < imm + 1.
             if (o == "BGTI" || o == "BLEI")
             {
                 #region setup for BLEI/BGTI;
@@ -135,7 +136,7 @@ namespace BelnoVia
                     BitArray arg1 = Assembler.Append(arg0, p3);
                     // Field order of the word is the opcode bits p, then rs p1, then rd p3, then
                     // the 16-bit immediate.
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(o3));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(o3, 16) + 1).ToString("X4")));
                     // Only the first 4 bytes are written, so the word is exactly 32 bits whatever
                     // the length of the array.
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
@@ -168,7 +169,7 @@ namespace BelnoVia
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(o3));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(o3, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -196,7 +197,7 @@ namespace BelnoVia
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(o3));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(o3, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -784,6 +785,7 @@ namespace BelnoVia
             // Same encoding as the immediate label form. The variable's offset text takes the
             // place of the immediate and goes through the same prefix decoding and four-character
             // padding.
+            // slti takes the immediate + 1: rs > imm is rs >= imm + 1, and rs <= imm is rs < imm + 1.
             if (o == "BGTI" || o == "BLEI")
             {
                 #region setup for BLEI/BGTI;
@@ -805,7 +807,7 @@ namespace BelnoVia
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -835,7 +837,7 @@ namespace BelnoVia
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -863,7 +865,7 @@ namespace BelnoVia
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    s5 = Assembler.Append(arg1, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);

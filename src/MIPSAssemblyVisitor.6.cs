@@ -317,6 +317,7 @@ namespace BelnoVia
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             // The non-short-circuit | is used, but both sides are plain string comparisons, so the
             // result is the same as ||.
+            // slti takes the immediate + 1: rs > imm is rs >= imm + 1, and rs <= imm is rs < imm + 1.
             if (arg1 == "BGTI" | arg1 == "BLEI")
             {
 
@@ -332,7 +333,7 @@ namespace BelnoVia
 
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     // The scratch arrays are cleared after each write; the word just emitted is
                     // already in the stream.
@@ -354,7 +355,7 @@ namespace BelnoVia
 
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     comparison.SetAll(false);
                     comparison2.SetAll(false);
@@ -373,7 +374,7 @@ namespace BelnoVia
 
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                    result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     comparison.SetAll(false);
                     comparison2.SetAll(false);

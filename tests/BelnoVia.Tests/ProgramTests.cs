@@ -40,13 +40,14 @@ public class ProgramTests
             subi t0, t1, @SIZE
             j @ADDR
             bgti t0, t1, @SIZE, top
+            blei t0, t1, @SIZE, 0x40
             beqi t0, t1, @SIZE, there
             there:
             """;
         var named = Run.Assemble("[SIZE]: #16\n[BIG]: 0x12345678\n[ADDR]: 0x400\n" + code);
         var literal = Run.Assemble(code.Replace("@SIZE", "#16").Replace("@BIG", "0x12345678").Replace("@ADDR", "0x400"));
         Assert.Equal(literal.Words, named.Words);
-        Assert.Equal(12 * 4, named.Bin.Length);
+        Assert.Equal(14 * 4, named.Bin.Length);
         Assert.Contains("Name: BIG", File.ReadAllText(Path.Combine(named.Dir, "Logs", "Variable_Log_prog.asm.txt")));
     }
 
@@ -61,13 +62,14 @@ public class ProgramTests
             clear t0
             bgt t0, t1, t2, done
             bge t0, t1, t2, done
+            bgti t0, t1, 0x5, done
             blti t0, t1, 0x5, done
             bnei t0, t1, 0x5, done
             done:
             """);
         Assert.Equal("34080010 3C081234 35085678 01204021 2128FFFC 00004021 " +
-                     "0149402A 14080007 012A402A 10080005 29280005 29080001 10080002 " +
-                     "39280005 14080000", run.Words);
+                     "0149402A 14080009 012A402A 10080007 29280006 10080005 " +
+                     "29280005 29080001 10080003 39280005 14080000", run.Words);
     }
 
     [Fact]
