@@ -591,114 +591,13 @@ namespace BelnoVia
 
         /// <summary>
         /// Encodes a vector load or store. The fields are iww(6), base(5), vt(5), spec(5),
-        /// element(4) with every bit zero here, and a 7-bit offset, for 32 bits in total. Each
-        /// prefix branch differs only in how the immediate text is turned into hex.
+        /// element(4) with every bit zero here, and a 7-bit offset, for 32 bits in total. It is
+        /// the element form's word with element 0.
         /// </summary>
         public override long VisitVLoadStoreInstruction(MIPSAssemblyParser.VLoadStoreInstructionContext context)
         {
-            String opcodeText = context.OPCODE_LOADSTORE().GetText();
-            String vtText = context.vt().GetText();
-            String baseText = context.@base().GetText();
-            String immText = context.imm().GetText();
-            opcodeText = opcodeText.ToUpper();
-            vtText = vtText.ToUpper();
-            baseText = baseText.ToUpper();
-            if (Debugger.IsErrorAvailable == true)
-                return base.VisitVLoadStoreInstruction(context);
-            BitArray iww = new BitArray(6);
-            BitArray base2 = new BitArray(5);
-            BitArray vt = new BitArray(5);
-            BitArray spec = new BitArray(5);
-            BitArray element = new BitArray(4);
-            element.SetAll(false);
-            BitArray offset = new BitArray(7);
-
-            BitArray part1 = new BitArray(11);
-            BitArray part2 = new BitArray(16);
-            BitArray part3 = new BitArray(21);
-            BitArray part4 = new BitArray(25);
-            BitArray part5 = new BitArray(32);
-
-            Instruction.CurrVectorInstr(iww, opcodeText);
-            // The base is a general register, checked with CheckReg, while vt is a vector
-            // register.
-            Instruction.CheckReg(base2, baseText);
-            Instruction.CheckVectorReg(vt, vtText);
-            Instruction.CurrRSPLoad(spec, opcodeText);
-            // Only "#", "%", "0x" and "$" prefixes produce output. Any other prefix writes no
-            // word, so the output position does not advance.
-            Prefix = Assembler.PrefixCheck(immText);
-            if (Prefix == "#")
-            {
-                immText = Assembler.PrefixReplace(immText);
-                // Left-pads to three digits, for example "8" becomes "008". Longer strings are
-                // left as they are.
-                if (immText.Length == 1)
-                {
-                    immText = immText.Insert(immText.Length - 1, "00");
-                }
-                if (immText.Length == 2)
-                {
-                    immText = immText.Insert(immText.Length - 2, "0");
-                }
-                // The "#" text goes through ToDecimal before being parsed as hex, so the parse
-                // below always reads hex digits.
-                immText = Assembler.ToDecimal(immText);
-                UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                // The 7-bit field holds the offset in units of the access size, for example 0x10
-                // gives 1 for LQV and 2 for LDV.
-                Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
-                part2 = Assembler.Append(part1, vt);
-                part3 = Assembler.Append(part2, spec);
-                part4 = Assembler.Append(part3, element);
-                part5 = Assembler.Append(part4, offset);
-                prg.fs.Write(Assembler.ToByteArray(part5), 0, 4);
-            }
-            if (Prefix == "%")
-            {
-                immText = Assembler.PrefixReplace(immText);
-                if (immText.Length == 1)
-                {
-                    immText = immText.Insert(immText.Length - 1, "00");
-                }
-                if (immText.Length == 2)
-                {
-                    immText = immText.Insert(immText.Length - 2, "0");
-                }
-                // The "%" text goes through ToBinary before the hex parse, so both prefixed forms
-                // end in the same hex path.
-                immText = Assembler.ToBinary(immText);
-                UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
-                part2 = Assembler.Append(part1, vt);
-                part3 = Assembler.Append(part2, spec);
-                part4 = Assembler.Append(part3, element);
-                part5 = Assembler.Append(part4, offset);
-                prg.fs.Write(Assembler.ToByteArray(part5), 0, 4);
-            }
-            // "0x" and "$" are both treated as hex, so the text is parsed directly after padding.
-            if (Prefix == "0x" || Prefix == "$")
-            {
-                immText = Assembler.PrefixReplace(immText);
-                if (immText.Length == 1)
-                {
-                    immText = immText.Insert(immText.Length - 1, "00");
-                }
-                if (immText.Length == 2)
-                {
-                    immText = immText.Insert(immText.Length - 2, "0");
-                }
-                UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
-                Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
-                part2 = Assembler.Append(part1, vt);
-                part3 = Assembler.Append(part2, spec);
-                part4 = Assembler.Append(part3, element);
-                part5 = Assembler.Append(part4, offset);
-                prg.fs.Write(Assembler.ToByteArray(part5), 0, 4);
-            }
+            VLoadStoreWord(context.OPCODE_LOADSTORE().GetText(), context.vt().GetText(), "0",
+                context.imm().GetText(), context.@base().GetText());
             return base.VisitVLoadStoreInstruction(context);
         }
 
