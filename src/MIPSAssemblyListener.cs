@@ -606,7 +606,8 @@ namespace BelnoVia
 
         /// <summary>
         /// Walks the included file with this listener where the include stands, so its labels,
-        /// constants and sizes are counted in place. A missing file is reported by ReadVariables.
+        /// constants and sizes are counted in place. A missing file and syntax errors are reported by
+        /// ReadVariables.
         /// </summary>
         public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
         {
@@ -614,7 +615,10 @@ namespace BelnoVia
             if (File.Exists(file))
             {
                 MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(new AntlrInputStream(File.ReadAllText(file)));
-                new ParseTreeWalker().Walk(this, new MIPSAssemblyParser(new CommonTokenStream(lexer)).mips32code());
+                MIPSAssemblyParser parser = new MIPSAssemblyParser(new CommonTokenStream(lexer));
+                IParseTree tree = parser.mips32code();
+                if (parser.NumberOfSyntaxErrors == 0)
+                    new ParseTreeWalker().Walk(this, tree);
             }
 
             base.EnterIncludeTypeInstruction(context);

@@ -9,9 +9,9 @@ namespace BelnoVia
     /// The start: BelnoVia source.asm output.bin. The first pass (MIPSAssemblyListener) finds the
     /// label addresses and constants, then ReadVariables sends every instruction through the
     /// checks and MIPSAssemblyVisitor, which writes the words to fs. It also prints the syntax
-    /// errors of the source with their line.
+    /// errors of the lexer and parser with their line; after one no word is written.
     /// </summary>
-    class MainRoutine : BaseErrorListener
+    class MainRoutine : BaseErrorListener, IAntlrErrorListener<int>
     {
         public static string asmfilepath;
         public FileStream fs;
@@ -33,9 +33,15 @@ namespace BelnoVia
             MIPSAssemblyVisitor.prg = prg;
 
             MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(new AntlrInputStream(File.ReadAllText(asmfilepath)));
+            lexer.AddErrorListener(prg);
             MIPSAssemblyParser parser = new MIPSAssemblyParser(new CommonTokenStream(lexer));
             parser.AddErrorListener(prg);
             IParseTree tree = parser.mips32code();
+            if (Debugger.IsErrorAvailable)
+            {
+                prg.fs.Close();
+                return 1;
+            }
 
             ParseTreeWalker walker = new ParseTreeWalker();
             walker.Walk(new MIPSAssemblyListener(), tree);
@@ -56,6 +62,12 @@ namespace BelnoVia
         public override void SyntaxError(IRecognizer recognizer, IToken offendingSymbol, int line, int charPositionInLine, string msg, RecognitionException e)
         {
             Console.WriteLine("line " + line + ":" + charPositionInLine + " " + msg);
+            Debugger.IsErrorAvailable = true;
+        }
+
+        public void SyntaxError(IRecognizer recognizer, int offendingSymbol, int line, int charPositionInLine, string msg, RecognitionException e)
+        {
+            SyntaxError(recognizer, (IToken)null, line, charPositionInLine, msg, e);
         }
     }
 }

@@ -2000,6 +2000,8 @@ namespace BelnoVia
             MIPSAssemblyLexer includeLexer = new MIPSAssemblyLexer(includeInput);
             CommonTokenStream commonTokenStream = new CommonTokenStream(includeLexer);
             MIPSAssemblyParser includeParser = new MIPSAssemblyParser(commonTokenStream);
+            includeLexer.AddErrorListener(MIPSAssemblyVisitor.prg);
+            includeParser.AddErrorListener(MIPSAssemblyVisitor.prg);
             Console.WriteLine(""); // fixes double line thing
             Console.WriteLine("Included File: " + param_cmp);
             Console.WriteLine("=============================");
@@ -2011,8 +2013,9 @@ namespace BelnoVia
             // file re-enters this handler before the outer walk continues.
             ReadVariables IncludeFileVis = new ReadVariables();
             // Counter is shared, so the rest of the including file continues after the included
-            // code.
-            walker.Walk(IncludeFileVis, tree);
+            // code. After a syntax error nothing more is written, so its tree is not walked.
+            if (Debugger.IsErrorAvailable == false)
+                walker.Walk(IncludeFileVis, tree);
             base.EnterIncludeTypeInstruction(context);
         }
 

@@ -112,8 +112,21 @@ public class ProgramTests
         var shift = Run.Assemble("nop\nsll t0, t1, #32\nnop\n");
         Assert.Contains("Error at line 2: sllt0,t1,#32", shift.Output);
         Assert.Equal("00000000", shift.Words);
+    }
 
-        var syntax = Run.Assemble("nop\nadd t0, t1, 0x5\n");
-        Assert.Contains("line 2:", syntax.Output);
+    [Fact]
+    public void SyntaxErrorsOfParserLexerAndIncludedFileStopTheRun()
+    {
+        var parse = Run.Assemble("nop\nsll t0, t1, 5\nnop\n");
+        Assert.Contains("line 2:12 no viable alternative at input '5'", parse.Output);
+        Assert.Equal((1, ""), (parse.ExitCode, parse.Words));
+
+        var lexer = Run.Assemble("nop\naddi t0, t1, #-1\n");
+        Assert.Contains("line 2:13 token recognition error at: '#-'", lexer.Output);
+        Assert.Equal((1, ""), (lexer.ExitCode, lexer.Words));
+
+        var included = Run.Assemble("nop\n.include \"part.asm\"\nnop\n", ("part.asm", "nop\n[0]: 0x10\n"));
+        Assert.Equal("line 2:1 mismatched input '0' expecting TEXT", Assert.Single(included.Output.Split('\n'), l => l.StartsWith("line ")));
+        Assert.Equal((1, "00000000"), (included.ExitCode, included.Words));
     }
 }
