@@ -74,6 +74,15 @@ namespace BelnoVia
         }
 
         /// <summary>
+        /// The value of number text read by its prefix: "#" decimal, "%" binary, else hex.
+        /// </summary>
+        public static ulong ToNumber(string text)
+        {
+            string prefix = PrefixCheck(text);
+            return Convert.ToUInt64(PrefixReplace(text), prefix == "#" ? 10 : prefix == "%" ? 2 : 16);
+        }
+
+        /// <summary>
         /// Decimal digit text to four or more hex digits.
         /// </summary>
         public static string ToDecimal(string text)

@@ -441,12 +441,12 @@ namespace BelnoVia
 
         /// <summary>
         /// The 7-bit signed offset of a vector load or store: the byte offset divided by the access
-        /// size, BV 1, SV 2, LV 4, DV 8 and 16 for QV and the later kinds.
+        /// size, BV 1, SV 2, LV 4, DV PV UV 8, the others 16.
         /// </summary>
         public static void VectorOffset(BitArray bits, string text, long offset)
         {
             if (text.Length == 3 && RSPLoadKinds.TryGetValue(text.Substring(1), out int kind))
-                SetValue(bits, offset >> Math.Min(kind, 4));
+                SetValue(bits, offset >> (kind == 6 || kind == 7 ? 3 : Math.Min(kind, 4)));
         }
 
         /// <summary>

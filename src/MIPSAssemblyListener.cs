@@ -258,10 +258,8 @@ namespace BelnoVia
         public override void EnterLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
         {
             string labelilu = context.imm().GetText();
-            labelilu = Assembler.PrefixReplace(labelilu);
-            // The immediate is always parsed as hex after prefix removal, so a decimal literal
-            // such as 100 is read as 0x100. Text that is not hex, or exceeds ulong, throws.
-            ulong ilu = ulong.Parse(labelilu, NumberStyles.HexNumber);
+            // The immediate is read by its prefix, as the word builders read it.
+            ulong ilu = Assembler.ToNumber(labelilu);
             if (ilu > 65535)
             {
                 Counter = Counter + 8;
@@ -328,9 +326,10 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLITypeInstructionVariable(MIPSAssemblyParser.LITypeInstructionVariableContext context)
         {
-            string vartexttemp = VariableOffset[Array.LastIndexOf(VariableName, context.varname().GetText())];
-            vartexttemp = Assembler.PrefixReplace(vartexttemp);
-            ulong il = ulong.Parse(vartexttemp, NumberStyles.HexNumber);
+            // An undefined name counts one word; ReadVariables reports it.
+            int index = Array.LastIndexOf(VariableName, context.varname().GetText());
+            string vartexttemp = index < 0 ? "0x0" : VariableOffset[index];
+            ulong il = Assembler.ToNumber(vartexttemp);
             if(il > 65535)
             {
                 Counter = Counter + 8;

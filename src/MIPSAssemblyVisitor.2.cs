@@ -30,10 +30,8 @@ namespace BelnoVia
             // PrefixReplace returns a new string and leaves Prefix unchanged, so at most one
             // prefix branch runs.
             Prefix = Assembler.PrefixCheck(Imm);
-            String ImmImmo = Assembler.PrefixReplace(Imm);
-            // For this size test the text after the prefix is always read as hex, whatever the
-            // prefix was. For example, "#20" is read as 0x20 here.
-            UInt32 ImmNumber = UInt32.Parse(ImmImmo, System.Globalization.NumberStyles.HexNumber);
+            // For this size test the text is read by its prefix. For example, "#20" is 0x14.
+            ulong ImmNumber = Assembler.ToNumber(Imm);
 
             
 
@@ -259,6 +257,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
+                    Imm = Imm.Substring(Imm.Length - 4);
                     BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                     BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
@@ -369,6 +368,7 @@ namespace BelnoVia
                 {
                     Imm = Imm.Insert(Imm.Length - 3, "0");
                 }
+                Imm = Imm.Substring(Imm.Length - 4);
                 BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
                 BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
@@ -532,6 +532,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
+                HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
                 BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                 BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));

@@ -127,11 +127,9 @@ namespace BelnoVia
 
             Prefix = Assembler.PrefixCheck(HijackedOffset);
 
-            string tempHexStr = Assembler.PrefixReplace(HijackedOffset);
-
-            // The stored offset is parsed as hexadecimal to choose between the one-word and
+            // The stored value is read by its prefix to choose between the one-word and
             // two-word forms. For example, 0x12345 is larger than 65535, so it takes two words.
-            UInt32 tempUInt = UInt32.Parse(tempHexStr, System.Globalization.NumberStyles.HexNumber);
+            ulong tempUInt = Assembler.ToNumber(HijackedOffset);
 
             // Two-word form. The first word carries the upper 16 bits of the value and the second
             // word carries the lower 16 bits.
@@ -346,6 +344,7 @@ namespace BelnoVia
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 2), "00");
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
 
                     OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);
@@ -426,7 +425,7 @@ namespace BelnoVia
             // Only the leading quote is trimmed here. The closing quote is the last character, and
             // the next line replaces it with a NUL terminator. For example, "hi" becomes h, i,
             // NUL.
-            string expASCZT = ASCZT.TrimStart((char)34);
+            string expASCZT = ASCZT.Substring(1);
             char fin = (char)0;
             string eASCZT = expASCZT.Substring(0, expASCZT.Length-1) + fin;
 

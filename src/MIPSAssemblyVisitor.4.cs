@@ -312,6 +312,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 2, "00");
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
+                    Immediate = Immediate.Substring(Immediate.Length - 4);
 
                     BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
@@ -502,6 +503,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 2, "00");
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
+                    Immediate = Immediate.Substring(Immediate.Length - 4);
 
                     BRelArg1 = Assembler.Append(Pseudo, Rs_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
@@ -568,6 +570,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 2, "00");
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
+                    Immediate = Immediate.Substring(Immediate.Length - 4);
 
                     BRelArg1 = Assembler.Append(Pseudo, Rs_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);

@@ -319,6 +319,7 @@ namespace BelnoVia
 
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
+                    o3 = o3.Substring(o3.Length - 4);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -499,6 +500,7 @@ namespace BelnoVia
 
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
+                    o3 = o3.Substring(o3.Length - 4);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -568,6 +570,7 @@ namespace BelnoVia
 
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
+                    o3 = o3.Substring(o3.Length - 4);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -988,6 +991,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);

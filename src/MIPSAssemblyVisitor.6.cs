@@ -153,6 +153,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -197,6 +198,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -462,6 +464,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
 
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
@@ -613,6 +616,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -657,6 +661,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
+                    HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
                     comparison = Assembler.Append(terminator, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));

@@ -481,6 +481,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
+                    imm = imm.Substring(imm.Length - 4);
 
                     BitArray imm3 = new BitArray(16);
                     imm3 = Assembler.ConvertHexToBitArray(imm);
@@ -590,6 +591,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
+                    imm = imm.Substring(imm.Length - 4);
 
                     x23 = Assembler.Append(currfunct, zero5);
                     xrd5 = Assembler.Append(x23, crt5);
@@ -693,6 +695,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
+                    imm = imm.Substring(imm.Length - 4);
 
                     BitArray im = new BitArray(16);
                     im = Assembler.ConvertHexToBitArray(imm);

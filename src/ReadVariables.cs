@@ -528,14 +528,9 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            // The immediate's source text. It goes through Assembler.PrefixReplace before parsing.
+            // The immediate's source text, read by its prefix: "#" decimal, "%" binary, else hex.
             string context_string = context.imm().GetText();
-            context_string = Assembler.PrefixReplace(context_string);
-            // NumberStyles.HexNumber accepts only hex digits with optional surrounding white
-            // space, with no 0x prefix and no sign. After PrefixReplace the text must be bare hex.
-            // Anything else throws FormatException, and more than 16 significant digits throws
-            // OverflowException.
-            ulong MalbolgeisMoreComplexThanLiOffset = ulong.Parse(context_string, NumberStyles.HexNumber);
+            ulong MalbolgeisMoreComplexThanLiOffset = Assembler.ToNumber(context_string);
             // Boundary example: FFFF counts 4 bytes, while 10000 counts 8.
             if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
             {
@@ -574,12 +569,13 @@ namespace BelnoVia
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            // Reads the value of the named variable, the latest definition of that name.
-            string context_string = VariableOffset[Array.LastIndexOf(VariableName, context.varname().GetText())];
-            context_string = Assembler.PrefixReplace(context_string);
-            // The same HexNumber parsing rules apply as in EnterLITypeInstruction. The text comes
-            // from the variable table instead of the instruction.
-            ulong MalbolgeisMoreComplexThanLiOffset = ulong.Parse(context_string, NumberStyles.HexNumber);
+            // Reads the value of the named variable, the latest definition of that name. An
+            // undefined name counts one word and MIPSAssemblyFinalListener reports it.
+            int index = Array.LastIndexOf(VariableName, context.varname().GetText());
+            string context_string = index < 0 ? "0x0" : VariableOffset[index];
+            // It is read by its prefix as in EnterLITypeInstruction. The text comes from the
+            // variable table instead of the instruction.
+            ulong MalbolgeisMoreComplexThanLiOffset = Assembler.ToNumber(context_string);
             if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
             {
                 Counter += 8;

@@ -30,6 +30,7 @@ public class CopTests
     {
         var run = Run.Assemble("""
             [OFF]: 0x20
+            [OFFP]: 0x10
             vadd v1, v2, v3[1q]
             vadd v1, v2, v3
             mfc2 t0, v1[2]
@@ -39,6 +40,8 @@ public class CopTests
             ssv v2[4], 0x4(sp)
             lqv v1[0], @OFF(a0)
             sqv v1, @OFF(a0)
+            lpv v31[6], #8(r7)
+            suv v14, @OFFP(t6)
             bne t0, t1, done
             nop
             done:
@@ -46,7 +49,7 @@ public class CopTests
             """);
         Assert.Equal(
             "4A631050 4A031050 48080900 48880900 C8812001 E8812001 EBA20A02 C8812002 " +
-            "E8812002 15090001 00000000 00000000", run.Words);
+            "E8812002 C8FF3301 E9CE3802 15090001 00000000 00000000", run.Words);
     }
 
     [Fact]

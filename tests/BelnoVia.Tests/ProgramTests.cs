@@ -57,6 +57,10 @@ public class ProgramTests
         var run = Run.Assemble("""
             li t0, 0x10
             li t0, 0x12345678
+            li a2, 0x0000FFFF
+            li a1, #305419896
+            li t0, #10000
+            j done
             move t0, t1
             subi t0, t1, #4
             clear t0
@@ -67,7 +71,7 @@ public class ProgramTests
             bnei t0, t1, 0x5, done
             done:
             """);
-        Assert.Equal("34080010 3C081234 35085678 01204021 2128FFFC 00004021 " +
+        Assert.Equal("34080010 3C081234 35085678 3406FFFF 3C051234 34A55678 34082710 08000016 01204021 2128FFFC 00004021 " +
                      "0149402A 14080009 012A402A 10080007 29280006 10080005 " +
                      "29280005 29080001 10080002 39280005 14080000", run.Words);
     }
@@ -78,7 +82,8 @@ public class ProgramTests
         var run = Run.Assemble("""
             .ascii "hi"
             .asciiz "yo!"
-            .hex { DE AD }
+            .asciiz ""
+            .hex { AD }
             one:
             b one
             .org 0x20
@@ -86,7 +91,7 @@ public class ProgramTests
             j two
             bal one
             """);
-        Assert.Equal("6869796F 2100DEAD 1000FFFF 00000000 00000000 00000000 00000000 00000000 " +
+        Assert.Equal("6869796F 210000AD 1000FFFF 00000000 00000000 00000000 00000000 00000000 " +
                      "08000008 0411FFF8", run.Words);
     }
 
@@ -108,6 +113,10 @@ public class ProgramTests
         var undefined = Run.Assemble("[SIZE]: #4\naddi t0, t1, @SIZE\naddi t0, t1, @NOPE\nnop\n");
         Assert.Contains("Error at line 3: addit0,t1,@NOPE", undefined.Output);
         Assert.Equal("21280004", undefined.Words);
+
+        var li = Run.Assemble("nop\nli t0, @NOPE\nnop\n");
+        Assert.Contains("Error at line 2: lit0,@NOPE: constant @NOPE is not defined", li.Output);
+        Assert.Equal((1, "00000000"), (li.ExitCode, li.Words));
 
         var shift = Run.Assemble("nop\nsll t0, t1, #32\nnop\n");
         Assert.Contains("Error at line 2: sllt0,t1,#32", shift.Output);
