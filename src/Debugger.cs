@@ -42,6 +42,14 @@ namespace BelnoVia
             Report("constant @" + name + " is not defined");
         }
 
+        /// <summary>
+        /// A label that a branch or jump names and no definition gives.
+        /// </summary>
+        public static void PrintLabelError(string name)
+        {
+            Report("label " + name + " is not defined");
+        }
+
         private static void Report(string message)
         {
             Console.WriteLine("Error at line " + MIPSAssemblyFinalListener.currentline + ": " +

@@ -581,5 +581,69 @@ namespace BelnoVia
             }
             return base.VisitVLoadStoreInstructionElVariable(context);
         }
+    
+
+        /// <summary>
+        /// Same undefined-name report for jumps and compare-and-branch pseudo-instructions that
+        /// take a variable.
+        /// </summary>
+        private static void CheckVariable(ParserRuleContext context, string VarName)
+        {
+            Token = context.Start;
+            currentline = Token.Line;
+            WholeCode = context.GetText();
+
+            if (!VariableName.Contains(VarName))
+            {
+                Debugger.PrintVariableError(VariableName, VarName);
+            }
+        }
+
+        public override string VisitJTypeInstructionVariable(MIPSAssemblyParser.JTypeInstructionVariableContext context)
+        {
+            CheckVariable(context, context.varname().GetText());
+            return base.VisitJTypeInstructionVariable(context);
+        }
+
+        public override string VisitBTypeInstruction6Variable(MIPSAssemblyParser.BTypeInstruction6VariableContext context)
+        {
+            CheckVariable(context, context.varname().GetText());
+            return base.VisitBTypeInstruction6Variable(context);
+        }
+
+        public override string VisitBTypeInstruction6LabelVariable(MIPSAssemblyParser.BTypeInstruction6LabelVariableContext context)
+        {
+            CheckVariable(context, context.varname().GetText());
+            return base.VisitBTypeInstruction6LabelVariable(context);
+        }
+
+        public override string VisitBTypeInstruction7Variable(MIPSAssemblyParser.BTypeInstruction7VariableContext context)
+        {
+            CheckVariable(context, context.varname().GetText());
+            return base.VisitBTypeInstruction7Variable(context);
+        }
+
+        public override string VisitBTypeInstruction7LabelVariable(MIPSAssemblyParser.BTypeInstruction7LabelVariableContext context)
+        {
+            CheckVariable(context, context.varname().GetText());
+            return base.VisitBTypeInstruction7LabelVariable(context);
+        }
+
+        /// <summary>
+        /// A branch or jump to a label that the first pass did not find is reported with the line
+        /// of the instruction that names it.
+        /// </summary>
+        public override string VisitLabeltext(MIPSAssemblyParser.LabeltextContext context)
+        {
+            Token = context.Start;
+            currentline = Token.Line;
+            WholeCode = context.Parent.GetText();
+
+            if (!MIPSAssemblyListener.LabelName.Contains(context.GetText()))
+            {
+                Debugger.PrintLabelError(context.GetText());
+            }
+            return base.VisitLabeltext(context);
+        }
     }
 }

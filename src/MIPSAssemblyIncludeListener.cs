@@ -32,9 +32,7 @@ namespace BelnoVia
             }
 
             ParseTreeWalker walker = new ParseTreeWalker();
-            // The reader is never disposed here, so the included file stays open until the reader
-            // is collected.
-            StreamReader reader = new StreamReader(repl);
+            using StreamReader reader = new StreamReader(repl);
             AntlrInputStream stream = new AntlrInputStream(reader.ReadToEnd());
             MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(stream);
             CommonTokenStream tokens = new CommonTokenStream(lexer);

@@ -41,8 +41,8 @@ namespace BelnoVia
             string tempvn1 = vn.ToString();
             string tempvo1 = vo.ToString();
 
-            // The name must exist among the recorded variables. Otherwise the index passes below
-            // zero and the lookup throws.
+            // The name exists among the recorded variables: MIPSAssemblyFinalListener reports an
+            // unknown one first, and then nothing is written.
             while (VariableName[vn] != VarName)
                 vn--;
 
@@ -72,8 +72,9 @@ namespace BelnoVia
 
                 int OffsetInt = Assembler.getIntFromBitArray(Offset);
 
-                // The offset is shifted right by four bits before it goes into the target field.
-                // For example, 0x400 becomes 0x40.
+                // The bit array keeps the high bit at index 0 and the int at bit 0, so this shift
+                // drops the top four address bits, and the 26 bits that follow the opcode are
+                // address bits 27..2, the word address. For example, 0x400 gives 0x100.
                 OffsetInt = OffsetInt >> 4;
 
                 Offset = Assembler.IntToBinary(OffsetInt);
@@ -115,8 +116,8 @@ namespace BelnoVia
             string tempvn1 = vn.ToString();
             string tempvo1 = vo.ToString();
 
-            // The variable lookup is the same as for jumps. The name must have been recorded
-            // already, or the index runs below zero.
+            // The variable lookup is the same as for jumps, and an unknown name is reported
+            // before it.
             while (VariableName[vn] != VarName)
                 vn--;
 

@@ -744,9 +744,8 @@ namespace BelnoVia
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
 
-            // Walks down to the last variable with this exact (case-sensitive) name. If the name
-            // is absent, the index falls below zero and the access throws. There is no ln != 0
-            // guard here, so entry 0 is compared too.
+            // Walks down to the last variable with this exact (case-sensitive) name. An absent
+            // name was reported by MIPSAssemblyFinalListener, so the visit returned above.
             while (VariableName[vn] != o4)
                 vn--;
 

@@ -64,8 +64,8 @@ namespace BelnoVia
             int name2 = vn;
             var name3 = vo;
             // The search walks backwards from the newest variable index taken from the listener.
-            // If a name is declared more than once, the latest declaration wins. If the name is
-            // absent, vn drops below zero and the array access throws.
+            // If a name is declared more than once, the latest declaration wins. An absent name
+            // was reported by MIPSAssemblyFinalListener, so the visit returned above.
             while (VariableName[vn] != arg5)
             {
                 vn--;
@@ -259,8 +259,8 @@ namespace BelnoVia
             string name = VariableName[vn];
             int name2 = vn;
             var name3 = vo;
-            // Same backward search as in the variable-only form; an unknown name ends in an
-            // out-of-range index.
+            // Same backward search as in the variable-only form; an unknown name was reported
+            // before it.
             while (VariableName[vn] != arg4)
             {
                 vn--;
@@ -271,12 +271,11 @@ namespace BelnoVia
             // lets the next statement search from the newest entry again.
             int hrm = ln;
             int hrm2 = lo;
-            // When ln is 0 the name is not checked at all, and entry 0 is used whatever label was
-            // asked for.
+            // When ln is 0 there is no label to search; an unknown label was reported before this.
             if (ln != 0)
             {
                 // The search starts at the newest label, so the last definition of a repeated
-                // label is the one used. An unknown label runs ln below zero and throws.
+                // label is the one used.
                 while (LabelName[ln] != arg5) { ln--; }
             }
             while (lo != ln) { lo--; }
@@ -801,10 +800,10 @@ namespace BelnoVia
             // PseudoInstrLIArg1 or CurrFunct.
             Instruction.CurrInstr(opcode, arg1);
 
-            //the jump target is shifted right by 4 bits before it is packed.
+            // The int holds the bit array's index 0, the high address bit, at bit 0, so the shift
+            // drops the top four address bits and the 26 bits after the opcode are address bits
+            // 27..2, the word address. Example: 0x00400020 gives 0x100008.
             int conversiontemp = Assembler.getIntFromBitArray(jtarget);
-            // Example: 0x00400020 >> 4 gives 0x00040002. The value is an int, so a target with the
-            // top bit set is shifted arithmetically and keeps its sign bits.
             conversiontemp = (conversiontemp >> 4);
             jtarget = Assembler.IntToBinary(conversiontemp);
             // 6 opcode bits followed by the converted target make up the jump word; its width

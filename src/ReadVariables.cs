@@ -1990,7 +1990,7 @@ namespace BelnoVia
                 Environment.Exit(-23);
             }
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
-            StreamReader ReplStream = new StreamReader(param_cmp);
+            using StreamReader ReplStream = new StreamReader(param_cmp);
             // The included file is read in full into a string before lexing.
             AntlrInputStream includeInput = new AntlrInputStream(ReplStream.ReadToEnd());
             MIPSAssemblyLexer includeLexer = new MIPSAssemblyLexer(includeInput);

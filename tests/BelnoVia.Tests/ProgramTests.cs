@@ -118,6 +118,11 @@ public class ProgramTests
         Assert.Contains("Error at line 2: lit0,@NOPE: constant @NOPE is not defined", li.Output);
         Assert.Equal((1, "00000000"), (li.ExitCode, li.Words));
 
+        var names = Run.Assemble("here:\nnop\nbgti t0, t1, 0x5, nowhere\nbgti t0, t1, @NOPE, 0x40\n");
+        Assert.Contains("Error at line 3: bgtit0,t1,0x5,nowhere: label nowhere is not defined", names.Output);
+        Assert.Contains("Error at line 4: bgtit0,t1,@NOPE,0x40: constant @NOPE is not defined", names.Output);
+        Assert.Equal((1, "00000000"), (names.ExitCode, names.Words));
+
         var shift = Run.Assemble("nop\nsll t0, t1, #32\nnop\n");
         Assert.Contains("Error at line 2: sllt0,t1,#32", shift.Output);
         Assert.Equal("00000000", shift.Words);
