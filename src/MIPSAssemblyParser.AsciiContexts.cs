@@ -31,7 +31,7 @@ public partial class MIPSAssemblyParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 22; } }
+		public override int RuleIndex { get { return RULE_ascii; } }
 		public AsciiContext() { }
 		public virtual void CopyFrom(AsciiContext context) {
 			base.CopyFrom(context);

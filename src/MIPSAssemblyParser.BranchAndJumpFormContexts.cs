@@ -1,5 +1,3 @@
-// Generated from MIPSAssemblyParser.g4 by ANTLR 4.3
-
 // Unreachable code detected
 #pragma warning disable 0162
 // The variable '...' is assigned but its value is never used
@@ -195,11 +193,11 @@ namespace BelnoVia {
 		}
 		public partial class CLTypeInstructionContext : InstructionContext {
 			/// <summary>
-			/// This returns the first child terminal whose token type equals the literal passed, or
+			/// This returns the first child terminal whose token type equals the constant passed, or
 			/// null when no such child exists. The node has no operand accessors, only this opcode
 			/// token.
 			/// </summary>
-			public ITerminalNode OPCODE_CLTYPE() { return GetToken(16, 0); }
+			public ITerminalNode OPCODE_CLTYPE() { return GetToken(MIPSAssemblyParser.OPCODE_CLTYPE, 0); }
 			/// <summary>
 			/// The generic instruction node's state is copied so this opcode-only alternative takes
 			/// its place in the tree.
@@ -651,10 +649,10 @@ namespace BelnoVia {
 		}
 		public partial class BTypeInstruction2Context : InstructionContext {
 			/// <summary>
-			/// This returns the first child terminal whose token type equals the literal passed, or
+			/// This returns the first child terminal whose token type equals the constant passed, or
 			/// null when no such child is present.
 			/// </summary>
-			public ITerminalNode OPCODE_BTYPE2() { return GetToken(22, 0); }
+			public ITerminalNode OPCODE_BTYPE2() { return GetToken(MIPSAssemblyParser.OPCODE_BTYPE2, 0); }
 			public BranchoffsetContext branchoffset() {
 				return GetRuleContext<BranchoffsetContext>(0);
 			}
@@ -782,10 +780,10 @@ namespace BelnoVia {
 			}
 			public ITerminalNode COMMA() { return GetToken(MIPSAssemblyParser.COMMA, 0); }
 			/// <summary>
-			/// This returns the first child terminal whose token type equals the literal passed, or
+			/// This returns the first child terminal whose token type equals the constant passed, or
 			/// null when absent.
 			/// </summary>
-			public ITerminalNode OPCODE_LUITYPE() { return GetToken(20, 0); }
+			public ITerminalNode OPCODE_LUITYPE() { return GetToken(MIPSAssemblyParser.OPCODE_LUITYPE, 0); }
 			/// <summary>
 			/// The base node's state is copied so this register-and-variable form stands in for the
 			/// generic instruction node.

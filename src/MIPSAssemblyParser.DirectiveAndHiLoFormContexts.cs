@@ -211,7 +211,7 @@ public partial class MIPSAssemblyParser : Parser {
 		public RsContext rs() {
 			return GetRuleContext<RsContext>(0);
 		}
-		public ITerminalNode OPCODE_RTYPE2() { return GetToken(14, 0); }
+		public ITerminalNode OPCODE_RTYPE2() { return GetToken(MIPSAssemblyParser.OPCODE_RTYPE2, 0); }
 		public MulDivInstructionContext(InstructionContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;
@@ -238,7 +238,7 @@ public partial class MIPSAssemblyParser : Parser {
 		public RsContext rs() {
 			return GetRuleContext<RsContext>(0);
 		}
-		public ITerminalNode OPCODE_BTYPE() { return GetToken(21, 0); }
+		public ITerminalNode OPCODE_BTYPE() { return GetToken(MIPSAssemblyParser.OPCODE_BTYPE, 0); }
 		public ITerminalNode COMMA(int i) {
 			return GetToken(MIPSAssemblyParser.COMMA, i);
 		}
@@ -259,7 +259,7 @@ public partial class MIPSAssemblyParser : Parser {
 	}
 	public class LabelDefinitionContext : InstructionContext {
 		public ITerminalNode TEXT() { return GetToken(MIPSAssemblyParser.TEXT, 0); }
-		public ITerminalNode LABELD() { return GetToken(8, 0); }
+		public ITerminalNode LABELD() { return GetToken(MIPSAssemblyParser.LABELD, 0); }
 		public LabelDefinitionContext(InstructionContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;
@@ -371,7 +371,7 @@ public partial class MIPSAssemblyParser : Parser {
 		public RsContext rs() {
 			return GetRuleContext<RsContext>(0);
 		}
-		public ITerminalNode OPCODE_RESER() { return GetToken(13, 0); }
+		public ITerminalNode OPCODE_RESER() { return GetToken(MIPSAssemblyParser.OPCODE_RESER, 0); }
 		public ITerminalNode COMMA(int i) {
 			return GetToken(MIPSAssemblyParser.COMMA, i);
 		}
@@ -394,7 +394,7 @@ public partial class MIPSAssemblyParser : Parser {
 		public RtContext rt() {
 			return GetRuleContext<RtContext>(0);
 		}
-		public ITerminalNode OPCODE_ITYPE() { return GetToken(18, 0); }
+		public ITerminalNode OPCODE_ITYPE() { return GetToken(MIPSAssemblyParser.OPCODE_ITYPE, 0); }
 		public IReadOnlyList<ITerminalNode> COMMA() { return GetTokens(MIPSAssemblyParser.COMMA); }
 		public RsContext rs() {
 			return GetRuleContext<RsContext>(0);
@@ -438,7 +438,7 @@ public partial class MIPSAssemblyParser : Parser {
 		}
 	}
 	public partial class SyncTypeInstructionContext : InstructionContext {
-		public ITerminalNode OPCODE_SYNCTYPE() { return GetToken(17, 0); }
+		public ITerminalNode OPCODE_SYNCTYPE() { return GetToken(MIPSAssemblyParser.OPCODE_SYNCTYPE, 0); }
 		public SyncTypeInstructionContext(InstructionContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;

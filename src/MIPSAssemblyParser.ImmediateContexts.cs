@@ -50,11 +50,11 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// RuleIndex 2 is inherited unchanged by HexbytesContext and HexformatContext, so code that
+		/// RULE_rawhex is inherited unchanged by HexbytesContext and HexformatContext, so code that
 		/// switches on the rule index cannot tell the two alternatives apart and must check the
 		/// runtime type instead.
 		/// </summary>
-		public override int RuleIndex { get { return 2; } }
+		public override int RuleIndex { get { return RULE_rawhex; } }
 		/// <summary>
 		/// The alternative constructors chain to this parameterless constructor implicitly; it
 		/// leaves the parent and the tokens unset until CopyFrom fills them in.
@@ -71,10 +71,10 @@ public partial class MIPSAssemblyParser : Parser {
 	}
 	public partial class HexbytesContext : RawhexContext {
 		/// <summary>
-		/// GetToken(7, 0) scans the children for terminals of token type 7 and returns the first
+		/// GetToken(MIPSAssemblyParser.HEXBYTES, 0) scans the children for terminals of token type HEXBYTES and returns the first
 		/// one, or null when none is present, for example after error recovery dropped the token.
 		/// </summary>
-		public ITerminalNode HEXBYTES() { return GetToken(7, 0); }
+		public ITerminalNode HEXBYTES() { return GetToken(MIPSAssemblyParser.HEXBYTES, 0); }
 		/// <summary>
 		/// Chains to RawhexContext() and then adopts the given context's tree position, so a
 		/// listener on this node sees the same parent and token span as the context it was built
@@ -149,10 +149,10 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// All four immediate alternatives report RuleIndex 3, so telling the hex, binary, decimal
+		/// All four immediate alternatives report RULE_imm, so telling the hex, binary, decimal
 		/// and instruction forms apart needs a type test or the typed listener hooks.
 		/// </summary>
-		public override int RuleIndex { get { return 3; } }
+		public override int RuleIndex { get { return RULE_imm; } }
 		public ImmContext() : base() { }
 		/// <summary>
 		/// CopyFrom is virtual, so a subclass can extend what is copied; here it just forwards to
@@ -284,9 +284,9 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// RuleIndex 4 is shared by both branch-offset alternatives.
+		/// RULE_branchoffset is shared by both branch-offset alternatives.
 		/// </summary>
-		public override int RuleIndex { get { return 4; } }
+		public override int RuleIndex { get { return RULE_branchoffset; } }
 		public BranchoffsetContext() : base() { }
 		public virtual void CopyFrom(BranchoffsetContext context) {
 			base.CopyFrom(context);
@@ -352,7 +352,7 @@ public partial class MIPSAssemblyParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 5; } }
+		public override int RuleIndex { get { return RULE_target; } }
 		public TargetContext() : base() { }
 		public virtual void CopyFrom(TargetContext context) {
 			base.CopyFrom(context);
@@ -417,9 +417,9 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// RuleIndex 6 is common to Immformat1Context and HexValueContext.
+		/// RULE_immhex is common to Immformat1Context and HexValueContext.
 		/// </summary>
-		public override int RuleIndex { get { return 6; } }
+		public override int RuleIndex { get { return RULE_immhex; } }
 		public ImmhexContext() : base() { }
 		public virtual void CopyFrom(ImmhexContext context) {
 			base.CopyFrom(context);
@@ -454,7 +454,7 @@ public partial class MIPSAssemblyParser : Parser {
 		/// HEX() returns the first child terminal of token type 9, or null. It returns a node, not
 		/// a number, and the text comes from GetText() on it.
 		/// </summary>
-		public ITerminalNode HEX() { return GetToken(9, 0); }
+		public ITerminalNode HEX() { return GetToken(MIPSAssemblyParser.HEX, 0); }
 		public HexValueContext(ImmhexContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;
@@ -481,7 +481,7 @@ public partial class MIPSAssemblyParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 7; } }
+		public override int RuleIndex { get { return RULE_immdec; } }
 		public ImmdecContext() : base() { }
 		public virtual void CopyFrom(ImmdecContext context) {
 			base.CopyFrom(context);
@@ -515,7 +515,7 @@ public partial class MIPSAssemblyParser : Parser {
 		/// DEC() returns the first terminal of token type 10, or null, and the decimal text comes
 		/// from GetText() on it.
 		/// </summary>
-		public ITerminalNode DEC() { return GetToken(10, 0); }
+		public ITerminalNode DEC() { return GetToken(MIPSAssemblyParser.DEC, 0); }
 		public DecValueContext(ImmdecContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;
@@ -542,7 +542,7 @@ public partial class MIPSAssemblyParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 8; } }
+		public override int RuleIndex { get { return RULE_immbin; } }
 		public ImmbinContext() : base() { }
 		public virtual void CopyFrom(ImmbinContext context) {
 			base.CopyFrom(context);
@@ -552,7 +552,7 @@ public partial class MIPSAssemblyParser : Parser {
 		/// <summary>
 		/// BIN() returns the first child terminal of token type 11, or null when it is absent.
 		/// </summary>
-		public ITerminalNode BIN() { return GetToken(11, 0); }
+		public ITerminalNode BIN() { return GetToken(MIPSAssemblyParser.BIN, 0); }
 		public BinValueContext(ImmbinContext context) { CopyFrom(context); }
 		public override void EnterRule(IParseTreeListener listener) {
 			IMIPSAssemblyListener typedListener = listener as IMIPSAssemblyListener;
@@ -602,7 +602,7 @@ public partial class MIPSAssemblyParser : Parser {
 			: base(parent, invokingState)
 		{
 		}
-		public override int RuleIndex { get { return 9; } }
+		public override int RuleIndex { get { return RULE_rs; } }
 		public RsContext() : base() { }
 		public virtual void CopyFrom(RsContext context) {
 			base.CopyFrom(context);
@@ -684,10 +684,10 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// All three Rt alternatives report RuleIndex 10, against 9 for the Rs ones, and this index
+		/// All three Rt alternatives report RULE_rt, against RULE_rs for the Rs ones, and this index
 		/// and the typed hooks are what separate the two positions.
 		/// </summary>
-		public override int RuleIndex { get { return 10; } }
+		public override int RuleIndex { get { return RULE_rt; } }
 		public RtContext() : base() { }
 		public virtual void CopyFrom(RtContext context) {
 			base.CopyFrom(context);
@@ -763,9 +763,9 @@ public partial class MIPSAssemblyParser : Parser {
 		{
 		}
 		/// <summary>
-		/// RuleIndex 11 is the last of the indices 2 to 11 that the base contexts here use.
+		/// RULE_rd is the last of the rule indices, from RULE_rawhex on, that the base contexts here use.
 		/// </summary>
-		public override int RuleIndex { get { return 11; } }
+		public override int RuleIndex { get { return RULE_rd; } }
 		public RdContext() : base() { }
 		public virtual void CopyFrom(RdContext context) {
 			base.CopyFrom(context);

@@ -19,7 +19,7 @@ namespace BelnoVia
     {
         /// <summary>
         /// Root node of a parse. Its children are the instruction nodes in source order, and it
-        /// reports rule index 0.
+        /// reports RULE_mips32code.
         /// </summary>
         public class Mips32codeContext : Antlr4.Runtime.ParserRuleContext
         {
@@ -51,9 +51,9 @@ namespace BelnoVia
 
             /// <summary>
             /// The runtime uses this index to look up the rule's name, for example when printing
-            /// the tree. It must match the parser's rule list, in which instruction is 1.
+            /// the tree. It must match the parser's rule list, in which instruction is RULE_instruction.
             /// </summary>
-            public override int RuleIndex { get { return 0; } }
+            public override int RuleIndex { get { return RULE_mips32code; } }
 
             /// <summary>
             /// A tree walker calls this before it walks the children. A listener that does not
@@ -110,9 +110,9 @@ namespace BelnoVia
             public InstructionContext(Antlr4.Runtime.ParserRuleContext parent, int invokingState) : base(parent, invokingState) { }
             /// <summary>
             /// None of the subclasses overrides this, so every labelled instruction form reports
-            /// the same rule index, 1.
+            /// the same rule index, RULE_instruction.
             /// </summary>
-            public override int RuleIndex { get { return 1; } }
+            public override int RuleIndex { get { return RULE_instruction; } }
             /// <summary>
             /// Each subclass constructor calls this implicitly and then fills the new node through
             /// CopyFrom, instead of taking parent and state arguments.

@@ -38,8 +38,8 @@ namespace BelnoVia {
 				// was expected.
 				State = 443;
 				// Decision 1 returns the number of the single form that fits the upcoming tokens,
-				// or throws a NoViableAltException that is caught below. Example: token 18, rt,
-				// comma, rs, comma opens both case 8 and case 12, and only the next token (token 5
+				// or throws a NoViableAltException that is caught below. Example: OPCODE_ITYPE, rt,
+				// comma, rs, comma opens both case 8 and case 12, and only the next token ('@'
 				// then a variable name, or an immediate) settles it, so one token of lookahead
 				// would not be enough.
 				switch ( Interpreter.AdaptivePredict(_input, 1, _ctx) ) {
@@ -52,7 +52,7 @@ namespace BelnoVia {
 					{
 					// Three-register form, read in the order rd, rs, rt, with a comma token
 					// between each.
-					State = 51; Match(12);
+					State = 51; Match(OPCODE_RTYPE);
 					State = 52; rd();
 					State = 53; Match(COMMA);
 					State = 54; rs();
@@ -67,7 +67,7 @@ namespace BelnoVia {
 					{
 					// Same shape as case 1, but the operands are written rd, rt, rs, so code
 					// reading this node must not assume case 1's order.
-					State = 58; Match(13);
+					State = 58; Match(OPCODE_RESER);
 					State = 59; rd();
 					State = 60; Match(COMMA);
 					State = 61; rt();
@@ -81,7 +81,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 3);
 					{
 					// Two source registers only, with no destination register.
-					State = 65; Match(14);
+					State = 65; Match(OPCODE_RTYPE2);
 					State = 66; rs();
 					State = 67; Match(COMMA);
 					State = 68; rt();
@@ -94,7 +94,7 @@ namespace BelnoVia {
 					{
 					// The third operand is an immediate rather than a register, read as rd, rt,
 					// imm.
-					State = 70; Match(15);
+					State = 70; Match(OPCODE_SHIFT);
 					State = 71; rd();
 					State = 72; Match(COMMA);
 					State = 73; rt();
@@ -108,7 +108,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 5);
 					{
 					// No operands follow; the opening token is the whole statement, as in case 6.
-					State = 77; Match(16);
+					State = 77; Match(OPCODE_CLTYPE);
 					}
 					break;
 
@@ -116,7 +116,7 @@ namespace BelnoVia {
 					_localctx = new SyncTypeInstructionContext(_localctx);
 					EnterOuterAlt(_localctx, 6);
 					{
-					State = 78; Match(17);
+					State = 78; Match(OPCODE_SYNCTYPE);
 					}
 					break;
 
@@ -136,7 +136,7 @@ namespace BelnoVia {
 					{
 					// Register, register, immediate form. Case 12 shares this opening token and
 					// these registers and differs only in the last operand.
-					State = 81; Match(18);
+					State = 81; Match(OPCODE_ITYPE);
 					State = 82; rt();
 					State = 83; Match(COMMA);
 					State = 84; rs();
@@ -150,14 +150,14 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 9);
 					{
 					// Offset form: rt, then an immediate, then the base register enclosed between
-					// literal tokens 4 and 2. Case 10 is identical except for its opening token.
-					State = 88; Match(19);
+					// '(' and ')'. Case 10 is identical except for its opening token.
+					State = 88; Match(OPCODE_BASE);
 					State = 89; rt();
 					State = 90; Match(COMMA);
 					State = 91; imm();
-					State = 92; Match(4);
+					State = 92; Match(T__1);
 					State = 93; @base();
-					State = 94; Match(2);
+					State = 94; Match(T__3);
 					}
 					break;
 
@@ -171,9 +171,9 @@ namespace BelnoVia {
 					State = 97; rt();
 					State = 98; Match(COMMA);
 					State = 99; imm();
-					State = 100; Match(4);
+					State = 100; Match(T__1);
 					State = 101; @base();
-					State = 102; Match(2);
+					State = 102; Match(T__3);
 					}
 					break;
 
@@ -182,7 +182,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 11);
 					{
 					// A destination register and an immediate, with no source register.
-					State = 104; Match(20);
+					State = 104; Match(OPCODE_LUITYPE);
 					State = 105; rt();
 					State = 106; Match(COMMA);
 					State = 107; imm();
@@ -193,13 +193,13 @@ namespace BelnoVia {
 					_localctx = new ITypeInstructionVariableContext(_localctx);
 					EnterOuterAlt(_localctx, 12);
 					{
-					// Token 5 followed by a variable name takes the immediate's place.
-					State = 109; Match(18);
+					// '@' followed by a variable name takes the immediate's place.
+					State = 109; Match(OPCODE_ITYPE);
 					State = 110; rt();
 					State = 111; Match(COMMA);
 					State = 112; rs();
 					State = 113; Match(COMMA);
-					State = 114; Match(5);
+					State = 114; Match(T__0);
 					State = 115; varname();
 					}
 					break;
@@ -210,14 +210,14 @@ namespace BelnoVia {
 					{
 					// A variable takes the place of the offset and is still followed by the
 					// enclosed base register.
-					State = 117; Match(19);
+					State = 117; Match(OPCODE_BASE);
 					State = 118; rt();
 					State = 119; Match(COMMA);
-					State = 120; Match(5);
+					State = 120; Match(T__0);
 					State = 121; varname();
-					State = 122; Match(4);
+					State = 122; Match(T__1);
 					State = 123; @base();
-					State = 124; Match(2);
+					State = 124; Match(T__3);
 					}
 					break;
 
@@ -226,10 +226,10 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 14);
 					{
 					// Variable counterpart of case 11.
-					State = 126; Match(20);
+					State = 126; Match(OPCODE_LUITYPE);
 					State = 127; rt();
 					State = 128; Match(COMMA);
-					State = 129; Match(5);
+					State = 129; Match(T__0);
 					State = 130; varname();
 					}
 					break;
@@ -254,7 +254,7 @@ namespace BelnoVia {
 					State = 137; Match(OPCODE_LITYPE);
 					State = 138; rd();
 					State = 139; Match(COMMA);
-					State = 140; Match(5);
+					State = 140; Match(T__0);
 					State = 141; varname();
 					}
 					break;
@@ -315,7 +315,7 @@ namespace BelnoVia {
 					State = 161; Match(COMMA);
 					State = 162; rs();
 					State = 163; Match(COMMA);
-					State = 164; Match(5);
+					State = 164; Match(T__0);
 					State = 165; varname();
 					}
 					break;
@@ -327,7 +327,7 @@ namespace BelnoVia {
 					// rs, rt and a hex offset. Case 29 has the same opening token and registers
 					// but ends in a label name, so prediction must reach the final operand to
 					// choose between them.
-					State = 167; Match(21);
+					State = 167; Match(OPCODE_BTYPE);
 					State = 168; rs();
 					State = 169; Match(COMMA);
 					State = 170; rt();
@@ -341,7 +341,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 23);
 					{
 					// One register and an offset; case 30 is the label form.
-					State = 174; Match(22);
+					State = 174; Match(OPCODE_BTYPE2);
 					State = 175; rs();
 					State = 176; Match(COMMA);
 					State = 177; branchoffset();
@@ -425,7 +425,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 29);
 					{
 					// A branch target can be written as a label name instead of a hex offset.
-					State = 213; Match(21);
+					State = 213; Match(OPCODE_BTYPE);
 					State = 214; rs();
 					State = 215; Match(COMMA);
 					State = 216; rt();
@@ -438,7 +438,7 @@ namespace BelnoVia {
 					_localctx = new BTypeInstruction2LabelContext(_localctx);
 					EnterOuterAlt(_localctx, 30);
 					{
-					State = 220; Match(22);
+					State = 220; Match(OPCODE_BTYPE2);
 					State = 221; rs();
 					State = 222; Match(COMMA);
 					State = 223; labelname();
@@ -505,7 +505,7 @@ namespace BelnoVia {
 					State = 253; rs();
 					State = 254; Match(COMMA);
 					// A variable in the immediate slot, paired with a hex offset.
-					State = 255; Match(5);
+					State = 255; Match(T__0);
 					State = 256; varname();
 					State = 257; Match(COMMA);
 					State = 258; branchoffset();
@@ -522,7 +522,7 @@ namespace BelnoVia {
 					State = 262; Match(COMMA);
 					State = 263; rs();
 					State = 264; Match(COMMA);
-					State = 265; Match(5);
+					State = 265; Match(T__0);
 					State = 266; varname();
 					State = 267; Match(COMMA);
 					State = 268; labelname();
@@ -553,7 +553,7 @@ namespace BelnoVia {
 					State = 281; Match(COMMA);
 					State = 282; rs();
 					State = 283; Match(COMMA);
-					State = 284; Match(5);
+					State = 284; Match(T__0);
 					State = 285; varname();
 					State = 286; Match(COMMA);
 					State = 287; branchoffset();
@@ -569,7 +569,7 @@ namespace BelnoVia {
 					State = 291; Match(COMMA);
 					State = 292; rs();
 					State = 293; Match(COMMA);
-					State = 294; Match(5);
+					State = 294; Match(T__0);
 					State = 295; varname();
 					State = 296; Match(COMMA);
 					State = 297; labelname();
@@ -581,7 +581,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 40);
 					{
 					// Absolute target form. Cases 43 and 44 share this opening token and take a
-					// label, or token 5 and a variable, instead.
+					// label, or '@' and a variable, instead.
 					State = 299; Match(OPCODE_JTYPE);
 					State = 300; target();
 					}
@@ -623,7 +623,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 44);
 					{
 					State = 310; Match(OPCODE_JTYPE);
-					State = 311; Match(5);
+					State = 311; Match(T__0);
 					State = 312; varname();
 					}
 					break;
@@ -736,10 +736,10 @@ namespace BelnoVia {
 					_localctx = new LabelDefinitionContext(_localctx);
 					EnterOuterAlt(_localctx, 54);
 					{
-					// Label definition: a TEXT token followed by token 8. Because TEXT can open a
+					// Label definition: a TEXT token followed by LABELD. Because TEXT can open a
 					// statement, rawhex's one-token lookahead list includes it.
 					State = 351; Match(TEXT);
-					State = 352; Match(8);
+					State = 352; Match(LABELD);
 					}
 					break;
 
@@ -747,12 +747,12 @@ namespace BelnoVia {
 					_localctx = new VariableDefinitionContext(_localctx);
 					EnterOuterAlt(_localctx, 55);
 					{
-					// Variable definition: token 3, a TEXT name, token 1, token 8, then the
+					// Variable definition: '[', a TEXT name, ']', LABELD, then the
 					// immediate value.
-					State = 353; Match(3);
+					State = 353; Match(T__2);
 					State = 354; Match(TEXT);
-					State = 355; Match(1);
-					State = 356; Match(8);
+					State = 355; Match(T__4);
+					State = 356; Match(LABELD);
 					State = 357; imm();
 					}
 					break;
@@ -762,7 +762,7 @@ namespace BelnoVia {
 					EnterOuterAlt(_localctx, 56);
 					{
 					// Vector three-register form. Case 57 is the same with an ELEM selector
-					// between tokens 3 and 1 after vt.
+					// between '[' and ']' after vt.
 					State = 358; Match(OPCODE_VR);
 					State = 359; vd();
 					State = 360; Match(COMMA);
@@ -782,9 +782,9 @@ namespace BelnoVia {
 					State = 368; vs();
 					State = 369; Match(COMMA);
 					State = 370; vt();
-					State = 371; Match(3);
+					State = 371; Match(T__2);
 					State = 372; Match(ELEM);
-					State = 373; Match(1);
+					State = 373; Match(T__4);
 					}
 					break;
 
@@ -809,9 +809,9 @@ namespace BelnoVia {
 					State = 381; rt();
 					State = 382; Match(COMMA);
 					State = 383; vs();
-					State = 384; Match(3);
+					State = 384; Match(T__2);
 					State = 385; Match(ELEM);
-					State = 386; Match(1);
+					State = 386; Match(T__4);
 					}
 					break;
 
@@ -821,14 +821,14 @@ namespace BelnoVia {
 					{
 					// Vector load and store come in four forms from two choices: an optional
 					// element selector after vt, and an immediate or a variable offset. All four
-					// end with the base register between tokens 4 and 2.
+					// end with the base register between '(' and ')'.
 					State = 388; Match(OPCODE_LOADSTORE);
 					State = 389; vt();
 					State = 390; Match(COMMA);
 					State = 391; imm();
-					State = 392; Match(4);
+					State = 392; Match(T__1);
 					State = 393; @base();
-					State = 394; Match(2);
+					State = 394; Match(T__3);
 					}
 					break;
 
@@ -838,14 +838,14 @@ namespace BelnoVia {
 					{
 					State = 396; Match(OPCODE_LOADSTORE);
 					State = 397; vt();
-					State = 398; Match(3);
+					State = 398; Match(T__2);
 					State = 399; Match(ELEM);
-					State = 400; Match(1);
+					State = 400; Match(T__4);
 					State = 401; Match(COMMA);
 					State = 402; imm();
-					State = 403; Match(4);
+					State = 403; Match(T__1);
 					State = 404; @base();
-					State = 405; Match(2);
+					State = 405; Match(T__3);
 					}
 					break;
 
@@ -856,11 +856,11 @@ namespace BelnoVia {
 					State = 407; Match(OPCODE_LOADSTORE);
 					State = 408; vt();
 					State = 409; Match(COMMA);
-					State = 410; Match(5);
+					State = 410; Match(T__0);
 					State = 411; varname();
-					State = 412; Match(4);
+					State = 412; Match(T__1);
 					State = 413; @base();
-					State = 414; Match(2);
+					State = 414; Match(T__3);
 					}
 					break;
 
@@ -870,15 +870,15 @@ namespace BelnoVia {
 					{
 					State = 416; Match(OPCODE_LOADSTORE);
 					State = 417; vt();
-					State = 418; Match(3);
+					State = 418; Match(T__2);
 					State = 419; Match(ELEM);
-					State = 420; Match(1);
+					State = 420; Match(T__4);
 					State = 421; Match(COMMA);
-					State = 422; Match(5);
+					State = 422; Match(T__0);
 					State = 423; varname();
-					State = 424; Match(4);
+					State = 424; Match(T__1);
 					State = 425; @base();
-					State = 426; Match(2);
+					State = 426; Match(T__3);
 					}
 					break;
 
@@ -980,20 +980,20 @@ namespace BelnoVia {
 				State = 447;
 				switch (_input.La(1)) {
 				// Every token that can open a statement in instruction() is listed here, including
-				// 3 and TEXT for the definitions and HEXWRITE_OPC itself. Any of these routes to a
+				// '[' and TEXT for the definitions and HEXWRITE_OPC itself. Any of these routes to a
 				// nested instruction.
-				case 3:
-				case 12:
-				case 13:
-				case 14:
-				case 15:
-				case 16:
-				case 17:
-				case 18:
-				case 19:
-				case 20:
-				case 21:
-				case 22:
+				case T__2:
+				case OPCODE_RTYPE:
+				case OPCODE_RESER:
+				case OPCODE_RTYPE2:
+				case OPCODE_SHIFT:
+				case OPCODE_CLTYPE:
+				case OPCODE_SYNCTYPE:
+				case OPCODE_ITYPE:
+				case OPCODE_BASE:
+				case OPCODE_LUITYPE:
+				case OPCODE_BTYPE:
+				case OPCODE_BTYPE2:
 				case OPCODE_BTYPE3:
 				case OPCODE_BTYPE4:
 				case OPCODE_BTYPE5:
@@ -1036,13 +1036,13 @@ namespace BelnoVia {
 					}
 					}
 					break;
-				// Token 7 on its own is the byte-string alternative, matched as a single token.
-				case 7:
+				// HEXBYTES on its own is the byte-string alternative, matched as a single token.
+				case HEXBYTES:
 					{
 					_localctx = new HexbytesContext(_localctx);
 					EnterOuterAlt(_localctx, 2);
 					{
-					State = 446; Match(7);
+					State = 446; Match(HEXBYTES);
 					}
 					}
 					break;

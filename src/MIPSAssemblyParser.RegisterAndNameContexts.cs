@@ -60,7 +60,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 12; } }
+            public override int RuleIndex { get { return RULE_base; } }
             public BaseContext() { }
             public virtual void CopyFrom(BaseContext context) {
                 base.CopyFrom(context);
@@ -129,7 +129,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 13; } }
+            public override int RuleIndex { get { return RULE_ts; } }
             public TsContext() { }
             public virtual void CopyFrom(TsContext context) {
                 base.CopyFrom(context);
@@ -179,7 +179,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 14; } }
+            public override int RuleIndex { get { return RULE_fs; } }
             public FsContext() { }
             public virtual void CopyFrom(FsContext context) {
                 base.CopyFrom(context);
@@ -229,7 +229,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 15; } }
+            public override int RuleIndex { get { return RULE_ft; } }
             public FtContext() { }
             public virtual void CopyFrom(FtContext context) {
                 base.CopyFrom(context);
@@ -279,7 +279,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 16; } }
+            public override int RuleIndex { get { return RULE_fd; } }
             public FdContext() { }
             public virtual void CopyFrom(FdContext context) {
                 base.CopyFrom(context);
@@ -329,7 +329,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 17; } }
+            public override int RuleIndex { get { return RULE_vs; } }
             public VsContext() { }
             public virtual void CopyFrom(VsContext context) {
                 base.CopyFrom(context);
@@ -379,7 +379,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 18; } }
+            public override int RuleIndex { get { return RULE_vt; } }
             public VtContext() { }
             public virtual void CopyFrom(VtContext context) {
                 base.CopyFrom(context);
@@ -429,7 +429,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 19; } }
+            public override int RuleIndex { get { return RULE_vd; } }
             public VdContext() { }
             public virtual void CopyFrom(VdContext context) {
                 base.CopyFrom(context);
@@ -479,7 +479,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 20; } }
+            public override int RuleIndex { get { return RULE_labelname; } }
             public LabelnameContext() { }
             public virtual void CopyFrom(LabelnameContext context) {
                 base.CopyFrom(context);
@@ -529,7 +529,7 @@ namespace BelnoVia {
                 : base(parent, invokingState)
             {
             }
-            public override int RuleIndex { get { return 21; } }
+            public override int RuleIndex { get { return RULE_varname; } }
             public VarnameContext() { }
             public virtual void CopyFrom(VarnameContext context) {
                 base.CopyFrom(context);
