@@ -247,8 +247,8 @@ namespace BelnoVia
             opcodeText = opcodeText.ToUpper();
             // This searches backward from the current ln for the entry whose name matches the
             // label text. ln and lo are saved first and restored after the word is written.
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             if (ln != 0)
             {
                 while (LabelName[ln] != labelText) { ln -= 1; }
@@ -294,8 +294,8 @@ namespace BelnoVia
             prg.fs.WriteByte(offsetBytes[1]);
             prg.fs.WriteByte(offsetBytes[0]);
             part1.SetAll(false);
-            ln = temp1;
-            lo = temp2;
+            ln = savedLn;
+            lo = savedLo;
             return base.VisitFBTypeInstructionLabel(context);
         }
 
@@ -330,10 +330,10 @@ namespace BelnoVia
 
             fcc.SetAll(false);
             BitArray fmt1 = new BitArray(5);
-            BitArray COP1X = new BitArray(2);
+            BitArray fc = new BitArray(2);
             // Both bits are set here, and this field sits just above the 4-bit condition code in
             // the word.
-            COP1X.SetAll(true);
+            fc.SetAll(true);
             tf.SetAll(false);
             BitArray ConMnemon = new BitArray(4);
 
@@ -348,7 +348,7 @@ namespace BelnoVia
             part3 = Assembler.Append(part2, fs);
             part4 = Assembler.Append(part3, fcc);
             part5 = Assembler.Append(part4, tf);
-            part6 = Assembler.Append(part5, COP1X);
+            part6 = Assembler.Append(part5, fc);
             part7 = Assembler.Append(part6, ConMnemon);
             prg.fs.Write(Assembler.ToByteArray(part7), 0, 4);
             part1.SetAll(false);
@@ -381,7 +381,7 @@ namespace BelnoVia
             BitArray rt = new BitArray(5);
             BitArray fs = new BitArray(5);
             BitArray spacer1 = new BitArray(11);
-            BitArray spacer2 = new BitArray(6);
+            BitArray opcode = new BitArray(6);
 
             BitArray part1 = new BitArray(11);
             BitArray part2 = new BitArray(16);
@@ -389,13 +389,13 @@ namespace BelnoVia
             BitArray part4 = new BitArray(32);
 
             Instruction.CurrMove(mc1, opcodeText);
-            Instruction.CurrFloatInstr(spacer2, opcodeText);
+            Instruction.CurrFloatInstr(opcode, opcodeText);
             Instruction.CheckReg(rt, rtText);
             Instruction.CheckReg(fs, fsText);
 
             spacer1.SetAll(false);
 
-            part1 = Assembler.Append(spacer2, mc1);
+            part1 = Assembler.Append(opcode, mc1);
             part2 = Assembler.Append(part1, rt);
             part3 = Assembler.Append(part2, fs);
             part4 = Assembler.Append(part3, spacer1);
@@ -404,7 +404,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// Encodes a vector operation without an element selector. The fields are iww(6), one set
+        /// Encodes a vector operation without an element selector. The fields are opcode(6), one set
         /// bit, a 4-bit element field of zeros, vt, vs, vd and the 6-bit function. That is
         /// 6+1+4+5+5+5+6 = 32.
         /// </summary>
@@ -420,15 +420,15 @@ namespace BelnoVia
             vdText = vdText.ToUpper();
             if (Debugger.IsErrorAvailable == true)
                 return base.VisitVRTypeInstruction(context);
-            BitArray ThirtySeventh = new BitArray(1);
+            BitArray co = new BitArray(1);
             // The single bit after the 6-bit opcode field is always set for these vector
             // operations.
-            ThirtySeventh.Set(0, true);
-            BitArray iww = new BitArray(6);
+            co.Set(0, true);
+            BitArray opcode = new BitArray(6);
             BitArray vt = new BitArray(5);
             BitArray vs = new BitArray(5);
             BitArray vd = new BitArray(5);
-            BitArray opcode = new BitArray(6);
+            BitArray funct = new BitArray(6);
             BitArray spacer2 = new BitArray(4);
             spacer2.SetAll(false);
 
@@ -439,18 +439,18 @@ namespace BelnoVia
             BitArray part5 = new BitArray(26);
             BitArray part6 = new BitArray(32);
 
-            Instruction.CurrVectorFunct(opcode, opcodeText);
-            Instruction.CurrVectorInstr(iww, opcodeText);
+            Instruction.CurrVectorFunct(funct, opcodeText);
+            Instruction.CurrVectorInstr(opcode, opcodeText);
             Instruction.CheckVectorReg(vd, vdText);
             Instruction.CheckVectorReg(vs, vsText);
             Instruction.CheckVectorReg(vt, vtText);
 
-            part1 = Assembler.Append(iww, ThirtySeventh);
+            part1 = Assembler.Append(opcode, co);
             part2 = Assembler.Append(part1, spacer2);
             part3 = Assembler.Append(part2, vt);
             part4 = Assembler.Append(part3, vs);
             part5 = Assembler.Append(part4, vd);
-            part6 = Assembler.Append(part5, opcode);
+            part6 = Assembler.Append(part5, funct);
             prg.fs.Write(Assembler.ToByteArray(part6), 0, 4);
             return base.VisitVRTypeInstruction(context);
         }
@@ -473,13 +473,13 @@ namespace BelnoVia
             elementText = elementText.ToLower();
             if (Debugger.IsErrorAvailable == true)
                 return base.VisitVRTypeInstructionEl(context);
-            BitArray ThirtySeventh = new BitArray(1);
-            ThirtySeventh.Set(0, true);
-            BitArray iww = new BitArray(6);
+            BitArray co = new BitArray(1);
+            co.Set(0, true);
+            BitArray opcode = new BitArray(6);
             BitArray vt = new BitArray(5);
             BitArray vs = new BitArray(5);
             BitArray vd = new BitArray(5);
-            BitArray opcode = new BitArray(6);
+            BitArray funct = new BitArray(6);
             BitArray e1 = new BitArray(4);
 
             BitArray part1 = new BitArray(7);
@@ -489,25 +489,25 @@ namespace BelnoVia
             BitArray part5 = new BitArray(26);
             BitArray part6 = new BitArray(32);
 
-            Instruction.CurrVectorFunct(opcode, opcodeText);
-            Instruction.CurrVectorInstr(iww, opcodeText);
+            Instruction.CurrVectorFunct(funct, opcodeText);
+            Instruction.CurrVectorInstr(opcode, opcodeText);
             Instruction.ElementSpecifier(e1, elementText);
             Instruction.CheckVectorReg(vd, vdText);
             Instruction.CheckVectorReg(vs, vsText);
             Instruction.CheckVectorReg(vt, vtText);
 
-            part1 = Assembler.Append(iww, ThirtySeventh);
+            part1 = Assembler.Append(opcode, co);
             part2 = Assembler.Append(part1, e1);
             part3 = Assembler.Append(part2, vt);
             part4 = Assembler.Append(part3, vs);
             part5 = Assembler.Append(part4, vd);
-            part6 = Assembler.Append(part5, opcode);
+            part6 = Assembler.Append(part5, funct);
             prg.fs.Write(Assembler.ToByteArray(part6), 0, 4);
             return base.VisitVRTypeInstructionEl(context);
         }
 
         /// <summary>
-        /// Encodes a move between a general register and a vector register. The fields are iww(6),
+        /// Encodes a move between a general register and a vector register. The fields are opcode(6),
         /// move code(5), rt(5), vs(5) and 11 zero bits.
         /// </summary>
         public override long VisitVMovTypeInstruction(MIPSAssemblyParser.VMovTypeInstructionContext context)
@@ -520,7 +520,7 @@ namespace BelnoVia
             vsText = vsText.ToUpper();
             if (Debugger.IsErrorAvailable == true)
                 return base.VisitVMovTypeInstruction(context);
-            BitArray iww = new BitArray(6);
+            BitArray opcode = new BitArray(6);
             BitArray rt = new BitArray(5);
             BitArray vs = new BitArray(5);
             BitArray spacer = new BitArray(11);
@@ -532,12 +532,12 @@ namespace BelnoVia
             BitArray part3 = new BitArray(21);
             BitArray part4 = new BitArray(32);
 
-            Instruction.CurrVectorInstr(iww, opcodeText);
+            Instruction.CurrVectorInstr(opcode, opcodeText);
             Instruction.CurrMove(MoveSpecifier, opcodeText);
             Instruction.CheckVectorReg(vs, vsText);
             Instruction.CheckReg(rt, rtText);
 
-            part1 = Assembler.Append(iww, MoveSpecifier);
+            part1 = Assembler.Append(opcode, MoveSpecifier);
             part2 = Assembler.Append(part1, rt);
             part3 = Assembler.Append(part2, vs);
             part4 = Assembler.Append(part3, spacer);
@@ -560,7 +560,7 @@ namespace BelnoVia
             vsText = vsText.ToUpper();
             if (Debugger.IsErrorAvailable == true)
                 return base.VisitVMovTypeInstructionEl(context);
-            BitArray iww = new BitArray(6);
+            BitArray opcode = new BitArray(6);
             BitArray rt = new BitArray(5);
             BitArray vs = new BitArray(5);
             BitArray spacer = new BitArray(7);
@@ -574,13 +574,13 @@ namespace BelnoVia
             BitArray part4 = new BitArray(25);
             BitArray part5 = new BitArray(32);
 
-            Instruction.CurrVectorInstr(iww, opcodeText);
+            Instruction.CurrVectorInstr(opcode, opcodeText);
             Instruction.CurrMove(MoveSpecifier, opcodeText);
             Instruction.CheckVectorReg(vs, vsText);
             Instruction.CheckReg(rt, rtText);
             Instruction.ElemNoScalarMode(ElementSpec, elementText);
 
-            part1 = Assembler.Append(iww, MoveSpecifier);
+            part1 = Assembler.Append(opcode, MoveSpecifier);
             part2 = Assembler.Append(part1, rt);
             part3 = Assembler.Append(part2, vs);
             part4 = Assembler.Append(part3, ElementSpec);
@@ -590,7 +590,7 @@ namespace BelnoVia
         }
 
         /// <summary>
-        /// Encodes a vector load or store. The fields are iww(6), base(5), vt(5), spec(5),
+        /// Encodes a vector load or store. The fields are opcode(6), base(5), vt(5), spec(5),
         /// element(4) with every bit zero here, and a 7-bit offset, for 32 bits in total. It is
         /// the element form's word with element 0.
         /// </summary>
@@ -625,7 +625,7 @@ namespace BelnoVia
             baseText = baseText.ToUpper();
             if (Debugger.IsErrorAvailable == true)
                 return;
-            BitArray iww = new BitArray(6);
+            BitArray opcode = new BitArray(6);
             BitArray base2 = new BitArray(5);
             BitArray vt = new BitArray(5);
             BitArray spec = new BitArray(5);
@@ -638,7 +638,7 @@ namespace BelnoVia
             BitArray part4 = new BitArray(25);
             BitArray part5 = new BitArray(32);
 
-            Instruction.CurrVectorInstr(iww, opcodeText);
+            Instruction.CurrVectorInstr(opcode, opcodeText);
             Instruction.CheckReg(base2, baseText);
             Instruction.CheckVectorReg(vt, vtText);
             Instruction.CurrRSPLoad(spec, opcodeText);
@@ -662,7 +662,7 @@ namespace BelnoVia
                 immText = Assembler.ToDecimal(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
                 Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
+                part1 = Assembler.Append(opcode, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
                 part4 = Assembler.Append(part3, element);
@@ -684,7 +684,7 @@ namespace BelnoVia
                 immText = Assembler.ToBinary(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
                 Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
+                part1 = Assembler.Append(opcode, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
                 part4 = Assembler.Append(part3, element);
@@ -705,7 +705,7 @@ namespace BelnoVia
                 }
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
                 Instruction.VectorOffset(offset, opcodeText, value);
-                part1 = Assembler.Append(iww, base2);
+                part1 = Assembler.Append(opcode, base2);
                 part2 = Assembler.Append(part1, vt);
                 part3 = Assembler.Append(part2, spec);
                 part4 = Assembler.Append(part3, element);

@@ -99,7 +99,7 @@ namespace BelnoVia
             string OpCode = context.OPCODE_LITYPE().GetText();
             string Rd = context.rd().GetText();
             string VarName = context.varname().GetText();
-            int PositiveInstr = 0;
+            int startByte = 0;
 
             OpCode = OpCode.ToUpper();
             Rd = Rd.ToUpper();
@@ -130,11 +130,11 @@ namespace BelnoVia
 
             // The stored value is read by its prefix to choose between the one-word and
             // two-word forms. For example, 0x12345 is larger than 65535, so it takes two words.
-            ulong tempUInt = Assembler.ToNumber(HijackedOffset);
+            ulong value = Assembler.ToNumber(HijackedOffset);
 
             // Two-word form. The first word carries the upper 16 bits of the value and the second
             // word carries the lower 16 bits.
-            if (tempUInt > 65535)
+            if (value > 65535)
             {
 
                 BitArray OpCodeBit = new BitArray(11);
@@ -171,8 +171,8 @@ namespace BelnoVia
                     // First word: a 16-bit header (pseudo-opcode, a zero 5-bit field and rd), then
                     // bytes 0 and 1 of the converted value, which hold the upper half.
                     prg.fs.Write(Assembler.ToByteArray(OffsetHiBit), 0, 2);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 0, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 1, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 1, 1);
 
                     // The bit arrays are cleared before they are rebuilt, so no bits from the
                     // first word leak into the second.
@@ -192,8 +192,8 @@ namespace BelnoVia
                     prg.fs.Write(Assembler.ToByteArray(OffsetLoBit), 0, 2);
                     // Bytes 2 and 3 of the converted value, which hold the lower half, finish the
                     // second word. Together the two words take eight bytes.
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 2, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 3, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 3, 1);
                     // Returning here keeps the later single-word block from also running for this
                     // instruction.
                     return base.VisitLITypeInstructionVariable(context);
@@ -216,8 +216,8 @@ namespace BelnoVia
                     OffsetHiBit = Assembler.Append(OpCodeBit, RdBit);
 
                     prg.fs.Write(Assembler.ToByteArray(OffsetHiBit), 0, 2);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 0, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 1, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 1, 1);
 
                     PINSBit.SetAll(false);
                     RdBit.SetAll(false);
@@ -231,8 +231,8 @@ namespace BelnoVia
                     OffsetLoBit = Assembler.Append(OpCodeBit, RdBit);
 
                     prg.fs.Write(Assembler.ToByteArray(OffsetLoBit), 0, 2);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 2, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 3, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 3, 1);
                     return base.VisitLITypeInstructionVariable(context);
                 }
 
@@ -251,8 +251,8 @@ namespace BelnoVia
                     OffsetHiBit = Assembler.Append(OpCodeBit, RdBit);
 
                     prg.fs.Write(Assembler.ToByteArray(OffsetHiBit), 0, 2);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 0, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 1, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 0, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 1, 1);
 
                     PINSBit.SetAll(false);
                     RdBit.SetAll(false);
@@ -266,8 +266,8 @@ namespace BelnoVia
                     OffsetLoBit = Assembler.Append(OpCodeBit, RdBit);
 
                     prg.fs.Write(Assembler.ToByteArray(OffsetLoBit), 0, 2);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 2, 1);
-                    prg.fs.Write(Assembler.ToByte(PositiveInstr, HijackedOffset), 3, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 2, 1);
+                    prg.fs.Write(Assembler.ToByte(startByte, HijackedOffset), 3, 1);
 
                     PINSBit.SetAll(false);
                     RdBit.SetAll(false);
@@ -278,7 +278,7 @@ namespace BelnoVia
 
             // Single-word form. The 16-bit immediate follows the pseudo-opcode and rd, with rd
             // repeated in both register fields.
-            if (tempUInt <= 65535)
+            if (value <= 65535)
             {
                 BitArray OpCodeBit = new BitArray(11);
                 BitArray OffsetBit = new BitArray(16);
@@ -494,14 +494,14 @@ namespace BelnoVia
             BitArray InstrBit = new BitArray(32);
             BitArray Instr = new BitArray(6);
             BitArray FunCode = new BitArray(6);
-            BitArray Offset26Bit = new BitArray(15);
+            BitArray zero15 = new BitArray(15);
             BitArray Rt = new BitArray(5);
 
-            Offset26Bit.SetAll(false);
+            zero15.SetAll(false);
 
             Instruction.CurrFunct(FunCode, OpCode);
 
-            OpCodeBit = Assembler.Append(Instr, Offset26Bit);
+            OpCodeBit = Assembler.Append(Instr, zero15);
             PINSBit = Assembler.Append(OpCodeBit, Rt);
             InstrBit = Assembler.Append(PINSBit, FunCode);
 
@@ -742,16 +742,16 @@ namespace BelnoVia
             BitArray InstrBit = new BitArray(32);
             Offset26Bit.SetAll(false);
             BitArray PINSBit2 = new BitArray(6);
-            BitArray Src = new BitArray(5);
             BitArray Trgt = new BitArray(5);
+            BitArray Src = new BitArray(5);
             BitArray PINSBitZ = new BitArray(5);
             BitArray PINSBitD = new BitArray(6);
           
 
             Instruction.PseudoInstrLIArg1(PINSBitD, OpCode);
             Instruction.CheckReg(PINSBitZ, Rd);
-            Instruction.CheckReg(Trgt, Rs);
-            Instruction.CheckReg(Src, Rt);
+            Instruction.CheckReg(Src, Rs);
+            Instruction.CheckReg(Trgt, Rt);
 
 
             long HextoInt = Assembler.HexLiteral2signed(OffsetADR);
@@ -768,8 +768,8 @@ namespace BelnoVia
             // operands lets one compare operation serve both orders.
             if (OpCode == "BGT" || OpCode == "BLE")
             {
-                OpCodeBit = Assembler.Append(PINSBit2, Src);
-                OffsetBit = Assembler.Append(OpCodeBit, Trgt);
+                OpCodeBit = Assembler.Append(PINSBit2, Trgt);
+                OffsetBit = Assembler.Append(OpCodeBit, Src);
                 PINSBit = Assembler.Append(OffsetBit, PINSBitZ);
                 OffsetJBit = Assembler.Append(PINSBit, Offset26Bit);
                 InstrBit = Assembler.Append(OffsetJBit, PINSBitD);
@@ -785,8 +785,8 @@ namespace BelnoVia
 
             if (OpCode == "BGE" || OpCode == "BLT")
             {
-                OpCodeBit = Assembler.Append(PINSBit2, Trgt);
-                OffsetBit = Assembler.Append(OpCodeBit, Src);
+                OpCodeBit = Assembler.Append(PINSBit2, Src);
+                OffsetBit = Assembler.Append(OpCodeBit, Trgt);
                 PINSBit = Assembler.Append(OffsetBit, PINSBitZ);
                 OffsetJBit = Assembler.Append(PINSBit, Offset26Bit);
                 InstrBit = Assembler.Append(OffsetJBit, PINSBitD);
@@ -804,12 +804,12 @@ namespace BelnoVia
             // the compare word wrote, followed by the offset.
             Instruction.PseudoInstrLIArg2(PINSBit2, OpCode);
             PINSBitZ.SetAll(false);
-            Src.SetAll(false);
+            Trgt.SetAll(false);
 
-            Instruction.CheckReg(Src, Rd);
+            Instruction.CheckReg(Trgt, Rd);
 
             OpCodeBit = Assembler.Append(PINSBit2, PINSBitZ);
-            OffsetBit = Assembler.Append(OpCodeBit, Src);
+            OffsetBit = Assembler.Append(OpCodeBit, Trgt);
 
             prg.fs.Write(Assembler.ToByteArray(OffsetBit), 0, 2);
             prg.fs.WriteByte(get8[1]);

@@ -12,11 +12,11 @@ namespace BelnoVia
         public override long VisitLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
         {
 
-            string LuiOpCode = context.OPCODE_LITYPE().GetText();
+            string LiOpCode = context.OPCODE_LITYPE().GetText();
             string Rt = context.rd().GetText();
             string Imm = context.imm().GetText();
             int i = 0;
-            LuiOpCode = LuiOpCode.ToUpper();
+            LiOpCode = LiOpCode.ToUpper();
             Rt = Rt.ToUpper();
             
             // When an error has already been recorded, nothing is written, but the base visit
@@ -47,7 +47,7 @@ namespace BelnoVia
                 BitArray_4.SetAll(false);
                 BitArray BitArray_5 = new BitArray(6);
                 BitArray BitArray_6 = new BitArray(5);
-                Instruction.PseudoInstrLIArg1(BitArray_5, LuiOpCode);
+                Instruction.PseudoInstrLIArg1(BitArray_5, LiOpCode);
                 Instruction.CheckReg(BitArray_6, Rt);
                 // Each prefix branch pads Imm to four characters before converting. The length
                 // checks run in order: after "7" is padded to "0007", its length is 4, so the
@@ -90,7 +90,7 @@ namespace BelnoVia
 
                     // Second word uses the second opcode from PseudoInstrLIArg2. Rt fills both
                     // 5-bit register fields.
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
                     Instruction.CheckReg(BitArray_6, Rt);
                     BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
@@ -129,7 +129,7 @@ namespace BelnoVia
                     BitArray_3.SetAll(false);
 
 
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
                     Instruction.CheckReg(BitArray_6, Rt);
                     BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
@@ -164,7 +164,7 @@ namespace BelnoVia
                     BitArray_6.SetAll(false);
                     BitArray_2.SetAll(false);
                     BitArray_3.SetAll(false);
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LuiOpCode);
+                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
                     Instruction.CheckReg(BitArray_6, Rt);
                     BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
@@ -192,7 +192,7 @@ namespace BelnoVia
                 BitArray_5.SetAll(false);
                 BitArray BitArray_6 = new BitArray(6);
                 BitArray BitArray_7 = new BitArray(5);
-                Instruction.PseudoInstrLI(BitArray_6, LuiOpCode);
+                Instruction.PseudoInstrLI(BitArray_6, LiOpCode);
                 Instruction.CheckReg(BitArray_7, Rt);
                 if (Prefix == "#")
                 {
@@ -547,13 +547,13 @@ namespace BelnoVia
         /// </summary>
         public override long VisitITypeInstructionVariable(MIPSAssemblyParser.ITypeInstructionVariableContext context)
         {
-            string LuiVarOpCode = context.OPCODE_ITYPE().GetText();
-            string LuiVarRs = context.rs().GetText();
-            string LuiVarRt = context.rt().GetText();
+            string OpCode = context.OPCODE_ITYPE().GetText();
+            string Rs = context.rs().GetText();
+            string Rt = context.rt().GetText();
             string varname = context.varname().GetText();
-            LuiVarRs = LuiVarRs.ToUpper();
-            LuiVarRt = LuiVarRt.ToUpper();
-            LuiVarOpCode = LuiVarOpCode.ToUpper();
+            Rs = Rs.ToUpper();
+            Rt = Rt.ToUpper();
+            OpCode = OpCode.ToUpper();
             if(Debugger.IsErrorAvailable ==  true)
             {
                 return base.VisitITypeInstructionVariable(context);
@@ -590,9 +590,9 @@ namespace BelnoVia
             BitArray BitArray_8 = new BitArray(6);
             BitArray BitArray_9 = new BitArray(5);
             BitArray BitArray_10 = new BitArray(5);
-            Instruction.CurrInstr(BitArray_8, LuiVarOpCode);
-            Instruction.CheckReg(BitArray_9, LuiVarRs);
-            Instruction.CheckReg(BitArray_10, LuiVarRt);
+            Instruction.CurrInstr(BitArray_8, OpCode);
+            Instruction.CheckReg(BitArray_9, Rs);
+            Instruction.CheckReg(BitArray_10, Rt);
             HijackedOffset = VariableOffset[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
@@ -693,14 +693,14 @@ namespace BelnoVia
         /// </summary>
         public override long VisitBaseTypeInstructionVariable(MIPSAssemblyParser.BaseTypeInstructionVariableContext context)
         {
-            string LuiVarOpCode = context.OPCODE_BASE().GetText();
+            string OpCode = context.OPCODE_BASE().GetText();
             string varname = context.varname().GetText();
-            string LuiVarRt = context.rt().GetText();
+            string Rt = context.rt().GetText();
             // The base rule's accessor is written with @ because "base" is a C# keyword.
             string Base = context.@base().GetText();
             Base = Base.ToUpper();
-            LuiVarRt = LuiVarRt.ToUpper();
-            LuiVarOpCode = LuiVarOpCode.ToUpper();
+            Rt = Rt.ToUpper();
+            OpCode = OpCode.ToUpper();
             if(Debugger.IsErrorAvailable == true)
             {
                 return base.VisitBaseTypeInstructionVariable(context);
@@ -735,10 +735,10 @@ namespace BelnoVia
             BitArray BitArray_9 = new BitArray(5);
             BitArray BitArray_10 = new BitArray(5);
             BitArray BitArray_11 = new BitArray(6);
-            Instruction.CurrInstr(BitArray_8, LuiVarOpCode);
+            Instruction.CurrInstr(BitArray_8, OpCode);
             // The base register occupies the Rs position, directly after the opcode.
             Instruction.CheckReg(BitArray_9, Base);
-            Instruction.CheckReg(BitArray_10, LuiVarRt);
+            Instruction.CheckReg(BitArray_10, Rt);
             HijackedOffset = VariableOffset[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
