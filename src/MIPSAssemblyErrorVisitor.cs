@@ -461,7 +461,6 @@ namespace BelnoVia
         public override int VisitLuiTypeInstructionVariable(MIPSAssemblyParser.LuiTypeInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             // Contains is an exact, case-sensitive string match against the collected names. It
             // throws if VariableName is null, so names must have been gathered first.
@@ -482,7 +481,6 @@ namespace BelnoVia
         public override int VisitITypeInstructionVariable(MIPSAssemblyParser.ITypeInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {
@@ -499,7 +497,6 @@ namespace BelnoVia
         public override int VisitBaseTypeInstructionVariable(MIPSAssemblyParser.BaseTypeInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {
@@ -516,7 +513,6 @@ namespace BelnoVia
         public override int VisitSubiTypeInstructionVariable(MIPSAssemblyParser.SubiTypeInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {
@@ -534,7 +530,6 @@ namespace BelnoVia
         public override int VisitLITypeInstructionVariable(MIPSAssemblyParser.LITypeInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {
@@ -551,7 +546,6 @@ namespace BelnoVia
         public override int VisitVLoadStoreInstructionVariable(MIPSAssemblyParser.VLoadStoreInstructionVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {
@@ -567,7 +561,6 @@ namespace BelnoVia
         public override int VisitVLoadStoreInstructionElVariable(MIPSAssemblyParser.VLoadStoreInstructionElVariableContext context)
         {
             var VarName = context.varname().GetText();
-            var TempCheck = context.GetText();
 
             if (!VariableName.Contains(VarName))
             {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Antlr4.Runtime;
 using Antlr4.Runtime.Misc;
-using System.Diagnostics;
 using System.Globalization;
 
 namespace BelnoVia

@@ -46,8 +46,8 @@ namespace BelnoVia
             IParseTree tree = parser.mips32code();
             Console.WriteLine("=============================\n");
 
-            ReadVariables VariableDictator = new ReadVariables();
-            walker.Walk(VariableDictator, tree);
+            ReadVariables variableReader = new ReadVariables();
+            walker.Walk(variableReader, tree);
 
             base.EnterIncludeTypeInstruction(context);
         }

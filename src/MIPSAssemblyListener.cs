@@ -25,9 +25,9 @@ namespace BelnoVia
         public static long[] SkipLabelOffset = new long[5000];
         public static string[] VariableName = new string[300];
         public static string[] VariableOffset = new string[300];
-        public static bool isdon = false;
-        public static bool isdon2 = false;
-        public static bool isdon3 = false;
+        public static bool variableHeaderWritten = false;
+        public static bool labelHeaderWritten = false;
+        public static bool labelLogged = false;
         public static string Prefix;
         public static long labelpos;
         public static string currlabelname;
@@ -65,41 +65,41 @@ namespace BelnoVia
              {
                  using (StreamWriter writer = File.AppendText("Logs/Label_Log.txt"))
                  {
-                     // isdon2 is static, so the "Labels:" header is written once per process, not
-                     // once per log file.
-                     if (isdon2 == false)
+                     // labelHeaderWritten is static, so the "Labels:" header is written once per
+                     // process, not once per log file.
+                     if (labelHeaderWritten == false)
                      {
                          writer.WriteLine("Labels:");
                          writer.WriteLine("=======");
-                         isdon2 = true;
+                         labelHeaderWritten = true;
                      }
                      writer.WriteLine("\n============================");
                      writer.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                     String labeloffset = String.Format("{0:X}", labelpos.ToString("X"));
+                     String labeloffset = labelpos.ToString("X");
                      writer.WriteLine("Label Address is: 0x" + labeloffset + '\n');
                      writer.WriteLine("============================");
                      writer.WriteLine("");
 
-                     isdon3 = true;
+                     labelLogged = true;
                  }
              } else if(!Directory.Exists("Logs")) {
                  Directory.CreateDirectory("Logs");
                  using (StreamWriter writer = File.AppendText("Logs/Label_Log.txt"))
                  {
-                     if (isdon2 == false)
+                     if (labelHeaderWritten == false)
                      {
                          writer.WriteLine("Labels:");
                          writer.WriteLine("=======");
-                         isdon2 = true;
+                         labelHeaderWritten = true;
                      }
                      writer.WriteLine("\n============================");
                      writer.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                     String labeloffset = String.Format("{0:X}", labelpos.ToString("X"));
+                     String labeloffset = labelpos.ToString("X");
                      writer.WriteLine("Label Address is: 0x" + labeloffset + '\n');
                      writer.WriteLine("============================");
                      writer.WriteLine("");
 
-                     isdon3 = true;
+                     labelLogged = true;
                  }
              }
 
@@ -126,17 +126,17 @@ namespace BelnoVia
              {
                  using (StreamWriter writer = File.AppendText("Logs/Variable_Log.txt"))
                  {
-                     // isdon is static, so the "Variables:" header appears once per process.
-                     if (isdon == false)
+                     // variableHeaderWritten is static, so the "Variables:" header appears once per
+                     // process.
+                     if (variableHeaderWritten == false)
                      {
                          writer.WriteLine("Variables:");
                          writer.WriteLine("==========");
-                         isdon = true;
+                         variableHeaderWritten = true;
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                     // The value is already a string, so the "{0:X}" format leaves it unchanged
-                     // and it is logged exactly as written.
-                     String variableoffsetfinal = String.Format("{0:X}", VariableOffset[vo]);
+                     // The value is logged exactly as written.
+                     String variableoffsetfinal = VariableOffset[vo];
                      writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
                      writer.WriteLine("");
                  }
@@ -145,14 +145,14 @@ namespace BelnoVia
                  Directory.CreateDirectory("Logs");
                  using (StreamWriter writer = File.AppendText("Logs/Variable_Log.txt"))
                  {
-                     if (isdon == false)
+                     if (variableHeaderWritten == false)
                      {
                          writer.WriteLine("Variables:");
                          writer.WriteLine("==========");
-                         isdon = true;
+                         variableHeaderWritten = true;
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                     String variableoffsetfinal = String.Format("{0:X}", VariableOffset[vo]);
+                     String variableoffsetfinal = VariableOffset[vo];
                      writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
                      writer.WriteLine("");
                  }
@@ -257,14 +257,14 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
         {
-            string labelilu = context.imm().GetText();
+            string immText = context.imm().GetText();
             // The immediate is read by its prefix, as the word builders read it.
-            ulong ilu = Assembler.ToNumber(labelilu);
-            if (ilu > 65535)
+            ulong immValue = Assembler.ToNumber(immText);
+            if (immValue > 65535)
             {
                 Counter = Counter + 8;
             }
-            if (ilu <= 65535)
+            if (immValue <= 65535)
             {
                 Counter = Counter + 4;
             }
@@ -328,14 +328,14 @@ namespace BelnoVia
         {
             // An undefined name counts one word; ReadVariables reports it.
             int index = Array.LastIndexOf(VariableName, context.varname().GetText());
-            string vartexttemp = index < 0 ? "0x0" : VariableOffset[index];
-            ulong il = Assembler.ToNumber(vartexttemp);
-            if(il > 65535)
+            string valueText = index < 0 ? "0x0" : VariableOffset[index];
+            ulong value = Assembler.ToNumber(valueText);
+            if(value > 65535)
             {
                 Counter = Counter + 8;
             }
 
-            if (il <= 65535)
+            if (value <= 65535)
             {
                 Counter = Counter + 4;
             }

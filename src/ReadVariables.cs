@@ -18,13 +18,14 @@ namespace BelnoVia
     public class ReadVariables : MIPSAssemblyBaseListener
     {
         // Bool Definitions
-        public static bool isdon = false;
+        public static bool variableHeaderWritten = false;
         /// <summary>
-        /// isdon (above) and isdon2 each guard one log header. Both are static and are never reset
-        /// in this class, so each header is written only on the first log write of the process.
+        /// variableHeaderWritten (above) and labelHeaderWritten each guard one log header. Both are
+        /// static and are never reset in this class, so each header is written only on the first
+        /// log write of the process.
         /// </summary>
-        public static bool isdon2 = false;
-        public static bool isdon3 = false;
+        public static bool labelHeaderWritten = false;
+        public static bool labelLogged = false;
         /// <summary>
         /// Overwritten by every variable definition with Assembler.PrefixCheck of that variable's
         /// value text, so it holds the result for the most recent definition only.
@@ -73,7 +74,7 @@ namespace BelnoVia
         /// </summary>
         public static string currentfile = Path.GetFileName(MIPSAssemblyIncludeListener.repl);
 
-        // Antler4 prereqs
+        // ANTLR 4 prerequisites
         public static AntlrInputStream input;
         /// <summary>
         /// These statics are replaced by every instruction handler below. After a walk they hold
@@ -108,7 +109,7 @@ namespace BelnoVia
             // the parser's default error listeners.
             var tree = parser.mips32code();
             Console.WriteLine($"\n{tree}\n");
-            var Vister = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             // File.Delete does nothing for a missing file, but it throws
             // DirectoryNotFoundException if the Logs folder itself is missing. These names carry
@@ -137,7 +138,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -146,7 +147,7 @@ namespace BelnoVia
             Counter += 4;
             errorvisitor.VisitRTypeInstruction(context);
             finallistener.VisitRTypeInstruction(context);
-            UnnamedInsVisit.VisitRTypeInstruction(context);
+            visitor.VisitRTypeInstruction(context);
 
             // The generated base listener's Enter methods are empty, so this call only keeps the
             // override chain in place. The same holds for every base call below.
@@ -169,14 +170,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitRTypeReservedInstruction(context);
             finallistener.VisitRTypeReservedInstruction(context);
-            UnnamedInsVisit.VisitRTypeReservedInstruction(context);
+            visitor.VisitRTypeReservedInstruction(context);
 
             base.EnterRTypeReservedInstruction(context);
         }
@@ -197,14 +198,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitCLTypeInstruction(context);
             finallistener.VisitCLTypeInstruction(context);
-            UnnamedInsVisit.VisitCLTypeInstruction(context);
+            visitor.VisitCLTypeInstruction(context);
 
             base.EnterCLTypeInstruction(context);
         }
@@ -224,14 +225,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitMulDivInstruction(context);
             finallistener.VisitMulDivInstruction(context);
-            UnnamedInsVisit.VisitMulDivInstruction(context);
+            visitor.VisitMulDivInstruction(context);
 
             base.EnterMulDivInstruction(context);
         }
@@ -251,14 +252,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitShiftTypeInstruction(context);
             finallistener.VisitShiftTypeInstruction(context);
-            UnnamedInsVisit.VisitShiftTypeInstruction(context);
+            visitor.VisitShiftTypeInstruction(context);
 
             base.EnterShiftTypeInstruction(context);
         }
@@ -278,14 +279,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitMOVTypeInstruction(context);
             finallistener.VisitMOVTypeInstruction(context);
-            UnnamedInsVisit.VisitMOVTypeInstruction(context);
+            visitor.VisitMOVTypeInstruction(context);
 
             base.EnterMOVTypeInstruction(context);
         }
@@ -305,14 +306,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitHILOTypeInstruction(context);
             finallistener.VisitHILOTypeInstruction(context);
-            UnnamedInsVisit.VisitHILOTypeInstruction(context);
+            visitor.VisitHILOTypeInstruction(context);
 
             base.EnterHILOTypeInstruction(context);
         }
@@ -332,14 +333,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitHILOType2Instruction(context);
             finallistener.VisitHILOType2Instruction(context);
-            UnnamedInsVisit.VisitHILOType2Instruction(context);
+            visitor.VisitHILOType2Instruction(context);
 
             base.EnterHILOType2Instruction(context);
         }
@@ -359,14 +360,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitLuiTypeInstruction(context);
             finallistener.VisitLuiTypeInstruction(context);
-            UnnamedInsVisit.VisitLuiTypeInstruction(context);
+            visitor.VisitLuiTypeInstruction(context);
 
             base.EnterLuiTypeInstruction(context);
         }
@@ -387,14 +388,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitITypeInstruction(context);
             finallistener.VisitITypeInstruction(context);
-            UnnamedInsVisit.VisitITypeInstruction(context);
+            visitor.VisitITypeInstruction(context);
 
             base.EnterITypeInstruction(context);
         }
@@ -415,14 +416,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitITypeInstructionVariable(context);
             finallistener.VisitITypeInstructionVariable(context);
-            UnnamedInsVisit.VisitITypeInstructionVariable(context);
+            visitor.VisitITypeInstructionVariable(context);
 
             base.EnterITypeInstructionVariable(context);
         }
@@ -442,14 +443,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitLuiTypeInstructionVariable(context);
             finallistener.VisitLuiTypeInstructionVariable(context);
-            UnnamedInsVisit.VisitLuiTypeInstructionVariable(context);
+            visitor.VisitLuiTypeInstructionVariable(context);
 
             base.EnterLuiTypeInstructionVariable(context);
         }
@@ -469,14 +470,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBaseTypeInstruction(context);
             finallistener.VisitBaseTypeInstruction(context);
-            UnnamedInsVisit.VisitBaseTypeInstruction(context);
+            visitor.VisitBaseTypeInstruction(context);
 
             base.EnterBaseTypeInstruction(context);
         }
@@ -496,14 +497,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBaseTypeInstructionVariable(context);
             finallistener.VisitBaseTypeInstructionVariable(context);
-            UnnamedInsVisit.VisitBaseTypeInstructionVariable(context);
+            visitor.VisitBaseTypeInstructionVariable(context);
 
             base.EnterBaseTypeInstructionVariable(context);
         }
@@ -524,27 +525,27 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             // The immediate's source text, read by its prefix: "#" decimal, "%" binary, else hex.
             string context_string = context.imm().GetText();
-            ulong MalbolgeisMoreComplexThanLiOffset = Assembler.ToNumber(context_string);
+            ulong liImmediate = Assembler.ToNumber(context_string);
             // Boundary example: FFFF counts 4 bytes, while 10000 counts 8.
-            if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
+            if (liImmediate > 0xffff)
             {
                 Counter += 8;
             }
             // The two tests are complementary on the same value, so exactly one of them adds to
             // Counter.
-            if (MalbolgeisMoreComplexThanLiOffset <= 0xffff)
+            if (liImmediate <= 0xffff)
             {
                 Counter += 4;
             }
             errorvisitor.VisitLITypeInstruction(context);
             finallistener.VisitLITypeInstruction(context);
-            UnnamedInsVisit.VisitLITypeInstruction(context);
+            visitor.VisitLITypeInstruction(context);
 
             base.EnterLITypeInstruction(context);
         }
@@ -565,7 +566,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -575,18 +576,18 @@ namespace BelnoVia
             string context_string = index < 0 ? "0x0" : VariableOffset[index];
             // It is read by its prefix as in EnterLITypeInstruction. The text comes from the
             // variable table instead of the instruction.
-            ulong MalbolgeisMoreComplexThanLiOffset = Assembler.ToNumber(context_string);
-            if (MalbolgeisMoreComplexThanLiOffset > 0xffff)
+            ulong liImmediate = Assembler.ToNumber(context_string);
+            if (liImmediate > 0xffff)
             {
                 Counter += 8;
             }
-            if (MalbolgeisMoreComplexThanLiOffset <= 0xffff)
+            if (liImmediate <= 0xffff)
             {
                 Counter += 4;
             }
             errorvisitor.VisitLITypeInstructionVariable(context);
             finallistener.VisitLITypeInstructionVariable(context);
-            UnnamedInsVisit.VisitLITypeInstructionVariable(context);
+            visitor.VisitLITypeInstructionVariable(context);
 
             base.EnterLITypeInstructionVariable(context);
         }
@@ -606,14 +607,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitSubiTypeInstruction(context);
             finallistener.VisitSubiTypeInstruction(context);
-            UnnamedInsVisit.VisitSubiTypeInstruction(context);
+            visitor.VisitSubiTypeInstruction(context);
 
             base.EnterSubiTypeInstruction(context);
         }
@@ -633,14 +634,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitSubiTypeInstructionVariable(context);
             finallistener.VisitSubiTypeInstructionVariable(context);
-            UnnamedInsVisit.VisitSubiTypeInstructionVariable(context);
+            visitor.VisitSubiTypeInstructionVariable(context);
 
             base.EnterSubiTypeInstructionVariable(context);
         }
@@ -660,14 +661,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitTrapTypeInstruction(context);
             finallistener.VisitTrapTypeInstruction(context);
-            UnnamedInsVisit.VisitTrapTypeInstruction(context);
+            visitor.VisitTrapTypeInstruction(context);
 
             base.EnterTrapTypeInstruction(context);
         }
@@ -687,14 +688,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitTrapTypeInstruction2(context);
             finallistener.VisitTrapTypeInstruction2(context);
-            UnnamedInsVisit.VisitTrapTypeInstruction2(context);
+            visitor.VisitTrapTypeInstruction2(context);
 
             base.EnterTrapTypeInstruction2(context);
         }
@@ -714,14 +715,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction(context);
             finallistener.VisitBTypeInstruction(context);
-            UnnamedInsVisit.VisitBTypeInstruction(context);
+            visitor.VisitBTypeInstruction(context);
 
             base.EnterBTypeInstruction(context);
         }
@@ -741,14 +742,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction2(context);
             finallistener.VisitBTypeInstruction2(context);
-            UnnamedInsVisit.VisitBTypeInstruction2(context);
+            visitor.VisitBTypeInstruction2(context);
 
             base.EnterBTypeInstruction2(context);
         }
@@ -768,7 +769,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -776,7 +777,7 @@ namespace BelnoVia
             Counter += 8;
             errorvisitor.VisitBTypeInstruction3(context);
             finallistener.VisitBTypeInstruction3(context);
-            UnnamedInsVisit.VisitBTypeInstruction3(context);
+            visitor.VisitBTypeInstruction3(context);
 
             base.EnterBTypeInstruction3(context);
         }
@@ -796,14 +797,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction4(context);
             finallistener.VisitBTypeInstruction4(context);
-            UnnamedInsVisit.VisitBTypeInstruction4(context);
+            visitor.VisitBTypeInstruction4(context);
 
             base.EnterBTypeInstruction4(context);
         }
@@ -823,14 +824,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction5(context);
             finallistener.VisitBTypeInstruction5(context);
-            UnnamedInsVisit.VisitBTypeInstruction5(context);
+            visitor.VisitBTypeInstruction5(context);
 
             base.EnterBTypeInstruction5(context);
         }
@@ -851,26 +852,26 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
+            string mnemonic = context.OPCODE_BTYPE6().GetText();
             // Upper-casing makes the comparison below ignore the case written in the source.
-            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            mnemonic = mnemonic.ToUpper();
             // BGTI and BLEI are counted as two words and BGEI and BLTI as three. Any other mnemonic
             // under OPCODE_BTYPE6 leaves Counter unchanged.
-            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            if (mnemonic == "BGTI" || mnemonic == "BLEI")
             {
                 Counter += 8;
             }
-            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            if (mnemonic == "BGEI" || mnemonic == "BLTI")
             {
                 Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6(context);
             finallistener.VisitBTypeInstruction6(context);
-            UnnamedInsVisit.VisitBTypeInstruction6(context);
+            visitor.VisitBTypeInstruction6(context);
 
             base.EnterBTypeInstruction6(context);
         }
@@ -890,14 +891,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 8;
             errorvisitor.VisitBTypeInstruction7(context);
             finallistener.VisitBTypeInstruction7(context);
-            UnnamedInsVisit.VisitBTypeInstruction7(context);
+            visitor.VisitBTypeInstruction7(context);
 
             base.EnterBTypeInstruction7(context);
         }
@@ -918,14 +919,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstructionLabel(context);
             finallistener.VisitBTypeInstructionLabel(context);
-            UnnamedInsVisit.VisitBTypeInstructionLabel(context);
+            visitor.VisitBTypeInstructionLabel(context);
 
             base.EnterBTypeInstructionLabel(context);
         }
@@ -945,14 +946,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction2Label(context);
             finallistener.VisitBTypeInstruction2Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction2Label(context);
+            visitor.VisitBTypeInstruction2Label(context);
 
             base.EnterBTypeInstruction2Label(context);
         }
@@ -972,14 +973,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 8;
             errorvisitor.VisitBTypeInstruction3Label(context);
             finallistener.VisitBTypeInstruction3Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction3Label(context);
+            visitor.VisitBTypeInstruction3Label(context);
 
             base.EnterBTypeInstruction3Label(context);
         }
@@ -999,14 +1000,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction4Label(context);
             finallistener.VisitBTypeInstruction4Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction4Label(context);
+            visitor.VisitBTypeInstruction4Label(context);
 
             base.EnterBTypeInstruction4Label(context);
         }
@@ -1026,14 +1027,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitBTypeInstruction5Label(context);
             finallistener.VisitBTypeInstruction5Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction5Label(context);
+            visitor.VisitBTypeInstruction5Label(context);
 
             base.EnterBTypeInstruction5Label(context);
         }
@@ -1054,24 +1055,24 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
-            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            string mnemonic = context.OPCODE_BTYPE6().GetText();
+            mnemonic = mnemonic.ToUpper();
             // BGTI and BLEI are 8 bytes and BGEI and BLTI are 12. Any other mnemonic adds nothing.
-            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            if (mnemonic == "BGTI" || mnemonic == "BLEI")
             {
                 Counter += 8;
             }
-            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            if (mnemonic == "BGEI" || mnemonic == "BLTI")
             {
                 Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6Label(context);
             finallistener.VisitBTypeInstruction6Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction6Label(context);
+            visitor.VisitBTypeInstruction6Label(context);
 
             base.EnterBTypeInstruction6Label(context);
         }
@@ -1092,24 +1093,24 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
-            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            string mnemonic = context.OPCODE_BTYPE6().GetText();
+            mnemonic = mnemonic.ToUpper();
             // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
-            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            if (mnemonic == "BGTI" || mnemonic == "BLEI")
             {
                 Counter += 8;
             }
-            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            if (mnemonic == "BGEI" || mnemonic == "BLTI")
             {
                 Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6LabelVariable(context);
             finallistener.VisitBTypeInstruction6LabelVariable(context);
-            UnnamedInsVisit.VisitBTypeInstruction6LabelVariable(context);
+            visitor.VisitBTypeInstruction6LabelVariable(context);
 
             base.EnterBTypeInstruction6LabelVariable(context);
         }
@@ -1130,24 +1131,24 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
-            string context_OPCODE_BTYPE6_string = context.OPCODE_BTYPE6().GetText();
-            context_OPCODE_BTYPE6_string = context_OPCODE_BTYPE6_string.ToUpper();
+            string mnemonic = context.OPCODE_BTYPE6().GetText();
+            mnemonic = mnemonic.ToUpper();
             // Same 4-byte and 8-byte split by mnemonic. An unlisted mnemonic adds nothing.
-            if (context_OPCODE_BTYPE6_string == "BGTI" || context_OPCODE_BTYPE6_string == "BLEI")
+            if (mnemonic == "BGTI" || mnemonic == "BLEI")
             {
                 Counter += 8;
             }
-            if (context_OPCODE_BTYPE6_string == "BGEI" || context_OPCODE_BTYPE6_string == "BLTI")
+            if (mnemonic == "BGEI" || mnemonic == "BLTI")
             {
                 Counter += 12;
             }
             errorvisitor.VisitBTypeInstruction6Variable(context);
             finallistener.VisitBTypeInstruction6Variable(context);
-            UnnamedInsVisit.VisitBTypeInstruction6Variable(context);
+            visitor.VisitBTypeInstruction6Variable(context);
 
             base.EnterBTypeInstruction6Variable(context);
         }
@@ -1167,14 +1168,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 8;
             errorvisitor.VisitBTypeInstruction7Label(context);
             finallistener.VisitBTypeInstruction7Label(context);
-            UnnamedInsVisit.VisitBTypeInstruction7Label(context);
+            visitor.VisitBTypeInstruction7Label(context);
 
             base.EnterBTypeInstruction7Label(context);
         }
@@ -1194,14 +1195,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 8;
             errorvisitor.VisitBTypeInstruction7LabelVariable(context);
             finallistener.VisitBTypeInstruction7LabelVariable(context);
-            UnnamedInsVisit.VisitBTypeInstruction7LabelVariable(context);
+            visitor.VisitBTypeInstruction7LabelVariable(context);
 
             base.EnterBTypeInstruction7LabelVariable(context);
         }
@@ -1221,14 +1222,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 8;
             errorvisitor.VisitBTypeInstruction7Variable(context);
             finallistener.VisitBTypeInstruction7Variable(context);
-            UnnamedInsVisit.VisitBTypeInstruction7Variable(context);
+            visitor.VisitBTypeInstruction7Variable(context);
 
             base.EnterBTypeInstruction7Variable(context);
         }
@@ -1248,14 +1249,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitJTypeInstruction(context);
             finallistener.VisitJTypeInstruction(context);
-            UnnamedInsVisit.VisitJTypeInstruction(context);
+            visitor.VisitJTypeInstruction(context);
 
             base.EnterJTypeInstruction(context);
         }
@@ -1275,14 +1276,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitJTypeInstructionVariable(context);
             finallistener.VisitJTypeInstructionVariable(context);
-            UnnamedInsVisit.VisitJTypeInstructionVariable(context);
+            visitor.VisitJTypeInstructionVariable(context);
 
             base.EnterJTypeInstructionVariable(context);
         }
@@ -1302,14 +1303,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitJTypeInstructionLabel(context);
             finallistener.VisitJTypeInstructionLabel(context);
-            UnnamedInsVisit.VisitJTypeInstructionLabel(context);
+            visitor.VisitJTypeInstructionLabel(context);
 
             base.EnterJTypeInstructionLabel(context);
         }
@@ -1329,14 +1330,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitJRTypeInstruction(context);
             finallistener.VisitJRTypeInstruction(context);
-            UnnamedInsVisit.VisitJRTypeInstruction(context);
+            visitor.VisitJRTypeInstruction(context);
 
             base.EnterJRTypeInstruction(context);
         }
@@ -1356,14 +1357,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitJALRTypeInstruction(context);
             finallistener.VisitJALRTypeInstruction(context);
-            UnnamedInsVisit.VisitJALRTypeInstruction(context);
+            visitor.VisitJALRTypeInstruction(context);
 
             base.EnterJALRTypeInstruction(context);
         }
@@ -1383,14 +1384,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitSyncTypeInstruction(context);
             finallistener.VisitSyncTypeInstruction(context);
-            UnnamedInsVisit.VisitSyncTypeInstruction(context);
+            visitor.VisitSyncTypeInstruction(context);
 
             base.EnterSyncTypeInstruction(context);
         }
@@ -1410,14 +1411,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitClearTypeInstruction(context);
             finallistener.VisitClearTypeInstruction(context);
-            UnnamedInsVisit.VisitClearTypeInstruction(context);
+            visitor.VisitClearTypeInstruction(context);
 
             base.EnterClearTypeInstruction(context);
         }
@@ -1437,14 +1438,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitNOPTypeInstruction(context);
             finallistener.VisitNOPTypeInstruction(context);
-            UnnamedInsVisit.VisitNOPTypeInstruction(context);
+            visitor.VisitNOPTypeInstruction(context);
 
             base.EnterNOPTypeInstruction(context);
         }
@@ -1464,14 +1465,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFRTypeInstruction(context);
             finallistener.VisitFRTypeInstruction(context);
-            UnnamedInsVisit.VisitFRTypeInstruction(context);
+            visitor.VisitFRTypeInstruction(context);
 
             base.EnterFRTypeInstruction(context);
         }
@@ -1491,14 +1492,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFRTypeInstruction2(context);
             finallistener.VisitFRTypeInstruction2(context);
-            UnnamedInsVisit.VisitFRTypeInstruction2(context);
+            visitor.VisitFRTypeInstruction2(context);
 
             base.EnterFRTypeInstruction2(context);
         }
@@ -1518,14 +1519,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFBTypeInstruction(context);
             finallistener.VisitFBTypeInstruction(context);
-            UnnamedInsVisit.VisitFBTypeInstruction(context);
+            visitor.VisitFBTypeInstruction(context);
 
             base.EnterFBTypeInstruction(context);
         }
@@ -1545,14 +1546,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFBTypeInstructionLabel(context);
             finallistener.VisitFBTypeInstructionLabel(context);
-            UnnamedInsVisit.VisitFBTypeInstructionLabel(context);
+            visitor.VisitFBTypeInstructionLabel(context);
 
             base.EnterFBTypeInstructionLabel(context);
         }
@@ -1572,14 +1573,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFMovTypeInstruction(context);
             finallistener.VisitFMovTypeInstruction(context);
-            UnnamedInsVisit.VisitFMovTypeInstruction(context);
+            visitor.VisitFMovTypeInstruction(context);
 
             base.EnterFMovTypeInstruction(context);
         }
@@ -1599,14 +1600,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitFConTypeInstruction(context);
             finallistener.VisitFConTypeInstruction(context);
-            UnnamedInsVisit.VisitFConTypeInstruction(context);
+            visitor.VisitFConTypeInstruction(context);
 
             base.EnterFConTypeInstruction(context);
         }
@@ -1626,14 +1627,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVRTypeInstruction(context);
             finallistener.VisitVRTypeInstruction(context);
-            UnnamedInsVisit.VisitVRTypeInstruction(context);
+            visitor.VisitVRTypeInstruction(context);
 
             base.EnterVRTypeInstruction(context);
         }
@@ -1653,14 +1654,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVRTypeInstructionEl(context);
             finallistener.VisitVRTypeInstructionEl(context);
-            UnnamedInsVisit.VisitVRTypeInstructionEl(context);
+            visitor.VisitVRTypeInstructionEl(context);
 
             base.EnterVRTypeInstructionEl(context);
         }
@@ -1680,14 +1681,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVMovTypeInstruction(context);
             finallistener.VisitVMovTypeInstruction(context);
-            UnnamedInsVisit.VisitVMovTypeInstruction(context);
+            visitor.VisitVMovTypeInstruction(context);
 
             base.EnterVMovTypeInstruction(context);
         }
@@ -1707,14 +1708,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVMovTypeInstructionEl(context);
             finallistener.VisitVMovTypeInstructionEl(context);
-            UnnamedInsVisit.VisitVMovTypeInstructionEl(context);
+            visitor.VisitVMovTypeInstructionEl(context);
 
             base.EnterVMovTypeInstructionEl(context);
         }
@@ -1734,14 +1735,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVLoadStoreInstruction(context);
             finallistener.VisitVLoadStoreInstruction(context);
-            UnnamedInsVisit.VisitVLoadStoreInstruction(context);
+            visitor.VisitVLoadStoreInstruction(context);
 
             base.EnterVLoadStoreInstruction(context);
         }
@@ -1761,14 +1762,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVLoadStoreInstructionEl(context);
             finallistener.VisitVLoadStoreInstructionEl(context);
-            UnnamedInsVisit.VisitVLoadStoreInstructionEl(context);
+            visitor.VisitVLoadStoreInstructionEl(context);
 
             base.EnterVLoadStoreInstructionEl(context);
         }
@@ -1789,14 +1790,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVLoadStoreInstructionElVariable(context);
             finallistener.VisitVLoadStoreInstructionElVariable(context);
-            UnnamedInsVisit.VisitVLoadStoreInstructionElVariable(context);
+            visitor.VisitVLoadStoreInstructionElVariable(context);
 
             base.EnterVLoadStoreInstructionElVariable(context);
         }
@@ -1816,14 +1817,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitVLoadStoreInstructionVariable(context);
             finallistener.VisitVLoadStoreInstructionVariable(context);
-            UnnamedInsVisit.VisitVLoadStoreInstructionVariable(context);
+            visitor.VisitVLoadStoreInstructionVariable(context);
 
             base.EnterVLoadStoreInstructionVariable(context);
         }
@@ -1843,14 +1844,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitTLBType(context);
             finallistener.VisitTLBType(context);
-            UnnamedInsVisit.VisitTLBType(context);
+            visitor.VisitTLBType(context);
 
             base.EnterTLBType(context);
         }
@@ -1870,14 +1871,14 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
             Counter += 4;
             errorvisitor.VisitTLBMovType(context);
             finallistener.VisitTLBMovType(context);
-            UnnamedInsVisit.VisitTLBMovType(context);
+            visitor.VisitTLBMovType(context);
 
             base.EnterTLBMovType(context);
         }
@@ -1927,20 +1928,19 @@ namespace BelnoVia
                 }
                 using (StreamWriter w = File.AppendText("Logs/Variable_Log_" + currentfile + ".txt"))
                 {
-                    // isdon is static, so the header goes only into the first variable log write
-                    // of the process. Later writes, which start from an empty file, have no
-                    // header.
-                    if (isdon == false)
+                    // variableHeaderWritten is static, so the header goes only into the first
+                    // variable log write of the process. Later writes, which start from an empty
+                    // file, have no header.
+                    if (variableHeaderWritten == false)
                     {
                         w.WriteLine("Variables:");
                         w.WriteLine("==========");
-                        isdon = true;
+                        variableHeaderWritten = true;
                     }
                     w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                    // A string argument ignores the X specifier, so this is the value text exactly
-                    // as written, not a converted number.
-                    string VariableOffsetHex = string.Format("{0:X}", VariableOffset[vo]);
-                    w.WriteLine(String.Concat("Variable Content is: ", VariableOffsetHex, '\n'));
+                    // The value text is logged exactly as written, not as a converted number.
+                    string variableValueText = VariableOffset[vo];
+                    w.WriteLine(String.Concat("Variable Content is: ", variableValueText, '\n'));
                     w.WriteLine("");
                 }
             }
@@ -1950,15 +1950,15 @@ namespace BelnoVia
                 Directory.CreateDirectory("Logs");
                 using (StreamWriter w = File.AppendText("Logs/Variable_Log_" + currentfile + ".txt"))
                 {
-                    if (isdon == false)
+                    if (variableHeaderWritten == false)
                     {
                         w.WriteLine("Variables:");
                         w.WriteLine("==========");
-                        isdon = true;
+                        variableHeaderWritten = true;
                     }
                     w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                    string VariableOffsetHex = string.Format("{0:X}", VariableOffset[vo]);
-                    w.WriteLine(String.Concat("Variable Content is: ", VariableOffsetHex, '\n'));
+                    string variableValueText = VariableOffset[vo];
+                    w.WriteLine(String.Concat("Variable Content is: ", variableValueText, '\n'));
                     w.WriteLine("");
                 }
             }
@@ -1972,25 +1972,25 @@ namespace BelnoVia
         /// </summary>
         public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
         {
-            string param = context.ascii().GetText();
+            string includeArg = context.ascii().GetText();
             // The quotes are part of the ascii token text. TrimStart and TrimEnd remove every
             // leading and trailing double quote.
-            string param_cmp_1 = param.TrimStart(new char[] { '"' });
-            string param_cmp = param_cmp_1.TrimEnd(new char[] { '"' });
+            string includeArgTrimmed = includeArg.TrimStart(new char[] { '"' });
+            string includePath = includeArgTrimmed.TrimEnd(new char[] { '"' });
             // The file is resolved against the folder of the main assembly file, not against the
             // including file. An include inside an included file still
             // looks in the main file's folder.
-            param_cmp = System.IO.Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + param_cmp;
+            includePath = System.IO.Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + includePath;
             // A missing file stops the program: after a message and a line from the console (none
             // when input is redirected), the process exits with code -23.
-            if (File.Exists(param_cmp) == false)
+            if (File.Exists(includePath) == false)
             {
-                Console.WriteLine("Included file: " + param_cmp + " does not exist. Check name or specify path");
+                Console.WriteLine("Included file: " + includePath + " does not exist. Check name or specify path");
                 Console.Read();
                 Environment.Exit(-23);
             }
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
-            using StreamReader ReplStream = new StreamReader(param_cmp);
+            using StreamReader ReplStream = new StreamReader(includePath);
             // The included file is read in full into a string before lexing.
             AntlrInputStream includeInput = new AntlrInputStream(ReplStream.ReadToEnd());
             MIPSAssemblyLexer includeLexer = new MIPSAssemblyLexer(includeInput);
@@ -1999,7 +1999,7 @@ namespace BelnoVia
             includeLexer.AddErrorListener(MIPSAssemblyVisitor.prg);
             includeParser.AddErrorListener(MIPSAssemblyVisitor.prg);
             Console.WriteLine(""); // fixes double line thing
-            Console.WriteLine("Included File: " + param_cmp);
+            Console.WriteLine("Included File: " + includePath);
             Console.WriteLine("=============================");
             // Parsing runs between the two rulers, so syntax errors reported for the included file
             // are printed between them.
@@ -2007,11 +2007,11 @@ namespace BelnoVia
             Console.WriteLine("=============================\n");
             // A new instance shares all static state with this one. An include inside the included
             // file re-enters this handler before the outer walk continues.
-            ReadVariables IncludeFileVis = new ReadVariables();
+            ReadVariables includeListener = new ReadVariables();
             // Counter is shared, so the rest of the including file continues after the included
             // code. After a syntax error nothing more is written, so its tree is not walked.
             if (Debugger.IsErrorAvailable == false)
-                walker.Walk(IncludeFileVis, tree);
+                walker.Walk(includeListener, tree);
             base.EnterIncludeTypeInstruction(context);
         }
 
@@ -2049,21 +2049,21 @@ namespace BelnoVia
                 }
                 using (StreamWriter w = File.AppendText("Logs/Label_Log_" + currentfile + ".txt"))
                 {
-                    // isdon2 is static, so the header appears only in the first label log write of
-                    // the process.
-                    if (isdon2 == false)
+                    // labelHeaderWritten is static, so the header appears only in the first label
+                    // log write of the process.
+                    if (labelHeaderWritten == false)
                     {
                         w.WriteLine("Labels:");
                         w.WriteLine("=======");
-                        isdon2 = true;
+                        labelHeaderWritten = true;
                     }
                     w.WriteLine("\n============================");
                     w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                    string clamp_label_pos = string.Format("{0:X}", labelpos.ToString("X"));
-                    w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
+                    string labelAddressHex = labelpos.ToString("X");
+                    w.WriteLine(String.Concat("Label Address is: 0x", labelAddressHex, '\n'));
                     w.WriteLine(String.Concat("============================"));
                     w.WriteLine("");
-                    isdon3 = true;
+                    labelLogged = true;
                 }
             }
             else if (Directory.Exists("Logs") == false)
@@ -2072,19 +2072,19 @@ namespace BelnoVia
                 Directory.CreateDirectory("Logs");
                 using (StreamWriter w = File.AppendText("Logs/Label_Log_" + currentfile + ".txt"))
                 {
-                    if (isdon2 == false)
+                    if (labelHeaderWritten == false)
                     {
                         w.WriteLine("Labels:");
                         w.WriteLine("=======");
-                        isdon2 = true;
+                        labelHeaderWritten = true;
                     }
                     w.WriteLine("\n============================");
                     w.WriteLine("\nLabel found, Name: " + LabelName[ln]);
-                    string clamp_label_pos = string.Format("{0:X}", labelpos.ToString("X"));
-                    w.WriteLine(String.Concat("Label Address is: 0x", clamp_label_pos, '\n'));
+                    string labelAddressHex = labelpos.ToString("X");
+                    w.WriteLine(String.Concat("Label Address is: 0x", labelAddressHex, '\n'));
                     w.WriteLine(String.Concat("============================"));
                     w.WriteLine("");
-                    isdon3 = true;
+                    labelLogged = true;
                 }
             }
             base.EnterLabelDefinition(context);
@@ -2105,7 +2105,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -2120,7 +2120,7 @@ namespace BelnoVia
             Counter = int.Parse(context_string, NumberStyles.HexNumber) - 4;
             errorvisitor.VisitORGTypeInstruction(context);
             finallistener.VisitORGTypeInstruction(context);
-            UnnamedInsVisit.VisitORGTypeInstruction(context);
+            visitor.VisitORGTypeInstruction(context);
 
             base.EnterORGTypeInstruction(context);
         }
@@ -2140,7 +2140,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -2155,7 +2155,7 @@ namespace BelnoVia
             Counter += ((context_string.Length) / 2);
             errorvisitor.VisitHexWriteInstruction(context);
             finallistener.VisitHexWriteInstruction(context);
-            UnnamedInsVisit.VisitHexWriteInstruction(context);
+            visitor.VisitHexWriteInstruction(context);
 
             base.EnterHexWriteInstruction(context);
         }
@@ -2175,7 +2175,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -2185,7 +2185,7 @@ namespace BelnoVia
             Counter += context_string.Length - 2;
             errorvisitor.VisitASCIITypeInstruction(context);
             finallistener.VisitASCIITypeInstruction(context);
-            UnnamedInsVisit.VisitASCIITypeInstruction(context);
+            visitor.VisitASCIITypeInstruction(context);
 
             base.EnterASCIITypeInstruction(context);
         }
@@ -2206,7 +2206,7 @@ namespace BelnoVia
             finallistener = new MIPSAssemblyFinalListener();
             prefixlistener = new MIPSAssemblyPrefixListener();
             var tree = parser.mips32code();
-            var UnnamedInsVisit = new MIPSAssemblyVisitor();
+            var visitor = new MIPSAssemblyVisitor();
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
             File.Delete("Logs/Variable_Log.txt");
             File.Delete("Logs/Label_Log.txt");
@@ -2215,7 +2215,7 @@ namespace BelnoVia
             Counter += context_string.Length - 1;
             errorvisitor.VisitASCIIZTypeInstruction(context);
             finallistener.VisitASCIIZTypeInstruction(context);
-            UnnamedInsVisit.VisitASCIIZTypeInstruction(context);
+            visitor.VisitASCIIZTypeInstruction(context);
 
             base.EnterASCIIZTypeInstruction(context);
         }
