@@ -87,18 +87,18 @@ namespace BelnoVia
             BitArray label = new BitArray(21);
 
             BitArray comparison3 = new BitArray(26);
-            BitArray opcode = new BitArray(5);
+            BitArray zeroField = new BitArray(5);
 
             BitArray result = new BitArray(32);
-            opcode.SetAll(false);
-            BitArray terminator = new BitArray(6);
+            zeroField.SetAll(false);
+            BitArray opcodeField = new BitArray(6);
 
             BitArray rt = new BitArray(5);
 
             BitArray rs = new BitArray(5);
 
             BitArray rd = new BitArray(5);
-            Instruction.PseudoInstrLIArg1(terminator, arg1);
+            Instruction.PseudoInstrLIArg1(opcodeField, arg1);
             Instruction.CheckReg(rt,arg2);
             Instruction.CheckReg(rd,arg3);
             // The variable's stored text still has its radix prefix. PrefixCheck reads it before
@@ -123,9 +123,9 @@ namespace BelnoVia
                     // Decimal ("#") text goes through ToDecimal before ConvertHexToBitArray. "%"
                     // text goes through ToBinary, and "0x"/"$" text is passed in as it is.
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
-                    // Compare word layout: 6 terminator bits, 5 rt, 5 rd and a 16-bit immediate,
+                    // Compare word layout: 6 opcode bits, 5 rt, 5 rd and a 16-bit immediate,
                     // 32 bits in all, written as 4 bytes.
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -140,7 +140,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -154,7 +154,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -171,7 +171,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -185,7 +185,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -199,30 +199,30 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                 }
             }
-            //create curr instruction terminator.
-            Instruction.PseudoInstrLIArg2(terminator, arg1);
+            //create curr instruction opcode.
+            Instruction.PseudoInstrLIArg2(opcodeField, arg1);
             //converting the hexliteral to something we can work with.
-            long ssss = Assembler.HexLiteral2signed(arg4);
+            long target = Assembler.HexLiteral2signed(arg4);
 
             // Branch offset in words, relative to the word after the branch, the second word.
             // Example: target 0x40 and position 0x10 give (64 - 24) / 4 = 10. Integer division
             // truncates toward zero, so a target that is not a multiple of 4 away loses its
             // remainder.
-            long offsetvalue = ((ssss  - (position + 8)) / 4);
+            long offsetvalue = ((target  - (position + 8)) / 4);
 
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
 
             //write bytes to the output stream: rd, set to rs xor the immediate, against zero
-            comparison = Assembler.Append(terminator, new BitArray(5));
+            comparison = Assembler.Append(opcodeField, new BitArray(5));
             comparison2 = Assembler.Append(comparison, rd);
-            // Only the first 2 bytes are written: 6 terminator bits, 5 rt bits and 5 rd bits make
+            // Only the first 2 bytes are written: 6 opcode bits, 5 rt bits and 5 rd bits make
             // exactly 16 bits. The 16-bit immediate follows as two single bytes.
             prg.fs.Write(Assembler.ToByteArray(comparison2), 0, 2);
             // Only the low 16 bits of the 64-bit offset are kept. BitConverter returns
@@ -269,8 +269,8 @@ namespace BelnoVia
 
             // ln and lo are shared statics, so they are saved here and put back afterwards. This
             // lets the next statement search from the newest entry again.
-            int hrm = ln;
-            int hrm2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             // When ln is 0 there is no label to search; an unknown label was reported before this.
             if (ln != 0)
             {
@@ -290,11 +290,11 @@ namespace BelnoVia
             BitArray label = new BitArray(21);
 
             BitArray comparison3 = new BitArray(26);
-            BitArray opcode = new BitArray(5);
+            BitArray zeroField = new BitArray(5);
 
             BitArray result = new BitArray(32);
-            opcode.SetAll(false);
-            BitArray terminator = new BitArray(6);
+            zeroField.SetAll(false);
+            BitArray opcodeField = new BitArray(6);
 
             BitArray rt = new BitArray(5);
 
@@ -303,15 +303,15 @@ namespace BelnoVia
             BitArray rd = new BitArray(5);
 
             BitArray branch = new BitArray(6);
-            Instruction.PseudoInstrLIArg1(terminator, arg1);
+            Instruction.PseudoInstrLIArg1(opcodeField, arg1);
             Instruction.CheckReg(rd, arg3);
             Instruction.CheckReg(rt, arg2);
 
-            long indval = LabelOffset[lo];
+            long labelAddress = LabelOffset[lo];
             // The compare word is always emitted before the branch, so the branch sits at position
             // + 4 and its following word is at position + 8. Example: label 0x40 and position 0x10
             // give (64 - 24) / 4 = 10.
-            long offsetvalue = ((indval  - (position + (arg1 == "BGEI" || arg1 == "BLTI" ? 12 : 8))) / 4);
+            long offsetvalue = ((labelAddress  - (position + (arg1 == "BGEI" || arg1 == "BLTI" ? 12 : 8))) / 4);
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
             HijackedOffset = VariableOffset[vo];
@@ -332,7 +332,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -354,7 +354,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -373,7 +373,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray((Convert.ToInt64(HijackedOffset, 16) + 1).ToString("X4")));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -397,7 +397,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -407,14 +407,14 @@ namespace BelnoVia
                     comparison3.SetAll(false);
                     result.SetAll(false);
                     //since method is backwards we need to write an 8 bit unsigned decimal 1 to account the equality in the less than / greater than case.
-                    BitArray comparison4 = new BitArray(16);
-                    comparison4.SetAll(false);
-                    comparison4.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     // rd is appended twice on purpose: this word both reads and writes the compare
                     // result register.
-                    comparison = Assembler.Append(terminator, rd);
+                    comparison = Assembler.Append(opcodeField, rd);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, comparison4);
+                    result = Assembler.Append(comparison2, immOne);
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     comparison.SetAll(false);
                     comparison2.SetAll(false);
@@ -432,7 +432,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -442,12 +442,12 @@ namespace BelnoVia
                     comparison3.SetAll(false);
                     result.SetAll(false);
                     //since method is backwards we need to write an 8 bit unsigned decimal 1 to account the equality in the less than / greater than case.
-                    BitArray comparison4 = new BitArray(16);
-                    comparison4.SetAll(false);
-                    comparison4.Set(15, true);
-                    comparison = Assembler.Append(terminator, rd);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
+                    comparison = Assembler.Append(opcodeField, rd);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, comparison4);
+                    result = Assembler.Append(comparison2, immOne);
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     comparison.SetAll(false);
                     comparison2.SetAll(false);
@@ -465,7 +465,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
 
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -475,12 +475,12 @@ namespace BelnoVia
                     comparison3.SetAll(false);
                     result.SetAll(false);
                     //since method is backwards we need to write an 8 bit unsigned decimal 1 to account the equality in the less than / greater than case.
-                    BitArray comparison4 = new BitArray(16);
-                    comparison4.SetAll(false);
-                    comparison4.Set(15, true);
-                    comparison = Assembler.Append(terminator, rd);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
+                    comparison = Assembler.Append(opcodeField, rd);
                     comparison2 = Assembler.Append(comparison, rd);
-                    result = Assembler.Append(comparison2, comparison4);
+                    result = Assembler.Append(comparison2, immOne);
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                     comparison.SetAll(false);
                     comparison2.SetAll(false);
@@ -490,12 +490,12 @@ namespace BelnoVia
                 }
             }
             // Restores the label cursors saved before the search.
-            ln = hrm;
-            lo = hrm2;
+            ln = savedLn;
+            lo = savedLo;
 
 
-            //create curr instruction terminator.
-            Instruction.PseudoInstrLIArg2(terminator, arg1);
+            //create curr instruction opcode.
+            Instruction.PseudoInstrLIArg2(opcodeField, arg1);
 
             //write bytes to the output stream
 
@@ -503,7 +503,7 @@ namespace BelnoVia
             // For the branch word, rs is cleared and rt is the rd that the compare word wrote.
             rt.SetAll(false);
             Instruction.CheckReg(rt, arg3);
-            comparison = Assembler.Append(terminator, rs);
+            comparison = Assembler.Append(opcodeField, rs);
             comparison2 = Assembler.Append(comparison, rt);
             prg.fs.Write(Assembler.ToByteArray(comparison2), 0, 2);
             prg.fs.WriteByte(bytes[1]);
@@ -530,8 +530,8 @@ namespace BelnoVia
                 return base.VisitBTypeInstruction7LabelVariable(context);
             }
 
-            int hrm = ln;
-            int hrm2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             if (ln != 0)
             {
                 while (LabelName[ln] != arg5) { ln--; }
@@ -560,18 +560,18 @@ namespace BelnoVia
             BitArray label = new BitArray(21);
 
             BitArray comparison3 = new BitArray(26);
-            BitArray opcode = new BitArray(5);
+            BitArray zeroField = new BitArray(5);
 
             BitArray result = new BitArray(32);
-            opcode.SetAll(false);
-            BitArray terminator = new BitArray(6);
+            zeroField.SetAll(false);
+            BitArray opcodeField = new BitArray(6);
 
             BitArray rt = new BitArray(5);
 
             BitArray rs = new BitArray(5);
 
             BitArray rd = new BitArray(5);
-            Instruction.PseudoInstrLIArg1(terminator, arg1);
+            Instruction.PseudoInstrLIArg1(opcodeField, arg1);
             Instruction.CheckReg(rt, arg2);
             Instruction.CheckReg(rd, arg3);
             HijackedOffset = VariableOffset[vo];
@@ -587,7 +587,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -602,7 +602,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -616,7 +616,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -633,7 +633,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToDecimal(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -647,7 +647,7 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = Assembler.ToBinary(HijackedOffset);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
@@ -661,32 +661,32 @@ namespace BelnoVia
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
                     HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
-                    comparison = Assembler.Append(terminator, rt);
+                    comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
                     prg.fs.Write(Assembler.ToByteArray(result), 0, 4);
                 }
             }
-            //create curr instruction terminator.
-            Instruction.PseudoInstrLIArg2(terminator, arg1);
+            //create curr instruction opcode.
+            Instruction.PseudoInstrLIArg2(opcodeField, arg1);
 
-            long indval = LabelOffset[lo];
+            long labelAddress = LabelOffset[lo];
             // Example: label 0x40 and position 0x10 give (64 - 24) / 4 = 10 words.
-            long offsetvalue = ((indval  - (position + 8)) / 4);
+            long offsetvalue = ((labelAddress  - (position + 8)) / 4);
             
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
 
             //write bytes to the output stream: rd, set to rs xor the immediate, against zero
-            comparison = Assembler.Append(terminator, new BitArray(5));
+            comparison = Assembler.Append(opcodeField, new BitArray(5));
             comparison2 = Assembler.Append(comparison, rd);
             prg.fs.Write(Assembler.ToByteArray(comparison2), 0, 2);
             prg.fs.WriteByte(bytes[1]);
             prg.fs.WriteByte(bytes[0]);
             // Restores the shared label cursors so later statements search from the newest label
             // again.
-            lo = hrm2;
-            ln = hrm;
+            lo = savedLo;
+            ln = savedLn;
             return base.VisitBTypeInstruction7LabelVariable(context);
         }
         
@@ -718,11 +718,11 @@ namespace BelnoVia
             BitArray label = new BitArray(21);
 
             BitArray comparison3 = new BitArray(26);
-            BitArray opcode = new BitArray(5);
+            BitArray zeroField = new BitArray(5);
 
             BitArray result = new BitArray(32);
-            opcode.SetAll(false);
-            BitArray terminator = new BitArray(6);
+            zeroField.SetAll(false);
+            BitArray opcodeField = new BitArray(6);
 
             BitArray rt = new BitArray(5);
 
@@ -731,22 +731,22 @@ namespace BelnoVia
             BitArray rd = new BitArray(5);
             rs.SetAll(false);
             rd.SetAll(false);
-            // terminator, rs, rd and opcode are all zero. Only rt and the 6-bit function code vary
+            // opcodeField, rs, rd and zeroField are all zero. Only rt and the 6-bit function code vary
             // in a clear.
-            terminator.SetAll(false);
+            opcodeField.SetAll(false);
             //reiterating comparison to be able to grab the opcode
-            BitArray comparison4 = new BitArray(6);
-            // The 6-bit code is placed in a separate array because terminator must stay all zero
+            BitArray funct = new BitArray(6);
+            // The 6-bit code is placed in a separate array because opcodeField must stay all zero
             // for the leading field.
-            Instruction.PseudoInstrLIArg1(comparison4, arg1);
+            Instruction.PseudoInstrLIArg1(funct, arg1);
             Instruction.CheckReg(rt,arg2);
-            comparison = Assembler.Append(terminator, rd);
+            comparison = Assembler.Append(opcodeField, rd);
             comparison2 = Assembler.Append(comparison, rs);
             label = Assembler.Append(comparison2, rt);
-            comparison3 = Assembler.Append(label, opcode);
+            comparison3 = Assembler.Append(label, zeroField);
             // Word layout: 6 zero bits, rd (5), rs (5), rt (5), 5 zero bits, then the 6-bit code
             // from PseudoInstrLIArg1, giving 32 bits.
-            result = Assembler.Append(comparison3, comparison4);
+            result = Assembler.Append(comparison3, funct);
             
 
             //write bytes to the output stream
@@ -761,7 +761,7 @@ namespace BelnoVia
 
             string arg1 = context.OPCODE_JTYPE().GetText();
             string arg2 = context.target().GetText();
-            //prefixio
+            // strip the prefix
             arg2 = Assembler.PrefixReplace(arg2);
             arg1 = arg1.ToUpper();
             if (Debugger.IsErrorAvailable)
@@ -840,25 +840,25 @@ namespace BelnoVia
             BitArray comparison3 = new BitArray(26);
 
             BitArray result = new BitArray(32);
-            BitArray comparison4 = new BitArray(6);
+            BitArray funct = new BitArray(6);
 
 
-            // terminator is never set, so it holds the 6 zero bits that a new BitArray starts
+            // opcodeField is never set, so it holds the 6 zero bits that a new BitArray starts
             // with.
-            BitArray terminator = new BitArray(6);
+            BitArray opcodeField = new BitArray(6);
 
             BitArray rs = new BitArray(5);
 
             BitArray shamt = new BitArray(15);
             shamt.SetAll(false);
             //function for grabbing the opcode.
-            Instruction.CurrFunct(comparison4, arg1);
+            Instruction.CurrFunct(funct, arg1);
             Instruction.CheckReg(rs, arg2);
-            comparison = Assembler.Append(terminator, rs);
+            comparison = Assembler.Append(opcodeField, rs);
             comparison2 = Assembler.Append(comparison, shamt);
             // Word layout: 6 zero bits, rs (5), 15 zero bits, then the 6-bit function code, giving
             // 32 bits.
-            label = Assembler.Append(comparison2, comparison4);
+            label = Assembler.Append(comparison2, funct);
 
             //write bytes to the output stream
             prg.fs.Write(Assembler.ToByteArray(label), 0, 4);

@@ -72,7 +72,7 @@ namespace BelnoVia
             BitArray BInstrArg2 = new BitArray(5);
             BInstrArg1.SetAll(false);
             BitArray Pseudo = new BitArray(6);
-            BitArray CurrBranchVal = new BitArray(5);
+            BitArray RsBits = new BitArray(5);
             BitArray Temp = new BitArray(5);
             BitArray Rd_ = new BitArray(5);
             BitArray Offset = new BitArray(6);
@@ -80,16 +80,16 @@ namespace BelnoVia
             // Either set Pseudo to BGTI code or BLEI code
             Instruction.PseudoInstrLIArg1(Pseudo, OPCODE);
             Instruction.CheckReg(Rd_, Rd);
-            Instruction.CheckReg(CurrBranchVal, Rs);
+            Instruction.CheckReg(RsBits, Rs);
             // The target is an absolute byte address. The offset is counted in words from
             // curr_instr + 8, which is the address just past the first emitted word plus the
             // branch word itself. For example, a target of 0x40 with curr_instr at 0x20 gives
             // (0x40 - 0x28) / 4 = 6. Integer division truncates toward zero, so an unaligned
             // distance loses its remainder.
-            long offset = (long)Assembler.HexLiteral2signed(branchlabel);
+            long offset = Assembler.HexLiteral2signed(branchlabel);
             long true_offset = ((offset - (curr_instr + (OPCODE == "BGEI" || OPCODE == "BLTI" ? 12 : 8))) / 4);
             // BitConverter.GetBytes returns the long in the machine's byte order, which is
-            // little-endian on the platforms .NET Framework runs on. Element 0 is therefore the
+            // little-endian on the platforms .NET runs on. Element 0 is therefore the
             // lowest byte, and this fact is relied on where the offset is written.
             byte[] offset_bytes = BitConverter.GetBytes(true_offset);
             // Check if there is a prefix on the immediate value 
@@ -125,7 +125,7 @@ namespace BelnoVia
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
@@ -156,7 +156,7 @@ namespace BelnoVia
 
                     Immediate = Assembler.ToBinary(Immediate);
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
@@ -181,7 +181,7 @@ namespace BelnoVia
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray((Convert.ToInt64(Immediate, 16) + 1).ToString("X4")));
 
@@ -223,7 +223,7 @@ namespace BelnoVia
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
 
@@ -238,14 +238,14 @@ namespace BelnoVia
 
                     // This 16-bit field has every bit clear except index 15. Its position in the
                     // packed word follows Assembler.Append's ordering.
-                    BitArray beq = new BitArray(16);
-                    beq.SetAll(false);
-                    beq.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     // Rd_ fills both register fields of this word, so the same register is named
                     // twice.
                     BRelArg1 = Assembler.Append(Pseudo, Rd_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, beq);
+                    BRelArg4 = Assembler.Append(BRelArg2, immOne);
 
                     prg.fs.Write(Assembler.ToByteArray(BRelArg4), 0, 4);
 
@@ -271,7 +271,7 @@ namespace BelnoVia
 
                     Immediate = Assembler.ToBinary(Immediate);
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
 
@@ -284,12 +284,12 @@ namespace BelnoVia
                     BRelArg4.SetAll(false);
                     BRelArg4.SetAll(false);
 
-                    BitArray bne = new BitArray(16);
-                    bne.SetAll(false);
-                    bne.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     BRelArg1 = Assembler.Append(Pseudo, Rd_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, bne);
+                    BRelArg4 = Assembler.Append(BRelArg2, immOne);
 
                     prg.fs.Write(Assembler.ToByteArray(BRelArg4), 0, 4);
 
@@ -314,7 +314,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
                     Immediate = Immediate.Substring(Immediate.Length - 4);
 
-                    BRelArg1 = Assembler.Append(Pseudo, CurrBranchVal);
+                    BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
                     BRelArg4 = Assembler.Append(BRelArg2, Assembler.ConvertHexToBitArray(Immediate));
 
@@ -327,12 +327,12 @@ namespace BelnoVia
                     BRelArg4.SetAll(false);
                     BRelArg4.SetAll(false);
 
-                    BitArray bne = new BitArray(16);
-                    bne.SetAll(false);
-                    bne.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     BRelArg1 = Assembler.Append(Pseudo, Rd_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
-                    BRelArg4 = Assembler.Append(BRelArg2, bne);
+                    BRelArg4 = Assembler.Append(BRelArg2, immOne);
 
                     prg.fs.Write(Assembler.ToByteArray(BRelArg4), 0, 4);
 
@@ -384,7 +384,7 @@ namespace BelnoVia
         {
             string OPCODE = context.OPCODE_BTYPE7().GetText();
             string Rs = context.rs().GetText();
-            string Rt = context.rd().GetText();
+            string Rd = context.rd().GetText();
             string Immediate = context.imm().GetText();
             string branch = context.branchoffset().GetText();
             // This position is taken before the compare word is written, so it is the address of
@@ -397,7 +397,7 @@ namespace BelnoVia
             // For case-insensitive comparison
             OPCODE = OPCODE.ToUpper();
             Rs = Rs.ToUpper();
-            Rt = Rt.ToUpper();
+            Rd = Rd.ToUpper();
 
             // If the IsErrorAvailable is true, then don't allow for this instruction to be parsed further
             // This is done to prevent it from throwing an exception since this instruction has some error
@@ -435,7 +435,7 @@ namespace BelnoVia
 
             Instruction.PseudoInstrLIArg1(Pseudo, OPCODE);
             Instruction.CheckReg(Rs_, Rs);
-            Instruction.CheckReg(Rd_, Rt);
+            Instruction.CheckReg(Rd_, Rd);
             // Check if there is a prefix on the immediate value 
 
 
@@ -583,7 +583,7 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg2(Pseudo, OPCODE);
             // The branch is the second word, so the offset is counted from curr_instr + 8. For
             // example, a target of 0x30 with curr_instr at 0x10 gives (0x30 - 0x18) / 4 = 6.
-            long offset = (long)Assembler.HexLiteral2signed(branch);
+            long offset = Assembler.HexLiteral2signed(branch);
             long true_offset = ((offset - (curr_instr + 8)) / 4);
             byte[] offset_bytes = BitConverter.GetBytes(true_offset);
             // The branch word tests Rd_, which the compare word set to Rs_ xor the immediate, against
@@ -609,14 +609,14 @@ namespace BelnoVia
         {
             string OPCODE_BTYPE = context.OPCODE_BTYPE().GetText();
             string Rs = context.rs().GetText();
-            string Rd = context.rt().GetText();
+            string Rt = context.rt().GetText();
             string labelname = context.labelname().GetText();
             long curr_instr = prg.fs.Position;
 
             // For case-insensitive comparison
             OPCODE_BTYPE = OPCODE_BTYPE.ToUpper();
             Rs = Rs.ToUpper();
-            Rd = Rd.ToUpper();
+            Rt = Rt.ToUpper();
 
             // If the IsErrorAvailable is true, then don't allow for this instruction to be parsed further
             // This is done to prevent it from throwing an exception since this instruction has some error
@@ -626,8 +626,8 @@ namespace BelnoVia
 
             // First find the correct label for it with a linear search the array of LabelName and LabelOffset
             // First store the current index of ln and lo in cases where this Visitor is called multiple times
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             // The search walks backward from ln and stops at the first matching name. When two
             // labels share a name, the later one wins. When ln is 0, no comparison is made and
             // entry 0 is used as it is.
@@ -655,13 +655,13 @@ namespace BelnoVia
 
             Instruction.CurrInstr(CurrInstr, OPCODE_BTYPE);
             Instruction.CheckReg(Rs_, Rs);
-            Instruction.CheckReg(Rt_, Rd);
+            Instruction.CheckReg(Rt_, Rt);
 
             long curr_label_offset = LabelOffset[lo];
             // The label offset is a byte address. The result is the word count from the address
             // after this single instruction. For example, a label at 0x10 with curr_instr at 0x30
             // gives (0x10 - 0x34) / 4 = -9.
-            long offset = (long)((curr_label_offset - (curr_instr + 4)) / 4);
+            long offset = (curr_label_offset - (curr_instr + 4)) / 4;
             byte[]  offset_bytes = BitConverter.GetBytes(offset);
 
             BRelArg1 = Assembler.Append(CurrInstr, Rs_);
@@ -674,8 +674,8 @@ namespace BelnoVia
             prg.fs.WriteByte(offset_bytes[0]);
 
             // Restoring the indices keeps the next lookup from starting at this label's position.
-            ln = temp1;
-            lo = temp2;
+            ln = savedLn;
+            lo = savedLo;
 
             return base.VisitBTypeInstructionLabel(context);
         }
@@ -702,8 +702,8 @@ namespace BelnoVia
 
             // First find the correct label for it with a linear search the array of LabelName and LabelOffset
             // First store the current index of ln and lo in cases where this Visitor is called multiple times
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             // Same backward search as above. When ln is 0, entry 0 is used without any comparison.
             if (ln != 0) {
                 while (LabelName[ln] != labelname) {
@@ -729,7 +729,7 @@ namespace BelnoVia
             Instruction.CheckReg(Rs_, Rs);
 
             long curr_label_offset = LabelOffset[lo];
-            long offset = (long)((curr_label_offset - (curr_instr + 4)) / 4);
+            long offset = (curr_label_offset - (curr_instr + 4)) / 4;
             byte[] offset_bytes = BitConverter.GetBytes(offset);
 
             BRelArg1 = Assembler.Append(Pseudo, Rs_);
@@ -739,8 +739,8 @@ namespace BelnoVia
             prg.fs.WriteByte(offset_bytes[1]);
             prg.fs.WriteByte(offset_bytes[0]);
 
-            lo = temp2;
-            ln = temp1;
+            lo = savedLo;
+            ln = savedLn;
             return base.VisitBTypeInstruction2Label(context);
         }
         /// <summary>
@@ -772,8 +772,8 @@ namespace BelnoVia
 
             // First find the correct label for it with a linear search the array of LabelName and LabelOffset
             // First store the current index of ln and lo in cases where this Visitor is called multiple times
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             if (ln != 0) {
                 // Backward search for the label name, as in the other label forms. The saved
                 // indices are restored before returning.
@@ -810,7 +810,7 @@ namespace BelnoVia
             long curr_label_offset = LabelOffset[lo];
             // Counted from curr_instr + 8 because the compare word comes before the branch. For
             // example, a label at 0x40 with curr_instr at 0x20 gives 6.
-            long offset = (long)((curr_label_offset - (curr_instr + 8)) / 4);
+            long offset = (curr_label_offset - (curr_instr + 8)) / 4;
             byte[] offset_bytes = BitConverter.GetBytes(offset);
 
             // BGT and BLE place Rt before Rs, while BGE and BLT place Rs before Rt. The operand
@@ -867,8 +867,8 @@ namespace BelnoVia
             prg.fs.Write(Assembler.ToByteArray(BRelArg2), 0, 2);
             prg.fs.WriteByte(offset_bytes[1]);
             prg.fs.WriteByte(offset_bytes[0]);
-            ln = temp1;
-            lo = temp2;
+            ln = savedLn;
+            lo = savedLo;
             return base.VisitBTypeInstruction3Label(context);
         }
         /// <summary>
@@ -893,8 +893,8 @@ namespace BelnoVia
 
             // First find the correct label for it with a linear search the array of LabelName and LabelOffset
             // First store the current index of ln and lo in cases where this Visitor is called multiple times
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             if (ln != 0) {
                 while (LabelName[ln] != labelname) {
                     ln--;
@@ -923,7 +923,7 @@ namespace BelnoVia
 
             long curr_label_offset = LabelOffset[lo];
             // Counted from curr_instr + 4, the address after this single word.
-            long offset = (long)((curr_label_offset - (curr_instr + 4)) / 4);
+            long offset = (curr_label_offset - (curr_instr + 4)) / 4;
             byte[] offset_bytes = BitConverter.GetBytes(offset);
 
             // For B, both 5-bit fields are all zeros.
@@ -952,8 +952,8 @@ namespace BelnoVia
                 prg.fs.WriteByte(offset_bytes[1]);
                 prg.fs.WriteByte(offset_bytes[0]);
             }
-            ln = temp1;
-            lo = temp2;
+            ln = savedLn;
+            lo = savedLo;
             return base.VisitBTypeInstruction4Label(context);
         }
         /// <summary>
@@ -978,8 +978,8 @@ namespace BelnoVia
 
             // First find the correct label for it with a linear search the array of LabelName and LabelOffset
             // First store the current index of ln and lo in cases where this Visitor is called multiple times
-            int temp1 = ln;
-            int temp2 = lo;
+            int savedLn = ln;
+            int savedLo = lo;
             // Backward search for the label name, as above. Entry 0 is used unchecked when ln is
             // 0.
             if (ln != 0) {
@@ -1010,7 +1010,7 @@ namespace BelnoVia
             long curr_label_offset = LabelOffset[lo];
             // Single-word form, so the offset is counted from curr_instr + 4, the address after
             // this instruction.
-            long offset = (long)((curr_label_offset - (curr_instr + 4)) / 4);
+            long offset = (curr_label_offset - (curr_instr + 4)) / 4;
             byte[] offset_bytes = BitConverter.GetBytes(offset);
 
             BRelArg1 = Assembler.Append(Pseudo, Rs);
@@ -1021,8 +1021,8 @@ namespace BelnoVia
             prg.fs.WriteByte(offset_bytes[1]);
             prg.fs.WriteByte(offset_bytes[0]);
 
-            ln = temp1;
-            lo = temp2;
+            ln = savedLn;
+            lo = savedLo;
             return base.VisitBTypeInstruction5Label(context);
         }
         #endregion BTypeInstructionRules with Labels

@@ -31,9 +31,9 @@ namespace BelnoVia
         public static string[] VariableName;
         public static string[] VariableOffset;
 
-        #region PSEUDO Instructions having 2 places needed to be filled in (BGER, BLEI, BGEI, BLTI).
+        #region PSEUDO Instructions having 2 places needed to be filled in (BGTI, BLEI, BGEI, BLTI).
         /// <summary>
-        /// 23. BLEI/BGTI/BGEI/BLTI rs, rd, immediate, labelname
+        /// BLEI/BGTI/BGEI/BLTI rs, rd, immediate, labelname
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
@@ -64,8 +64,8 @@ namespace BelnoVia
             // The scan below walks ln and lo down. Their starting values are saved here and
             // restored before returning, so the next lookup again starts from the top of the
             // table.
-            int loopingLabelName = ln;
-            int loopingLabelOffset = lo;
+            int savedLn = ln;
+            int savedLo = lo;
 
             // Match the label name to correct one:
             #region Get correct label name
@@ -244,12 +244,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -289,12 +289,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -333,12 +333,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -375,14 +375,14 @@ namespace BelnoVia
             prg.fs.WriteByte(c[0]);
 
             // Set them back to the values as before:
-            ln = loopingLabelName;
-            lo = loopingLabelOffset;
+            ln = savedLn;
+            lo = savedLo;
 
             return base.VisitBTypeInstruction6Label(context);
         }
 
         /// <summary>
-        /// 24. BEQI/BNEI rs, rd, immediate, labelname
+        /// BEQI/BNEI rs, rd, immediate, labelname
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
@@ -406,8 +406,8 @@ namespace BelnoVia
             if (Debugger.IsErrorAvailable)
                 return base.VisitBTypeInstruction7Label(context);
 
-            int loopingLabelName = ln;
-            int loopingLabelOffset = lo;
+            int savedLn = ln;
+            int savedLo = lo;
 
             // Match the label name to correct one:
             #region Get correct label name
@@ -598,8 +598,8 @@ namespace BelnoVia
             prg.fs.WriteByte(c[0]);
 
             // Set them back to the values as before:
-            ln = loopingLabelName;
-            lo = loopingLabelOffset;
+            ln = savedLn;
+            lo = savedLo;
 
             return base.VisitBTypeInstruction7Label(context);
         }
@@ -607,7 +607,7 @@ namespace BelnoVia
 
         #region PSEUDO instructions where only certain things are filled in.
         /// <summary>
-        /// 29. JMP/JAL labelname
+        /// JMP/JAL labelname
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
@@ -623,8 +623,8 @@ namespace BelnoVia
             if (Debugger.IsErrorAvailable)
                 return base.VisitJTypeInstructionLabel(context);
 
-            int loopingLabelName = ln;
-            int loopingLabelOffset = lo;
+            int savedLn = ln;
+            int savedLo = lo;
 
             // Match the label name to correct one:
             #region Get correct label name
@@ -683,14 +683,14 @@ namespace BelnoVia
             prg.fs.Write(Assembler.ToByteArray(p3), 0, 4);
 
             // Set them back to the values as before:
-            ln = loopingLabelName;
-            lo = loopingLabelOffset;
+            ln = savedLn;
+            lo = savedLo;
 
             return base.VisitJTypeInstructionLabel(context);
         }
 
         /// <summary>
-        /// 23. BLEI/BGTI/BGEI/BLTI rs, rd, VARIABLENAME, branchoffset
+        /// BLEI/BGTI/BGEI/BLTI rs, rd, VARIABLENAME, branchoffset
         /// </summary>
         /// <param name="context"></param>
         /// <returns></returns>
@@ -915,12 +915,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -960,12 +960,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
@@ -1004,12 +1004,12 @@ namespace BelnoVia
                     s3.SetAll(false);
                     s5.SetAll(false);
 
-                    BitArray arg6 = new BitArray(16);
-                    arg6.SetAll(false);
-                    arg6.Set(15, true);
+                    BitArray immOne = new BitArray(16);
+                    immOne.SetAll(false);
+                    immOne.Set(15, true);
                     arg0 = Assembler.Append(p, p3);
                     arg1 = Assembler.Append(arg0, p3);
-                    s5 = Assembler.Append(arg1, arg6);
+                    s5 = Assembler.Append(arg1, immOne);
                     prg.fs.Write(Assembler.ToByteArray(s5), 0, 4);
 
                     arg0.SetAll(false);
