@@ -85,7 +85,7 @@ namespace BelnoVia
         /// <summary>
         /// Decimal digit text to four or more hex digits.
         /// </summary>
-        public static string ToDecimal(string text)
+        public static string DecimalToHex(string text)
         {
             return long.Parse(text, NumberStyles.Integer).ToString("X4");
         }
@@ -93,7 +93,7 @@ namespace BelnoVia
         /// <summary>
         /// Binary digit text to four or more hex digits.
         /// </summary>
-        public static string ToBinary(string text)
+        public static string BinaryToHex(string text)
         {
             return Convert.ToInt64(text, 2).ToString("X4");
         }
@@ -101,17 +101,17 @@ namespace BelnoVia
         /// <summary>
         /// Decimal digit text to the four hex digits of its 16-bit negation.
         /// </summary>
-        public static string ToDecimalNeg(string text)
+        public static string DecimalToNegatedHex(string text)
         {
-            return NegateHex(ToDecimal(text));
+            return NegateHex(DecimalToHex(text));
         }
 
         /// <summary>
         /// Binary digit text to the four hex digits of its 16-bit negation.
         /// </summary>
-        public static string ToBinaryNeg(string text)
+        public static string BinaryToNegatedHex(string text)
         {
-            return NegateHex(ToBinary(text));
+            return NegateHex(BinaryToHex(text));
         }
 
         /// <summary>

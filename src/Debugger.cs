@@ -29,7 +29,7 @@ namespace BelnoVia
         /// <summary>
         /// A vector load/store offset over 511.
         /// </summary>
-        public static void PrintVarVectorValueError(ulong num)
+        public static void PrintVectorOffsetError(ulong num)
         {
             Report("vector offset " + num + " is over 511");
         }

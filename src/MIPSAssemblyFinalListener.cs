@@ -355,7 +355,7 @@ namespace BelnoVia
 
         /// <summary>
         /// Vector load/store offsets above 511 (9 bits) are reported. For example, 512 or 0x200
-        /// triggers PrintVarVectorValueError.
+        /// triggers PrintVectorOffsetError.
         /// </summary>
         public override string VisitVLoadStoreInstruction(MIPSAssemblyParser.VLoadStoreInstructionContext context)
         {
@@ -374,7 +374,7 @@ namespace BelnoVia
                 uint num = UInt32.Parse(imm, NumberStyles.Number);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             if (Prefix == "%")
@@ -383,7 +383,7 @@ namespace BelnoVia
                 uint num = Convert.ToUInt32(imm, 2);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             if (Prefix == "0x" || Prefix == "$")
@@ -392,7 +392,7 @@ namespace BelnoVia
                 uint num = UInt32.Parse(imm, NumberStyles.HexNumber);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             return base.VisitVLoadStoreInstruction(context);
@@ -417,7 +417,7 @@ namespace BelnoVia
                 uint num = UInt32.Parse(imm, NumberStyles.Number);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             if (Prefix == "%")
@@ -426,7 +426,7 @@ namespace BelnoVia
                 uint num = Convert.ToUInt32(imm, 2);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             if (Prefix == "0x" || Prefix == "$")
@@ -435,7 +435,7 @@ namespace BelnoVia
                 uint num = UInt32.Parse(imm, NumberStyles.HexNumber);
                 if (num > 511)
                 {
-                    Debugger.PrintVarVectorValueError(num);
+                    Debugger.PrintVectorOffsetError(num);
                 }
             }
             return base.VisitVLoadStoreInstructionEl(context);

@@ -11,20 +11,20 @@ namespace BelnoVia
     /// </summary>
     public class MIPSAssemblyIncludeListener : MIPSAssemblyBaseListener
     {
-        public static string repl;
+        public static string SourcePath;
 
         public override void EnterIncludeTypeInstruction(MIPSAssemblyParser.IncludeTypeInstructionContext context)
         {
             string filetoinclude = context.ascii().GetText();
-            repl = filetoinclude.TrimStart('"');
-            repl = repl.TrimEnd('"');
+            SourcePath = filetoinclude.TrimStart('"');
+            SourcePath = SourcePath.TrimEnd('"');
             // The include name is resolved only against the directory of MainRoutine.asmfilepath,
             // never the current directory; an absolute path in quotes would be appended after that
             // directory too.
-            repl = Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + repl;
-            if (!File.Exists(repl))
+            SourcePath = Path.GetDirectoryName(MainRoutine.asmfilepath) + Path.DirectorySeparatorChar + SourcePath;
+            if (!File.Exists(SourcePath))
             {
-                Console.WriteLine("Included file: " + repl + " does not exist. Check name or specify path");
+                Console.WriteLine("Included file: " + SourcePath + " does not exist. Check name or specify path");
                 // Waits for a line before exiting so the message stays visible when the console
                 // window would otherwise close.
                 Console.Read();
@@ -32,14 +32,14 @@ namespace BelnoVia
             }
 
             ParseTreeWalker walker = new ParseTreeWalker();
-            using StreamReader reader = new StreamReader(repl);
+            using StreamReader reader = new StreamReader(SourcePath);
             AntlrInputStream stream = new AntlrInputStream(reader.ReadToEnd());
             MIPSAssemblyLexer lexer = new MIPSAssemblyLexer(stream);
             CommonTokenStream tokens = new CommonTokenStream(lexer);
             MIPSAssemblyParser parser = new MIPSAssemblyParser(tokens);
 
             Console.WriteLine("");
-            Console.WriteLine("Included File: " + repl);
+            Console.WriteLine("Included File: " + SourcePath);
             Console.WriteLine("=============================");
             // Parsing happens between the two separator lines, so parser errors for the included
             // file print inside that framed block.

@@ -120,9 +120,9 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    // Decimal ("#") text goes through ToDecimal before ConvertHexToBitArray. "%"
-                    // text goes through ToBinary, and "0x"/"$" text is passed in as it is.
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    // Decimal ("#") text goes through DecimalToHex before ConvertHexToBitArray. "%"
+                    // text goes through BinaryToHex, and "0x"/"$" text is passed in as it is.
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                     // Compare word layout: 6 opcode bits, 5 rt, 5 rd and a 16-bit immediate,
                     // 32 bits in all, written as 4 bytes.
                     comparison = Assembler.Append(opcodeField, rt);
@@ -139,7 +139,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -170,7 +170,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -184,7 +184,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -330,7 +330,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
@@ -352,7 +352,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
@@ -395,7 +395,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
@@ -430,7 +430,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
@@ -586,7 +586,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -601,7 +601,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -632,7 +632,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -646,7 +646,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 2) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 2, "00"); }
 
                     if (HijackedOffset.Length == 3) { HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0"); }
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                     comparison = Assembler.Append(opcodeField, rt);
                     comparison2 = Assembler.Append(comparison, rd);
                     result = Assembler.Append(comparison2, Assembler.ConvertHexToBitArray(HijackedOffset));

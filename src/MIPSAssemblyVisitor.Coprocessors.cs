@@ -657,9 +657,9 @@ namespace BelnoVia
                 {
                     immText = immText.Insert(immText.Length - 2, "0");
                 }
-                // As in the plain form, the "#" text is converted by ToDecimal before being parsed
+                // As in the plain form, the "#" text is converted by DecimalToHex before being parsed
                 // as hex.
-                immText = Assembler.ToDecimal(immText);
+                immText = Assembler.DecimalToHex(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
                 Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(opcode, base2);
@@ -680,8 +680,8 @@ namespace BelnoVia
                 {
                     immText = immText.Insert(immText.Length - 2, "0");
                 }
-                // The "%" text is converted by ToBinary before the hex parse.
-                immText = Assembler.ToBinary(immText);
+                // The "%" text is converted by BinaryToHex before the hex parse.
+                immText = Assembler.BinaryToHex(immText);
                 UInt32 value = UInt32.Parse(immText, NumberStyles.HexNumber);
                 Instruction.VectorOffset(offset, opcodeText, value);
                 part1 = Assembler.Append(opcode, base2);

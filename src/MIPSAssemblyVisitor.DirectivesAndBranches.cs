@@ -163,7 +163,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
 
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     OpCodeBit = Assembler.Append(PINSBit, OffsetBit);
                     OffsetHiBit = Assembler.Append(OpCodeBit, RdBit);
@@ -210,7 +210,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
 
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     OpCodeBit = Assembler.Append(PINSBit, OffsetBit);
                     OffsetHiBit = Assembler.Append(OpCodeBit, RdBit);
@@ -304,7 +304,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
 
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);
@@ -325,7 +325,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert((HijackedOffset.Length - 3), "0");
 
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     OpCodeBit = Assembler.Append(PINSBit, OffsetLi);
                     OffsetBit = Assembler.Append(OpCodeBit, RdBit);

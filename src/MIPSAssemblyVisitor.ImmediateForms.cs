@@ -69,7 +69,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    Imm = Assembler.ToDecimal(Imm);
+                    Imm = Assembler.DecimalToHex(Imm);
                     // First word, high half: 6-bit opcode, 5 zero bits and 5-bit Rt, giving 16
                     // bits. It is written as two bytes before the immediate bytes.
                     BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
@@ -117,7 +117,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    Imm = Assembler.ToBinary(Imm);
+                    Imm = Assembler.BinaryToHex(Imm);
                     BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
                     prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
@@ -209,7 +209,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    Imm = Assembler.ToDecimal(Imm);
+                    Imm = Assembler.DecimalToHex(Imm);
                     BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
                     // The zero register is the source and Rt the destination of the single word.
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
@@ -235,7 +235,7 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    Imm = Assembler.ToBinary(Imm);
+                    Imm = Assembler.BinaryToHex(Imm);
                     BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
                     BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                     BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
@@ -316,9 +316,9 @@ namespace BelnoVia
                 {
                     Imm = Imm.Insert(Imm.Length - 3, "0");
                 }
-                // Decimal text is padded to four characters before ToDecimal converts it to the
+                // Decimal text is padded to four characters before DecimalToHex converts it to the
                 // hex digits used below.
-                Imm = Assembler.ToDecimal(Imm);
+                Imm = Assembler.DecimalToHex(Imm);
                 BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
                 // Fields are appended high to low. Their order here is the bit order of the
@@ -343,9 +343,9 @@ namespace BelnoVia
                 {
                     Imm = Imm.Insert(Imm.Length - 3, "0");
                 }
-                // Binary text goes through ToBinary so that ConvertHexToBitArray receives hex
+                // Binary text goes through BinaryToHex so that ConvertHexToBitArray receives hex
                 // digits like the other branches.
-                Imm = Assembler.ToBinary(Imm);
+                Imm = Assembler.BinaryToHex(Imm);
                 
                 BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
@@ -487,7 +487,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                 // Word layout: opcode, a 5-bit zero field, Rt, then 16 offset bits.
                 BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
@@ -511,7 +511,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
                 BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -610,7 +610,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
                 BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -632,7 +632,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
                 BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -756,7 +756,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
                 BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -778,7 +778,7 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
                 BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
@@ -897,8 +897,8 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 
-                // The decimal offset uses ToDecimalNeg, where the other visits use ToDecimal.
-                HijackedOffset = Assembler.ToDecimalNeg(HijackedOffset);
+                // The decimal offset uses DecimalToNegatedHex, where the other visits use DecimalToHex.
+                HijackedOffset = Assembler.DecimalToNegatedHex(HijackedOffset);
                 
                 
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
@@ -922,8 +922,8 @@ namespace BelnoVia
                 {
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
-                // The binary offset uses ToBinaryNeg, where the other visits use ToBinary.
-                HijackedOffset = Assembler.ToBinaryNeg(HijackedOffset);
+                // The binary offset uses BinaryToNegatedHex, where the other visits use BinaryToHex.
+                HijackedOffset = Assembler.BinaryToNegatedHex(HijackedOffset);
                 BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
                 BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
                 BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));

@@ -103,7 +103,7 @@ namespace BelnoVia
             if (OPCODE == "BGTI" || OPCODE == "BLEI")
             {
                 // The "#" prefix marks a decimal immediate. It is padded to 4 digits and then
-                // passed through Assembler.ToDecimal before being turned into the 16-bit field.
+                // passed through Assembler.DecimalToHex before being turned into the 16-bit field.
                 if (Prefix == "#")
                 {
 
@@ -120,7 +120,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
                     // Convert the decimal representation into straight up hexadecimal
-                    Immediate = Assembler.ToDecimal(Immediate);
+                    Immediate = Assembler.DecimalToHex(Immediate);
 
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
@@ -141,7 +141,7 @@ namespace BelnoVia
                     BRelArg4.SetAll(false);
 
                 }
-                // The "%" prefix marks a binary immediate. It goes through Assembler.ToBinary
+                // The "%" prefix marks a binary immediate. It goes through Assembler.BinaryToHex
                 // before the same hex-to-bit conversion. The padding targets 4 digits, and a
                 // longer string is left as it is.
                 if (Prefix == "%")
@@ -154,7 +154,7 @@ namespace BelnoVia
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
-                    Immediate = Assembler.ToBinary(Immediate);
+                    Immediate = Assembler.BinaryToHex(Immediate);
 
                     BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
@@ -218,7 +218,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
                     // Convert the decimal representation into straight up hexadecimal
-                    Immediate = Assembler.ToDecimal(Immediate);
+                    Immediate = Assembler.DecimalToHex(Immediate);
 
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
@@ -269,7 +269,7 @@ namespace BelnoVia
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
-                    Immediate = Assembler.ToBinary(Immediate);
+                    Immediate = Assembler.BinaryToHex(Immediate);
 
                     BRelArg1 = Assembler.Append(Pseudo, RsBits);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
@@ -464,7 +464,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
                     // Convert the decimal representation into straight up hexadecimal
-                    Immediate = Assembler.ToDecimal(Immediate);
+                    Immediate = Assembler.DecimalToHex(Immediate);
 
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
@@ -486,7 +486,7 @@ namespace BelnoVia
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
-                    Immediate = Assembler.ToBinary(Immediate);
+                    Immediate = Assembler.BinaryToHex(Immediate);
 
                     BRelArg1 = Assembler.Append(Pseudo, Rs_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);
@@ -531,7 +531,7 @@ namespace BelnoVia
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
                     // Convert the decimal representation into straight up hexadecimal
-                    Immediate = Assembler.ToDecimal(Immediate);
+                    Immediate = Assembler.DecimalToHex(Immediate);
 
 
                     // Concatenate all the BitArrays of 1's and 0's together so that each section has the right # of bits and the right value
@@ -553,7 +553,7 @@ namespace BelnoVia
                     if (Immediate.Length == 3)
                         Immediate = Immediate.Insert(Immediate.Length - 3, "0");
 
-                    Immediate = Assembler.ToBinary(Immediate);
+                    Immediate = Assembler.BinaryToHex(Immediate);
 
                     BRelArg1 = Assembler.Append(Pseudo, Rs_);
                     BRelArg2 = Assembler.Append(BRelArg1, Rd_);

@@ -130,7 +130,7 @@ namespace BelnoVia
 
                     // The decimal text is converted to the hex form that ConvertHexToBitArray
                     // expects.
-                    o3 = Assembler.ToDecimal(o3);
+                    o3 = Assembler.DecimalToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -165,7 +165,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToBinary(o3);
+                    o3 = Assembler.BinaryToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -230,7 +230,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToDecimal(o3);
+                    o3 = Assembler.DecimalToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -275,7 +275,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToBinary(o3);
+                    o3 = Assembler.BinaryToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -457,7 +457,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToDecimal(o3);
+                    o3 = Assembler.DecimalToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -479,7 +479,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToBinary(o3);
+                    o3 = Assembler.BinaryToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -527,7 +527,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToDecimal(o3);
+                    o3 = Assembler.DecimalToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -549,7 +549,7 @@ namespace BelnoVia
                     if (o3.Length == 3)
                         o3 = o3.Insert(o3.Length - 3, "0");
 
-                    o3 = Assembler.ToBinary(o3);
+                    o3 = Assembler.BinaryToHex(o3);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -805,7 +805,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
 
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -835,7 +835,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
 
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -900,7 +900,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
 
-                    HijackedOffset = Assembler.ToDecimal(HijackedOffset);
+                    HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);
@@ -946,7 +946,7 @@ namespace BelnoVia
                     if (HijackedOffset.Length == 3)
                         HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
 
-                    HijackedOffset = Assembler.ToBinary(HijackedOffset);
+                    HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
 
                     BitArray arg0 = Assembler.Append(p, p1);
                     BitArray arg1 = Assembler.Append(arg0, p3);

@@ -14,10 +14,10 @@ namespace BelnoVia
         /// These fields are static, so their values are shared by every visitor instance in the
         /// process.
         /// </summary>
-        public static long labelpos = 0l;
+        public static long labelpos = 0L;
         public static int lnskip = 0;
         public static int loskip = 0;
-        public static long skiplabelpos = 0l;
+        public static long skiplabelpos = 0L;
         public static int skipcount = 0;
         int temporaryaddr = 0;
         public static int vn = 0;
@@ -424,9 +424,9 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
-                    // The converted value goes through ConvertHexToBitArray, so ToDecimal must
+                    // The converted value goes through ConvertHexToBitArray, so DecimalToHex must
                     // return hex digit text for it.
-                    imm = Assembler.ToDecimal(imm);
+                    imm = Assembler.DecimalToHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -455,7 +455,7 @@ namespace BelnoVia
 
                     // Like the decimal branch, the binary text is converted to hex digits before
                     // ConvertHexToBitArray reads it.
-                    imm = Assembler.ToBinary(imm);
+                    imm = Assembler.BinaryToHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -538,7 +538,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
-                    imm = Assembler.ToDecimal(imm);
+                    imm = Assembler.DecimalToHex(imm);
                     // zero5 fills the rs field, which this format does not use.
                     x23 = Assembler.Append(currfunct, zero5);
                     xrd5 = Assembler.Append(x23, crt5);
@@ -565,7 +565,7 @@ namespace BelnoVia
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
 
-                    imm = Assembler.ToBinary(imm);
+                    imm = Assembler.BinaryToHex(imm);
                     x23 = Assembler.Append(currfunct, zero5);
                     xrd5 = Assembler.Append(x23, crt5);
                     xrt5 = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -646,7 +646,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
-                    imm = Assembler.ToDecimal(imm);
+                    imm = Assembler.DecimalToHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -671,7 +671,7 @@ namespace BelnoVia
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
 
-                    imm = Assembler.ToBinary(imm);
+                    imm = Assembler.BinaryToHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -755,9 +755,9 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
-                    // ToDecimalNeg, ToBinaryNeg and NegateHex each return hex digit text, because
-                    // ConvertHexToBitArray reads their result.
-                    imm = Assembler.ToDecimalNeg(imm);
+                    // DecimalToNegatedHex, BinaryToNegatedHex and NegateHex each return hex digit
+                    // text, because ConvertHexToBitArray reads their result.
+                    imm = Assembler.DecimalToNegatedHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));
@@ -779,7 +779,7 @@ namespace BelnoVia
                     {
                         imm = imm.Insert(imm.Length - 3, "0");
                     }
-                    imm = Assembler.ToBinaryNeg(imm);
+                    imm = Assembler.BinaryToNegatedHex(imm);
                     x23 = Assembler.Append(currfunct, crs5);
                     xrd5 = Assembler.Append(x23, crt5);
                     concat = Assembler.Append(xrd5, Assembler.ConvertHexToBitArray(imm));

@@ -25,7 +25,7 @@ namespace BelnoVia
             }
 
             asmfilepath = Path.GetFullPath(args[0]);
-            MIPSAssemblyIncludeListener.repl = asmfilepath;
+            MIPSAssemblyIncludeListener.SourcePath = asmfilepath;
             Directory.CreateDirectory("Logs");
 
             MainRoutine prg = new MainRoutine();

@@ -69,10 +69,10 @@ namespace BelnoVia
         /// </summary>
         public static int vn, vo;
         /// <summary>
-        /// Evaluated once when the type initializes, from the path in repl at that moment. Included
-        /// files walked later therefore log under the same file name.
+        /// Evaluated once when the type initializes, from the path in SourcePath at that moment.
+        /// Included files walked later therefore log under the same file name.
         /// </summary>
-        public static string currentfile = Path.GetFileName(MIPSAssemblyIncludeListener.repl);
+        public static string currentfile = Path.GetFileName(MIPSAssemblyIncludeListener.SourcePath);
 
         // ANTLR 4 prerequisites
         public static AntlrInputStream input;
@@ -89,15 +89,15 @@ namespace BelnoVia
         public static MIPSAssemblyIncludeListener incllistener;
 
         /// <summary>
-        /// Parses the file at repl once, prints the tree to the console, and removes the unsuffixed
-        /// log files. It walks nothing and does not touch Counter or the tables.
+        /// Parses the file at SourcePath once, prints the tree to the console, and removes the
+        /// unsuffixed log files. It walks nothing and does not touch Counter or the tables.
         /// </summary>
         public static void DoVisit()
         {
             // AntlrInputStream reads the whole reader when it is constructed, so the stream is
             // consumed before lexing starts.
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -121,15 +121,15 @@ namespace BelnoVia
 
         /// <summary>
         /// Every instruction handler follows this sequence. It rebuilds the lexer, parser and
-        /// listeners from the file at repl and parses it whole. It deletes the unsuffixed logs,
-        /// adds the instruction's size to Counter, then passes this context to the error visitor,
-        /// the final listener and a new MIPSAssemblyVisitor. R-type instructions take one 4-byte
-        /// word.
+        /// listeners from the file at SourcePath and parses it whole. It deletes the unsuffixed
+        /// logs, adds the instruction's size to Counter, then passes this context to the error
+        /// visitor, the final listener and a new MIPSAssemblyVisitor. R-type instructions take one
+        /// 4-byte word.
         /// </summary>
         public override void EnterRTypeInstruction(MIPSAssemblyParser.RTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -160,8 +160,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterRTypeReservedInstruction(MIPSAssemblyParser.RTypeReservedInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -188,8 +188,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterCLTypeInstruction(MIPSAssemblyParser.CLTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -215,8 +215,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterMulDivInstruction(MIPSAssemblyParser.MulDivInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -242,8 +242,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterShiftTypeInstruction(MIPSAssemblyParser.ShiftTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -269,8 +269,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterMOVTypeInstruction(MIPSAssemblyParser.MOVTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -296,8 +296,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterHILOTypeInstruction(MIPSAssemblyParser.HILOTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -323,8 +323,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterHILOType2Instruction(MIPSAssemblyParser.HILOType2InstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -350,8 +350,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLuiTypeInstruction(MIPSAssemblyParser.LuiTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -378,8 +378,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterITypeInstruction(MIPSAssemblyParser.ITypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -406,8 +406,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterITypeInstructionVariable(MIPSAssemblyParser.ITypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -433,8 +433,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLuiTypeInstructionVariable(MIPSAssemblyParser.LuiTypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -460,8 +460,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBaseTypeInstruction(MIPSAssemblyParser.BaseTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -487,8 +487,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBaseTypeInstructionVariable(MIPSAssemblyParser.BaseTypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -515,8 +515,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLITypeInstruction(MIPSAssemblyParser.LITypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -556,8 +556,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterLITypeInstructionVariable(MIPSAssemblyParser.LITypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -597,8 +597,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterSubiTypeInstruction(MIPSAssemblyParser.SubiTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -624,8 +624,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterSubiTypeInstructionVariable(MIPSAssemblyParser.SubiTypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -651,8 +651,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterTrapTypeInstruction(MIPSAssemblyParser.TrapTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -678,8 +678,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterTrapTypeInstruction2(MIPSAssemblyParser.TrapTypeInstruction2Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -705,8 +705,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction(MIPSAssemblyParser.BTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -732,8 +732,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction2(MIPSAssemblyParser.BTypeInstruction2Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -759,8 +759,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction3(MIPSAssemblyParser.BTypeInstruction3Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -787,8 +787,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction4(MIPSAssemblyParser.BTypeInstruction4Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -814,8 +814,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction5(MIPSAssemblyParser.BTypeInstruction5Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -842,8 +842,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction6(MIPSAssemblyParser.BTypeInstruction6Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -881,8 +881,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction7(MIPSAssemblyParser.BTypeInstruction7Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -909,8 +909,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstructionLabel(MIPSAssemblyParser.BTypeInstructionLabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -936,8 +936,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction2Label(MIPSAssemblyParser.BTypeInstruction2LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -963,8 +963,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction3Label(MIPSAssemblyParser.BTypeInstruction3LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -990,8 +990,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction4Label(MIPSAssemblyParser.BTypeInstruction4LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1017,8 +1017,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction5Label(MIPSAssemblyParser.BTypeInstruction5LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1045,8 +1045,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction6Label(MIPSAssemblyParser.BTypeInstruction6LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1083,8 +1083,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction6LabelVariable(MIPSAssemblyParser.BTypeInstruction6LabelVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1121,8 +1121,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction6Variable(MIPSAssemblyParser.BTypeInstruction6VariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1158,8 +1158,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction7Label(MIPSAssemblyParser.BTypeInstruction7LabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1185,8 +1185,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction7LabelVariable(MIPSAssemblyParser.BTypeInstruction7LabelVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1212,8 +1212,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterBTypeInstruction7Variable(MIPSAssemblyParser.BTypeInstruction7VariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1239,8 +1239,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterJTypeInstruction(MIPSAssemblyParser.JTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1266,8 +1266,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterJTypeInstructionVariable(MIPSAssemblyParser.JTypeInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1293,8 +1293,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterJTypeInstructionLabel(MIPSAssemblyParser.JTypeInstructionLabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1320,8 +1320,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterJRTypeInstruction(MIPSAssemblyParser.JRTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1347,8 +1347,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterJALRTypeInstruction(MIPSAssemblyParser.JALRTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1374,8 +1374,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterSyncTypeInstruction(MIPSAssemblyParser.SyncTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1401,8 +1401,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterClearTypeInstruction(MIPSAssemblyParser.ClearTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1428,8 +1428,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterNOPTypeInstruction(MIPSAssemblyParser.NOPTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1455,8 +1455,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFRTypeInstruction(MIPSAssemblyParser.FRTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1482,8 +1482,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFRTypeInstruction2(MIPSAssemblyParser.FRTypeInstruction2Context context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1509,8 +1509,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFBTypeInstruction(MIPSAssemblyParser.FBTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1536,8 +1536,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFBTypeInstructionLabel(MIPSAssemblyParser.FBTypeInstructionLabelContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1563,8 +1563,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFMovTypeInstruction(MIPSAssemblyParser.FMovTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1590,8 +1590,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterFConTypeInstruction(MIPSAssemblyParser.FConTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1617,8 +1617,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVRTypeInstruction(MIPSAssemblyParser.VRTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1644,8 +1644,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVRTypeInstructionEl(MIPSAssemblyParser.VRTypeInstructionElContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1671,8 +1671,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVMovTypeInstruction(MIPSAssemblyParser.VMovTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1698,8 +1698,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVMovTypeInstructionEl(MIPSAssemblyParser.VMovTypeInstructionElContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1725,8 +1725,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVLoadStoreInstruction(MIPSAssemblyParser.VLoadStoreInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1752,8 +1752,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVLoadStoreInstructionEl(MIPSAssemblyParser.VLoadStoreInstructionElContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1780,8 +1780,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVLoadStoreInstructionElVariable(MIPSAssemblyParser.VLoadStoreInstructionElVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1807,8 +1807,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterVLoadStoreInstructionVariable(MIPSAssemblyParser.VLoadStoreInstructionVariableContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1834,8 +1834,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterTLBType(MIPSAssemblyParser.TLBTypeContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1861,8 +1861,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterTLBMovType(MIPSAssemblyParser.TLBMovTypeContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -1990,9 +1990,9 @@ namespace BelnoVia
                 Environment.Exit(-23);
             }
             var walker = new Antlr4.Runtime.Tree.ParseTreeWalker();
-            using StreamReader ReplStream = new StreamReader(includePath);
+            using StreamReader SourceStream = new StreamReader(includePath);
             // The included file is read in full into a string before lexing.
-            AntlrInputStream includeInput = new AntlrInputStream(ReplStream.ReadToEnd());
+            AntlrInputStream includeInput = new AntlrInputStream(SourceStream.ReadToEnd());
             MIPSAssemblyLexer includeLexer = new MIPSAssemblyLexer(includeInput);
             CommonTokenStream commonTokenStream = new CommonTokenStream(includeLexer);
             MIPSAssemblyParser includeParser = new MIPSAssemblyParser(commonTokenStream);
@@ -2095,8 +2095,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterORGTypeInstruction(MIPSAssemblyParser.ORGTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -2130,8 +2130,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterHexWriteInstruction(MIPSAssemblyParser.HexWriteInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -2165,8 +2165,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterASCIITypeInstruction(MIPSAssemblyParser.ASCIITypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
@@ -2196,8 +2196,8 @@ namespace BelnoVia
         /// </summary>
         public override void EnterASCIIZTypeInstruction(MIPSAssemblyParser.ASCIIZTypeInstructionContext context)
         {
-            StreamReader ReplStream = new StreamReader(MIPSAssemblyIncludeListener.repl);
-            input = new AntlrInputStream(ReplStream);
+            StreamReader SourceStream = new StreamReader(MIPSAssemblyIncludeListener.SourcePath);
+            input = new AntlrInputStream(SourceStream);
             lexer = new MIPSAssemblyLexer(input);
             CommonTokenStream commonTokenStream = new CommonTokenStream(lexer);
             parser = new MIPSAssemblyParser(commonTokenStream);
