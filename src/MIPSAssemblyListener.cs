@@ -24,7 +24,7 @@ namespace BelnoVia
         public static string[] SkipLabelName = new string[5000];
         public static long[] SkipLabelOffset = new long[5000];
         public static string[] VariableName = new string[300];
-        public static string[] VariableOffset = new string[300];
+        public static string[] VariableValue = new string[300];
         public static bool variableHeaderWritten = false;
         public static bool labelHeaderWritten = false;
         public static bool labelLogged = false;
@@ -120,7 +120,7 @@ namespace BelnoVia
             vn++;
             vo++;
             VariableName[vn] = variablename;
-            VariableOffset[vo] = variableoffset;
+            VariableValue[vo] = variableoffset;
 
              if (Directory.Exists("Logs"))
              {
@@ -136,7 +136,7 @@ namespace BelnoVia
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
                      // The value is logged exactly as written.
-                     String variableoffsetfinal = VariableOffset[vo];
+                     String variableoffsetfinal = VariableValue[vo];
                      writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
                      writer.WriteLine("");
                  }
@@ -152,7 +152,7 @@ namespace BelnoVia
                          variableHeaderWritten = true;
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                     String variableoffsetfinal = VariableOffset[vo];
+                     String variableoffsetfinal = VariableValue[vo];
                      writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
                      writer.WriteLine("");
                  }
@@ -328,7 +328,7 @@ namespace BelnoVia
         {
             // An undefined name counts one word; ReadVariables reports it.
             int index = Array.LastIndexOf(VariableName, context.varname().GetText());
-            string valueText = index < 0 ? "0x0" : VariableOffset[index];
+            string valueText = index < 0 ? "0x0" : VariableValue[index];
             ulong value = Assembler.ToNumber(valueText);
             if(value > 65535)
             {

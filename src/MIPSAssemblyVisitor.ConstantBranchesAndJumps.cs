@@ -59,7 +59,7 @@ namespace BelnoVia
             // the newest declared variable.
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            string name1 = VariableOffset[vo];
+            string name1 = VariableValue[vo];
             string name = VariableName[vn];
             int name2 = vn;
             var name3 = vo;
@@ -71,7 +71,7 @@ namespace BelnoVia
                 vn--;
             }
             // The offset index is moved to the name index. This relies on VariableName and
-            // VariableOffset being parallel arrays filled in step.
+            // VariableValue being parallel arrays filled in step.
             while (vo != vn) { vo--; }
             
             
@@ -103,7 +103,7 @@ namespace BelnoVia
             Instruction.CheckReg(rd,arg3);
             // The variable's stored text still has its radix prefix. PrefixCheck reads it before
             // PrefixReplace strips it, so the order of these calls matters.
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
 
             // When the opcode or the prefix matches none of the cases, no compare word is written
@@ -255,7 +255,7 @@ namespace BelnoVia
 
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            string name1 = VariableOffset[vo];
+            string name1 = VariableValue[vo];
             string name = VariableName[vn];
             int name2 = vn;
             var name3 = vo;
@@ -314,7 +314,7 @@ namespace BelnoVia
             long offsetvalue = ((labelAddress  - (position + (arg1 == "BGEI" || arg1 == "BLTI" ? 12 : 8))) / 4);
             byte[] bytes = BitConverter.GetBytes(offsetvalue);
 
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             // The non-short-circuit | is used, but both sides are plain string comparisons, so the
             // result is the same as ||.
@@ -539,7 +539,7 @@ namespace BelnoVia
             while (lo != ln) { lo--; }
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            string name1 = VariableOffset[vo];
+            string name1 = VariableValue[vo];
             string name = VariableName[vn];
             int name2 = vn;
             var name3 = vo;
@@ -574,7 +574,7 @@ namespace BelnoVia
             Instruction.PseudoInstrLIArg1(opcodeField, arg1);
             Instruction.CheckReg(rt, arg2);
             Instruction.CheckReg(rd, arg3);
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (arg1 == "BEQI")
             {

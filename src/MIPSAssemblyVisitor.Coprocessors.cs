@@ -753,7 +753,7 @@ namespace BelnoVia
             {
                 vo--;
             }
-            return VariableOffset[vo];
+            return VariableValue[vo];
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace BelnoVia
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
 
-            string tempVO = VariableOffset[vo];
+            string tempVO = VariableValue[vo];
             string tempVN = VariableName[vn];         
 
             string tempvn1 = vn.ToString();
@@ -46,12 +46,12 @@ namespace BelnoVia
             while (VariableName[vn] != VarName)
                 vn--;
 
-            // VariableName and VariableOffset are parallel lists, so the offset index is brought
+            // VariableName and VariableValue are parallel lists, so the offset index is brought
             // down to the same position as the matching name.
             while (vo != vn)
                 vo--;
 
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
 
             Prefix = Assembler.PrefixCheck(HijackedOffset);
 
@@ -110,7 +110,7 @@ namespace BelnoVia
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
 
-            string tempVO = VariableOffset[vo];
+            string tempVO = VariableValue[vo];
             string tempVN = VariableName[vn];
 
             string tempvn1 = vn.ToString();
@@ -124,7 +124,7 @@ namespace BelnoVia
             while (vo != vn)
                 vo--;
 
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
 
             Prefix = Assembler.PrefixCheck(HijackedOffset);
 

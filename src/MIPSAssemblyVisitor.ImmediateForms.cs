@@ -450,7 +450,7 @@ namespace BelnoVia
             // downward from there, so the variable must be recorded at or below those indexes.
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            String vof = VariableOffset[vo];
+            String vof = VariableValue[vo];
             String vna = VariableName[vn];
             Int32 vn2 = vn;
             Int32 vo2 = vo;
@@ -470,7 +470,7 @@ namespace BelnoVia
             }
             // The variable's stored offset text carries its own prefix, and that prefix picks the
             // branch below.
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
             {
@@ -560,7 +560,7 @@ namespace BelnoVia
             }
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            String vof = VariableOffset[vo];
+            String vof = VariableValue[vo];
             String vna = VariableName[vn];
             Int32 vn2 = vn;
             Int32 vo2 = vo;
@@ -593,7 +593,7 @@ namespace BelnoVia
             Instruction.CurrInstr(BitArray_8, OpCode);
             Instruction.CheckReg(BitArray_9, Rs);
             Instruction.CheckReg(BitArray_10, Rt);
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
             {
@@ -708,7 +708,7 @@ namespace BelnoVia
 
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            String vof = VariableOffset[vo];
+            String vof = VariableValue[vo];
             String vna = VariableName[vn];
             Int32 vn2 = vn;
             Int32 vo2 = vo;
@@ -739,7 +739,7 @@ namespace BelnoVia
             // The base register occupies the Rs position, directly after the opcode.
             Instruction.CheckReg(BitArray_9, Base);
             Instruction.CheckReg(BitArray_10, Rt);
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
             {
@@ -865,7 +865,7 @@ namespace BelnoVia
 
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
-            String vof = VariableOffset[vo];
+            String vof = VariableValue[vo];
             String vna = VariableName[vn];
             Int32 vn2 = vn;
             Int32 vo2 = vo;
@@ -879,7 +879,7 @@ namespace BelnoVia
             {
                 vo--;
             }
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
             {

@@ -29,7 +29,7 @@ namespace BelnoVia
 
         // Variables to be imported from the Listener.
         public static string[] VariableName;
-        public static string[] VariableOffset;
+        public static string[] VariableValue;
 
         #region PSEUDO Instructions having 2 places needed to be filled in (BGTI, BLEI, BGEI, BLTI).
         /// <summary>
@@ -779,7 +779,7 @@ namespace BelnoVia
 
             // Get the correct Variable's address/hijack offset:
 
-            HijackedOffset = VariableOffset[vo];
+            HijackedOffset = VariableValue[vo];
 
             // Check if hijack offset is prefixed:
             Prefix = Assembler.PrefixCheck(HijackedOffset);

@@ -52,7 +52,7 @@ namespace BelnoVia
             MIPSAssemblyVisitor.ln = MIPSAssemblyListener.ln;
             MIPSAssemblyVisitor.lo = MIPSAssemblyListener.lo;
             MIPSAssemblyVisitor.VariableName = MIPSAssemblyListener.VariableName;
-            MIPSAssemblyVisitor.VariableOffset = MIPSAssemblyListener.VariableOffset;
+            MIPSAssemblyVisitor.VariableValue = MIPSAssemblyListener.VariableValue;
 
             walker.Walk(new ReadVariables(), tree);
             prg.fs.Close();

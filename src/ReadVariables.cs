@@ -52,14 +52,14 @@ namespace BelnoVia
         /// followed by li with 0x12345 moves Counter -4, 0, 8; the li starts at 4.
         /// </summary>
         public static long Counter = -4;
-        // VariableName: Name, VariableOffset: Offset
+        // VariableName: Name, VariableValue: Offset
         public static string[] VariableName = new string[300];
         /// <summary>
-        /// VariableName and VariableOffset are parallel arrays of 300 slots, with slot 0 unused, so
+        /// VariableName and VariableValue are parallel arrays of 300 slots, with slot 0 unused, so
         /// 299 variables fit. Offsets are kept as the source text, and prefix handling and hex
         /// parsing happen where they are read.
         /// </summary>
-        public static string[] VariableOffset = new string[300];
+        public static string[] VariableValue = new string[300];
         public static int LineNumbers = 0;
         // Defines Ln and Lo
         public static int ln, lo;
@@ -573,7 +573,7 @@ namespace BelnoVia
             // Reads the value of the named variable, the latest definition of that name. An
             // undefined name counts one word and MIPSAssemblyFinalListener reports it.
             int index = Array.LastIndexOf(VariableName, context.varname().GetText());
-            string context_string = index < 0 ? "0x0" : VariableOffset[index];
+            string context_string = index < 0 ? "0x0" : VariableValue[index];
             // It is read by its prefix as in EnterLITypeInstruction. The text comes from the
             // variable table instead of the instruction.
             ulong liImmediate = Assembler.ToNumber(context_string);
@@ -1906,19 +1906,19 @@ namespace BelnoVia
             string VarName = context.TEXT().GetText();
             // The value is kept as written, including any prefix; PrefixCheck and PrefixReplace
             // interpret it.
-            string VarOffset = context.imm().GetText();
-            Prefix = Assembler.PrefixCheck(VarOffset);
+            string VarValue = context.imm().GetText();
+            Prefix = Assembler.PrefixCheck(VarValue);
             // Incremented before storing, so the first variable goes to slot 1, and vn and vo stay
             // equal.
             vn++;
             vo++;
             VariableName[vn] = VarName;
-            VariableOffset[vo] = VarOffset;
+            VariableValue[vo] = VarValue;
             // The shared indices are set first because the two assignments below index by them.
             MIPSAssemblyListener.vn = vn;
             MIPSAssemblyListener.vo = vo;
             MIPSAssemblyListener.VariableName[MIPSAssemblyListener.vn] = VariableName[vn];
-            MIPSAssemblyListener.VariableOffset[MIPSAssemblyListener.vo] = VariableOffset[vo];
+            MIPSAssemblyListener.VariableValue[MIPSAssemblyListener.vo] = VariableValue[vo];
             if (Directory.Exists("Logs"))
             {
                 // The first variable of the run removes the log of an earlier run before appending.
@@ -1939,7 +1939,7 @@ namespace BelnoVia
                     }
                     w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
                     // The value text is logged exactly as written, not as a converted number.
-                    string variableValueText = VariableOffset[vo];
+                    string variableValueText = VariableValue[vo];
                     w.WriteLine(String.Concat("Variable Content is: ", variableValueText, '\n'));
                     w.WriteLine("");
                 }
@@ -1957,7 +1957,7 @@ namespace BelnoVia
                         variableHeaderWritten = true;
                     }
                     w.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                    string variableValueText = VariableOffset[vo];
+                    string variableValueText = VariableValue[vo];
                     w.WriteLine(String.Concat("Variable Content is: ", variableValueText, '\n'));
                     w.WriteLine("");
                 }
