@@ -113,14 +113,14 @@ namespace BelnoVia
         public override void EnterVariableDefinition(MIPSAssemblyParser.VariableDefinitionContext context)
         {
             string variablename = context.TEXT().GetText();
-            string variableoffset = context.imm().GetText();
+            string variableValue = context.imm().GetText();
             // Prefix is overwritten by every definition, so afterwards it reflects only the last
             // constant seen.
-            Prefix = Assembler.PrefixCheck(variableoffset);
+            Prefix = Assembler.PrefixCheck(variableValue);
             vn++;
             vo++;
             VariableName[vn] = variablename;
-            VariableValue[vo] = variableoffset;
+            VariableValue[vo] = variableValue;
 
              if (Directory.Exists("Logs"))
              {
@@ -136,8 +136,8 @@ namespace BelnoVia
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
                      // The value is logged exactly as written.
-                     String variableoffsetfinal = VariableValue[vo];
-                     writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
+                     String variableValueText = VariableValue[vo];
+                     writer.WriteLine("Variable Content is: " + variableValueText + '\n');
                      writer.WriteLine("");
                  }
              } else if(!Directory.Exists("Logs"))
@@ -152,8 +152,8 @@ namespace BelnoVia
                          variableHeaderWritten = true;
                      }
                      writer.WriteLine("\nVariable found, Name: " + VariableName[vn]);
-                     String variableoffsetfinal = VariableValue[vo];
-                     writer.WriteLine("Variable Content is: " + variableoffsetfinal + '\n');
+                     String variableValueText = VariableValue[vo];
+                     writer.WriteLine("Variable Content is: " + variableValueText + '\n');
                      writer.WriteLine("");
                  }
              }
