@@ -39,16 +39,16 @@ namespace BelnoVia
             // half of the second word.
             if (ImmNumber > 0xFFFF)
             {
-                BitArray BitArray_2 = new BitArray(11);
-                BitArray BitArray_3 = new BitArray(16);
-                BitArray BitArray_4 = new BitArray(5);
+                BitArray part1 = new BitArray(11);
+                BitArray part2 = new BitArray(16);
+                BitArray zero5 = new BitArray(5);
                 // This 5-bit field sits between the opcode and Rt in the first word and is always
                 // zero.
-                BitArray_4.SetAll(false);
-                BitArray BitArray_5 = new BitArray(6);
-                BitArray BitArray_6 = new BitArray(5);
-                Instruction.PseudoInstrLIArg1(BitArray_5, LiOpCode);
-                Instruction.CheckReg(BitArray_6, Rt);
+                zero5.SetAll(false);
+                BitArray opcode = new BitArray(6);
+                BitArray rt = new BitArray(5);
+                Instruction.PseudoInstrLIArg1(opcode, LiOpCode);
+                Instruction.CheckReg(rt, Rt);
                 // Each prefix branch pads Imm to four characters before converting. The length
                 // checks run in order: after "7" is padded to "0007", its length is 4, so the
                 // later checks do not fire.
@@ -72,9 +72,9 @@ namespace BelnoVia
                     Imm = Assembler.DecimalToHex(Imm);
                     // First word, high half: 6-bit opcode, 5 zero bits and 5-bit Rt, giving 16
                     // bits. It is written as two bytes before the immediate bytes.
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0,2);
+                    part1 = Assembler.Append(opcode, zero5);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0,2);
                     // Bytes 0 and 1 of the converted value fill the low half of the first word.
                     // Bytes 2 and 3 are written later into the second word.
                     prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
@@ -82,19 +82,19 @@ namespace BelnoVia
 
 
                     // The arrays are cleared before the second word's fields are built into them.
-                    BitArray_5.SetAll(false);
-                    BitArray_6.SetAll(false);
-                    BitArray_2.SetAll(false);
-                    BitArray_3.SetAll(false);
+                    opcode.SetAll(false);
+                    rt.SetAll(false);
+                    part1.SetAll(false);
+                    part2.SetAll(false);
 
 
                     // Second word uses the second opcode from PseudoInstrLIArg2. Rt fills both
                     // 5-bit register fields.
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
-                    Instruction.CheckReg(BitArray_6, Rt);
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    Instruction.PseudoInstrLIArg2(opcode, LiOpCode);
+                    Instruction.CheckReg(rt, Rt);
+                    part1 = Assembler.Append(opcode, rt);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0, 2);
                     // Bytes 2 and 3 of the same converted value complete the second word. The file
                     // order is opcode half, low bytes, opcode half, high bytes.
                     prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
@@ -118,22 +118,22 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Assembler.BinaryToHex(Imm);
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    part1 = Assembler.Append(opcode, zero5);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0, 2);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 1, 1);
-                    BitArray_5.SetAll(false);
-                    BitArray_6.SetAll(false);
-                    BitArray_2.SetAll(false);
-                    BitArray_3.SetAll(false);
+                    opcode.SetAll(false);
+                    rt.SetAll(false);
+                    part1.SetAll(false);
+                    part2.SetAll(false);
 
 
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
-                    Instruction.CheckReg(BitArray_6, Rt);
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    Instruction.PseudoInstrLIArg2(opcode, LiOpCode);
+                    Instruction.CheckReg(rt, Rt);
+                    part1 = Assembler.Append(opcode, rt);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0, 2);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 3, 1);
                     return base.VisitLITypeInstruction(context);
@@ -155,28 +155,28 @@ namespace BelnoVia
                     {
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_4);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    part1 = Assembler.Append(opcode, zero5);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0, 2);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 0, 1);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 1, 1);
-                    BitArray_5.SetAll(false);
-                    BitArray_6.SetAll(false);
-                    BitArray_2.SetAll(false);
-                    BitArray_3.SetAll(false);
-                    Instruction.PseudoInstrLIArg2(BitArray_5, LiOpCode);
-                    Instruction.CheckReg(BitArray_6, Rt);
-                    BitArray_2 = Assembler.Append(BitArray_5, BitArray_6);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_6);
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_3), 0, 2);
+                    opcode.SetAll(false);
+                    rt.SetAll(false);
+                    part1.SetAll(false);
+                    part2.SetAll(false);
+                    Instruction.PseudoInstrLIArg2(opcode, LiOpCode);
+                    Instruction.CheckReg(rt, Rt);
+                    part1 = Assembler.Append(opcode, rt);
+                    part2 = Assembler.Append(part1, rt);
+                    prg.fs.Write(Assembler.ToByteArray(part2), 0, 2);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 2, 1);
                     prg.fs.Write(Assembler.ToByte(i, Imm), 3, 1);
                     // This branch does not return early. It falls through to the final return, and
                     // the size test below cannot also match because ImmNumber is above 0xFFFF.
-                    BitArray_5.SetAll(false);
-                    BitArray_6.SetAll(false);
-                    BitArray_2.SetAll(false);
-                    BitArray_3.SetAll(false);
+                    opcode.SetAll(false);
+                    rt.SetAll(false);
+                    part1.SetAll(false);
+                    part2.SetAll(false);
                 }
                 
             }
@@ -184,16 +184,16 @@ namespace BelnoVia
             // total.
             if (ImmNumber <= 0xFFFF)
             {
-                BitArray BitArray_2 = new BitArray(11);
-                BitArray BitArray_3 = new BitArray(16);
+                BitArray part1 = new BitArray(11);
+                BitArray part2 = new BitArray(16);
                 // Sized 32 to match the full word written from it with a count of 4.
-                BitArray BitArray_4 = new BitArray(32);
-                BitArray BitArray_5 = new BitArray(5);
-                BitArray_5.SetAll(false);
-                BitArray BitArray_6 = new BitArray(6);
-                BitArray BitArray_7 = new BitArray(5);
-                Instruction.PseudoInstrLI(BitArray_6, LiOpCode);
-                Instruction.CheckReg(BitArray_7, Rt);
+                BitArray word = new BitArray(32);
+                BitArray zero5 = new BitArray(5);
+                zero5.SetAll(false);
+                BitArray opcode = new BitArray(6);
+                BitArray rt = new BitArray(5);
+                Instruction.PseudoInstrLI(opcode, LiOpCode);
+                Instruction.CheckReg(rt, Rt);
                 if (Prefix == "#")
                 {
                     Imm = Assembler.PrefixReplace(Imm);
@@ -210,13 +210,13 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Assembler.DecimalToHex(Imm);
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
+                    part1 = Assembler.Append(opcode, zero5);
                     // The zero register is the source and Rt the destination of the single word.
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
+                    part2 = Assembler.Append(part1, rt);
                     // The padded four-digit hex string gives the 16-bit immediate. For example,
                     // "0x12" becomes "0012", which is 16 bits appended after the 16 header bits.
-                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                    word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
                     return base.VisitLITypeInstruction(context);
                 }
 
@@ -236,10 +236,10 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Assembler.BinaryToHex(Imm);
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
-                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                    part1 = Assembler.Append(opcode, zero5);
+                    part2 = Assembler.Append(part1, rt);
+                    word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
                     return base.VisitLITypeInstruction(context);
                 }
                 if (Prefix == "0x"|| Prefix == "$")
@@ -258,10 +258,10 @@ namespace BelnoVia
                         Imm = Imm.Insert(Imm.Length - 3, "0");
                     }
                     Imm = Imm.Substring(Imm.Length - 4);
-                    BitArray_2 = Assembler.Append(BitArray_6, BitArray_5);
-                    BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
-                    BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                    prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                    part1 = Assembler.Append(opcode, zero5);
+                    part2 = Assembler.Append(part1, rt);
+                    word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                    prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
                 }
             }
 
@@ -288,16 +288,16 @@ namespace BelnoVia
 
             TrapOpCode = TrapOpCode.ToUpper();
             Rs = Rs.ToUpper();
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
-            BitArray BitArray_4 = new BitArray(32);
-            BitArray BitArray_5 = new BitArray(6);
-            BitArray BitArray_6 = new BitArray(6);
-            BitArray BitArray_7 = new BitArray(5);
-            BitArray BitArray_8 = new BitArray(5);
-            Instruction.CurrInstr(BitArray_5, TrapOpCode);
-            Instruction.CheckReg(BitArray_7, Rs);
-            Instruction.CurrBranchVal(BitArray_8, TrapOpCode);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
+            BitArray word = new BitArray(32);
+            BitArray opcode = new BitArray(6);
+            BitArray zero6 = new BitArray(6);
+            BitArray rs = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            Instruction.CurrInstr(opcode, TrapOpCode);
+            Instruction.CheckReg(rs, Rs);
+            Instruction.CurrBranchVal(rt, TrapOpCode);
             Prefix = Assembler.PrefixCheck(Imm);
             // The prefix branches are separate ifs. Because Prefix does not change inside them, at
             // most one writes a word.
@@ -319,12 +319,12 @@ namespace BelnoVia
                 // Decimal text is padded to four characters before DecimalToHex converts it to the
                 // hex digits used below.
                 Imm = Assembler.DecimalToHex(Imm);
-                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
                 // Fields are appended high to low. Their order here is the bit order of the
                 // written word.
-                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
 
             }
 
@@ -347,10 +347,10 @@ namespace BelnoVia
                 // digits like the other branches.
                 Imm = Assembler.BinaryToHex(Imm);
                 
-                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
-                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             // Hex text is used as padded, with no conversion step.
             if (Prefix == "0x" || Prefix == "$")
@@ -369,10 +369,10 @@ namespace BelnoVia
                     Imm = Imm.Insert(Imm.Length - 3, "0");
                 }
                 Imm = Imm.Substring(Imm.Length - 4);
-                BitArray_2 = Assembler.Append(BitArray_5, BitArray_7);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_8);
-                BitArray_4 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(Imm));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_4), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(Imm));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             
             return base.VisitTrapTypeInstruction(context);
@@ -394,30 +394,30 @@ namespace BelnoVia
             {
                 return base.VisitTrapTypeInstruction2(context);
             }
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
-            BitArray BitArray_4 = new BitArray(26);
-            BitArray BitArray_5 = new BitArray(32);
-            BitArray BitArray_6 = new BitArray(10);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
+            BitArray part3 = new BitArray(26);
+            BitArray word = new BitArray(32);
+            BitArray zero10 = new BitArray(10);
             // These 10 bits fill the space between Rt and funct and are always zero.
-            BitArray_6.SetAll(false);
+            zero10.SetAll(false);
             // The opcode array is never assigned, so the top 6 bits of the word stay zero. A new
             // BitArray starts all false.
-            BitArray BitArray_7 = new BitArray(6);
-            BitArray BitArray_8 = new BitArray(6);
-            BitArray BitArray_9 = new BitArray(5);
-            BitArray BitArray_10 = new BitArray(5);
-            Instruction.CurrFunct(BitArray_8, TrapOpCode2);
-            Instruction.CheckReg(BitArray_9, Rs2);
-            Instruction.CheckReg(BitArray_10, Rt2);
+            BitArray opcode = new BitArray(6);
+            BitArray funct = new BitArray(6);
+            BitArray rs = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            Instruction.CurrFunct(funct, TrapOpCode2);
+            Instruction.CheckReg(rs, Rs2);
+            Instruction.CheckReg(rt, Rt2);
 
-            BitArray_2 = Assembler.Append(BitArray_7, BitArray_9);
-            BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
+            part1 = Assembler.Append(opcode, rs);
+            part2 = Assembler.Append(part1, rt);
             // Widths add up as 6+5+5=16, then +10=26, then +6=32 for the full word written below.
-            BitArray_4 = Assembler.Append(BitArray_3, BitArray_6);
-            BitArray_5 = Assembler.Append(BitArray_4, BitArray_8);
+            part3 = Assembler.Append(part2, zero10);
+            word = Assembler.Append(part3, funct);
 
-            prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+            prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
 
             return base.VisitTrapTypeInstruction2(context);
         }
@@ -437,15 +437,15 @@ namespace BelnoVia
             {
                 return base.VisitLuiTypeInstructionVariable(context);
             }
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
-            BitArray BitArray_4 = new BitArray(5);
-            BitArray BitArray_5 = new BitArray(32);
-            BitArray_4.SetAll(false);
-            BitArray BitArray_6 = new BitArray(6);
-            BitArray BitArray_7 = new BitArray(5);
-            Instruction.CurrInstr(BitArray_6, LuiVarOpCode);
-            Instruction.CheckReg(BitArray_7, LuiVarRt);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
+            BitArray zero5 = new BitArray(5);
+            BitArray word = new BitArray(32);
+            zero5.SetAll(false);
+            BitArray opcode = new BitArray(6);
+            BitArray rt = new BitArray(5);
+            Instruction.CurrInstr(opcode, LuiVarOpCode);
+            Instruction.CheckReg(rt, LuiVarRt);
             // vn and vo start at the latest indexes recorded by the listener. The search walks
             // downward from there, so the variable must be recorded at or below those indexes.
             vn = MIPSAssemblyListener.vn;
@@ -489,10 +489,10 @@ namespace BelnoVia
                 }
                 HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
                 // Word layout: opcode, a 5-bit zero field, Rt, then 16 offset bits.
-                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
-                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+                part1 = Assembler.Append(opcode, zero5);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
 
             }
 
@@ -512,10 +512,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
-                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+                part1 = Assembler.Append(opcode, zero5);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             if (Prefix == "0x" || Prefix == "$")
             {
@@ -533,10 +533,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = HijackedOffset.Substring(HijackedOffset.Length - 4);
-                BitArray_2 = Assembler.Append(BitArray_6, BitArray_4);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_7);
-                BitArray_5 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_5), 0, 4);
+                part1 = Assembler.Append(opcode, zero5);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             return base.VisitLuiTypeInstructionVariable(context);
         }
@@ -578,21 +578,21 @@ namespace BelnoVia
             }
 
 
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
             // The 21-, 26-bit and zero 5-bit arrays are allocated but not part of the word built
             // below.
-            BitArray BitArray_4 = new BitArray(21);
-            BitArray BitArray_5 = new BitArray(26);
-            BitArray BitArray_6 = new BitArray(5);
-            BitArray BitArray_7 = new BitArray(32);
-            BitArray_6.SetAll(false);
-            BitArray BitArray_8 = new BitArray(6);
-            BitArray BitArray_9 = new BitArray(5);
-            BitArray BitArray_10 = new BitArray(5);
-            Instruction.CurrInstr(BitArray_8, OpCode);
-            Instruction.CheckReg(BitArray_9, Rs);
-            Instruction.CheckReg(BitArray_10, Rt);
+            BitArray part3 = new BitArray(21);
+            BitArray part4 = new BitArray(26);
+            BitArray zero5 = new BitArray(5);
+            BitArray word = new BitArray(32);
+            zero5.SetAll(false);
+            BitArray opcode = new BitArray(6);
+            BitArray rs = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            Instruction.CurrInstr(opcode, OpCode);
+            Instruction.CheckReg(rs, Rs);
+            Instruction.CheckReg(rt, Rt);
             HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
@@ -611,10 +611,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
 
             if (Prefix == "%")
@@ -633,10 +633,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
 
             // Hex offsets are padded to eight digits and then cut down to the last four. For
@@ -678,10 +678,10 @@ namespace BelnoVia
                 // value. For example, "00012345" becomes "2345". Text of eight or more digits is
                 // not padded, so it loses only its first four characters.
                 HijackedOffset = HijackedOffset.Remove(0, 4);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             return base.VisitITypeInstructionVariable(context);
         }
@@ -724,21 +724,21 @@ namespace BelnoVia
             }
 
 
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
-            BitArray BitArray_4 = new BitArray(21);
-            BitArray BitArray_5 = new BitArray(26);
-            BitArray BitArray_6 = new BitArray(5);
-            BitArray BitArray_7 = new BitArray(32);
-            BitArray_6.SetAll(false);
-            BitArray BitArray_8 = new BitArray(6);
-            BitArray BitArray_9 = new BitArray(5);
-            BitArray BitArray_10 = new BitArray(5);
-            BitArray BitArray_11 = new BitArray(6);
-            Instruction.CurrInstr(BitArray_8, OpCode);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
+            BitArray part3 = new BitArray(21);
+            BitArray part4 = new BitArray(26);
+            BitArray zero5 = new BitArray(5);
+            BitArray word = new BitArray(32);
+            zero5.SetAll(false);
+            BitArray opcode = new BitArray(6);
+            BitArray baseReg = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            BitArray zero6 = new BitArray(6);
+            Instruction.CurrInstr(opcode, OpCode);
             // The base register occupies the Rs position, directly after the opcode.
-            Instruction.CheckReg(BitArray_9, Base);
-            Instruction.CheckReg(BitArray_10, Rt);
+            Instruction.CheckReg(baseReg, Base);
+            Instruction.CheckReg(rt, Rt);
             HijackedOffset = VariableValue[vo];
             Prefix = Assembler.PrefixCheck(HijackedOffset);
             if (Prefix == "#")
@@ -757,10 +757,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = Assembler.DecimalToHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, baseReg);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
 
             if (Prefix == "%")
@@ -779,10 +779,10 @@ namespace BelnoVia
                     HijackedOffset = HijackedOffset.Insert(HijackedOffset.Length - 3, "0");
                 }
                 HijackedOffset = Assembler.BinaryToHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, baseReg);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             if (Prefix == "0x" || Prefix =="$")
             {
@@ -818,10 +818,10 @@ namespace BelnoVia
                 // Keeps the low four of the eight padded hex digits. For example, "00000400"
                 // becomes "0400".
                 HijackedOffset = HijackedOffset.Remove(0, 4);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, baseReg);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             return base.VisitBaseTypeInstructionVariable(context);
         }
@@ -846,22 +846,22 @@ namespace BelnoVia
             }
 
 
-            BitArray BitArray_2 = new BitArray(11);
-            BitArray BitArray_3 = new BitArray(16);
-            BitArray BitArray_4 = new BitArray(21);
-            BitArray BitArray_5 = new BitArray(26);
-            BitArray BitArray_6 = new BitArray(5);
-            BitArray BitArray_7 = new BitArray(32);
-            BitArray_6.SetAll(false);
-            BitArray BitArray_8 = new BitArray(6);
-            BitArray BitArray_9 = new BitArray(5);
-            BitArray BitArray_10 = new BitArray(5);
-            BitArray BitArray_11 = new BitArray(16);
+            BitArray part1 = new BitArray(11);
+            BitArray part2 = new BitArray(16);
+            BitArray part3 = new BitArray(21);
+            BitArray part4 = new BitArray(26);
+            BitArray zero5 = new BitArray(5);
+            BitArray word = new BitArray(32);
+            zero5.SetAll(false);
+            BitArray opcode = new BitArray(6);
+            BitArray rs = new BitArray(5);
+            BitArray rt = new BitArray(5);
+            BitArray zero16 = new BitArray(16);
             // Fields here are built before the variable lookup, unlike the I-type and base visits.
             // Neither step depends on the other.
-            Instruction.CurrInstr(BitArray_8, SubiVarOpCode);
-            Instruction.CheckReg(BitArray_9, SubiVarRs);
-            Instruction.CheckReg(BitArray_10, SubiRt);
+            Instruction.CurrInstr(opcode, SubiVarOpCode);
+            Instruction.CheckReg(rs, SubiVarRs);
+            Instruction.CheckReg(rt, SubiRt);
 
             vn = MIPSAssemblyListener.vn;
             vo = MIPSAssemblyListener.vo;
@@ -901,10 +901,10 @@ namespace BelnoVia
                 HijackedOffset = Assembler.DecimalToNegatedHex(HijackedOffset);
                 
                 
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
 
             if (Prefix == "%")
@@ -924,10 +924,10 @@ namespace BelnoVia
                 }
                 // The binary offset uses BinaryToNegatedHex, where the other visits use BinaryToHex.
                 HijackedOffset = Assembler.BinaryToNegatedHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
 
             if (Prefix == "0x" || Prefix == "$")
@@ -965,10 +965,10 @@ namespace BelnoVia
                 // example, "0000001F" becomes "001F" before NegateHex runs.
                 HijackedOffset = HijackedOffset.Remove(0, 4);
                 HijackedOffset = Assembler.NegateHex(HijackedOffset);
-                BitArray_2 = Assembler.Append(BitArray_8, BitArray_9);
-                BitArray_3 = Assembler.Append(BitArray_2, BitArray_10);
-                BitArray_7 = Assembler.Append(BitArray_3, Assembler.ConvertHexToBitArray(HijackedOffset));
-                prg.fs.Write(Assembler.ToByteArray(BitArray_7), 0, 4);
+                part1 = Assembler.Append(opcode, rs);
+                part2 = Assembler.Append(part1, rt);
+                word = Assembler.Append(part2, Assembler.ConvertHexToBitArray(HijackedOffset));
+                prg.fs.Write(Assembler.ToByteArray(word), 0, 4);
             }
             return base.VisitSubiTypeInstructionVariable(context);
             }
