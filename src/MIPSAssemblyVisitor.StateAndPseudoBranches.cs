@@ -103,7 +103,7 @@ namespace BelnoVia
             // later, so only the low 16 bits of the distance reach the output.
             byte[] c = BitConverter.GetBytes(d);
 
-            // Check if hijack offset is prefixed:
+            // Check if the immediate is prefixed:
             Prefix = Assembler.PrefixCheck(o3);
 
             // slti takes the immediate + 1: rs > imm is rs >= imm + 1, and rs <= imm is rs < imm + 1.
@@ -435,7 +435,7 @@ namespace BelnoVia
             Instruction.CheckReg(p1, o1);
             Instruction.CheckReg(p3, o2);
 
-            // Check if hijack offset is prefixed:
+            // Check if the immediate is prefixed:
             Prefix = Assembler.PrefixCheck(o3);
 
             if (o == "BEQI")
